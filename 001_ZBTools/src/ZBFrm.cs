@@ -1,0 +1,1329 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using ZBTools.BLL;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using System.Xml;
+using XmlTools;
+using Utility;
+using System.IO;
+
+using System.Security.Cryptography;
+using Aspose.Words;
+
+using DevComponents.DotNetBar;
+using ZBTools.Model;
+
+namespace ZBTools
+{
+    /// <summary>
+    /// YZF主界面
+    /// </summary>
+    public partial class ZBFrm : DevExpress.XtraBars.Ribbon.RibbonForm
+    {
+        /// <summary>
+        /// 打开工程
+        /// </summary>
+        /// <param name="strPrjPath"></param>
+        private void OnOpenProject(String strPrjPath)
+        {
+            //1.提示是否保存当前工程
+            if (g_bProject)
+            {
+                // Yes and No both leave the current project and tear down its working folder
+                // below; only Cancel keeps it open untouched.
+                DialogResult res = MessageBox.Show("是否保存当前工程？", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (DialogResult.No == res)
+                {
+                    //强制进入打开工程流程
+                    SetControlState(false);
+                }
+                else if (DialogResult.Yes == res)
+                {
+                    // Saving goes through the same handler as the Save button, so the user also
+                    // sees its "saved" message before the open continues.
+                    bSave_ItemClick(null, null);
+
+                    SetControlState(false);
+                }
+                else
+                {
+                    // Cancel aborts the whole open, leaving the current project, its folder and
+                    // its globals exactly as they were.
+                    return;
+                }
+
+                //移除工程目录，此时目录下的html等为最新程序中的文件（前端修改时要注意）
+                RemoveProjectDir();
+            }
+
+            //2.打开工程文件
+            if (!File.Exists(strPrjPath))
+            {
+                // A missing file reopens the file chooser and returns; nothing below runs for the
+                // missing path.
+                MessageBox.Show(this, "工程文件不存在，可能已被移除！\n\n   " + strPrjPath, "工程文件缺失", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                //重新选择打开
+                bOpen_ItemClick(null, null);
+                return;
+            }
+
+            //3.解析工程文件
+            SetControlState(true);
+
+            g_strPrjPath = strPrjPath;
+            // The working folder sits beside the project file and is named after it, e.g.
+            // "D:\bids\A.yezf" gives "D:\bids\Aydtmp~". Save, Save As and every upload rebuild
+            // this same path, so the suffix must stay identical everywhere.
+            g_strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                    Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+
+            // The project file is loaded as XML; the template version and answer round are read
+            // from this document, not from the working folder.
+            g_strXmlPrj.Load(g_strPrjPath);
+            VersionHistory versionHistory = new VersionHistory(g_strXmlPrj);
+            int nTempVer = versionHistory.GetCurrentTempletVersion();
+            // Template versions below 2 are refused. The globals are cleared so the form behaves
+            // as if no project is open, although the controls were already switched on above.
+            if (nTempVer < 2)
+            {
+                MessageBox.Show("当前打开的工程文件为已不兼容的旧版文件，请重新选择最新版本工程文件或新建工程文件！", ""
+                             , MessageBoxButtons.OK, MessageBoxIcon.Error);
+                g_bProject = false;
+                g_strPrjPath = "";
+                g_strPrjDir = "";
+                g_strXmlPrj = new XmlDocument();
+            }
+            else
+            {
+                //修正ItemName相同而DisplayName不同的命名问题
+                FixDisplayNameValue();
+
+                //4.创建工程目录
+                CreateProjectDir();
+
+                //4.2解压文档文件到目录中
+                UnPackProjectFile();
+
+                // Runs only after the folder is created and unpacked, so it sees the unpacked
+                // files.
+                FixGuidAndCreateTime();
+
+                //设置答疑版本
+                g_nCurrentVersion = versionHistory.GetCurrentVersion();
+                // The answer round is set first because the title below reads it.
+                AfterLoadProject();
+                //默认加载 基本信息
+                WebMain.Navigate(g_strWebRoot + "\\基本信息.html");
+
+                //设置项目名称
+                ArrayList strItemName = new ArrayList();
+                ArrayList strSerialValue = new ArrayList();
+                // Item names and values come back as two parallel lists; lookups below pair them
+                // by position.
+                SplitSeralValue(SerialValueFromXml(), ref strItemName, ref strSerialValue);
+                string strShortName = CommonBLL.GetValue(strItemName, strSerialValue, "标段名称");
+                string strNumber = CommonBLL.GetValue(strItemName, strSerialValue, "标段编号");
+                // For number "A01" and name "Road" the caption reads "[A01]Road".
+                barProjectInfo.Caption = string.Format("[{0}]{1}", strNumber, strShortName);
+
+                // Round 0 means no clarification round yet, so the title omits the round part.
+                if (g_nCurrentVersion > 0)
+                    this.Text = string.Format("{0} - 南京工程总承包网上招标文件制作工具[{2}] - 第[{1}]次答疑", g_strPrjPath, g_nCurrentVersion, g_ToolVersion);
+                else
+                    this.Text = string.Format("{0} - 南京工程总承包网上招标文件制作工具[{1}]", g_strPrjPath, g_ToolVersion);
+            }
+        }
+        /// <summary>
+        /// 加载工程后的处理
+        /// </summary>
+        private void AfterLoadProject()
+        {
+            //设置ctrl-tab顺序
+            InitTab(true);
+        }
+        /// <summary>
+        /// 保存工程
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void bSave_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // The "saved" message appears even when the user cancels the save dialog for an
+            // unsaved project, because OnSaveProject returns silently in that case.
+            OnSaveProject();
+            MessageBox.Show(this, "保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+        /// <summary>
+        /// 文件-保存
+        /// </summary>
+        private void OnSaveProject()
+        {
+            // An empty path means the project was never saved, so the user picks a file first; the
+            // working folder path is then derived from it.
+            if (String.IsNullOrEmpty(g_strPrjPath))
+            {
+                //提示保存工程文件
+                saveDlg.Title = "保存项目文件";
+                saveDlg.Filter = "工程总承包招标项目文件(*.yezf)|*.yezf";
+
+                // Cancelling the dialog leaves everything unsaved and unchanged.
+                if (DialogResult.OK != saveDlg.ShowDialog()) return;
+
+                g_strPrjPath = saveDlg.FileName;
+                g_strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+
+            }
+
+            // Page inputs are flushed before packing, so the packed folder holds the latest edits.
+            SaveHtmlInput();
+            //打包工程目录
+            PackProjectFile();
+
+            //保存XML文件
+            g_strXmlPrj.Save(g_strPrjPath);
+            //修正版本号
+            VersionHistory versionHistory = new VersionHistory(g_strXmlPrj);
+            // The round is re-read after saving so the title matches the stored history.
+            g_nCurrentVersion = versionHistory.GetCurrentVersion();
+
+            //设置项目名称
+            ArrayList strItemName = new ArrayList();
+            ArrayList strSerialValue = new ArrayList();
+            // Same caption and title rules as on open, so they stay in sync after a save.
+            SplitSeralValue(SerialValueFromXml(), ref strItemName, ref strSerialValue);
+            string strShortName = CommonBLL.GetValue(strItemName, strSerialValue, "标段名称");
+            string strNumber = CommonBLL.GetValue(strItemName, strSerialValue, "标段编号");
+
+            barProjectInfo.Caption = string.Format("[{0}]{1}", strNumber, strShortName);
+            // The title wording here differs from the one used on open; both show the round only
+            // when it is above 0.
+            if (g_nCurrentVersion > 0)
+                this.Text = string.Format("{0} - 南京工程总承包网上招标文件制作工具[{2}] - 答疑 [{1}]", g_strPrjPath, g_nCurrentVersion, g_ToolVersion);
+            else
+                this.Text = string.Format("{0} - 南京工程总承包网上招标文件制作工具[{1}]", g_strPrjPath, g_ToolVersion);
+
+            //写入最近处理的项目
+            UpdateLastProject();
+
+        }
+        /// <summary>
+        /// 文件-另存为
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void bSaveAs_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // Save As switches the globals to the new path before copying, so later steps pack and
+            // save into the new location.
+            saveDlg.Title = "另存项目文件";
+            saveDlg.Filter = "工程总承包招标项目文件(*.yezf)|*.yezf";
+
+            if (DialogResult.OK != saveDlg.ShowDialog()) return;
+
+            // The old paths are kept only as the copy source.
+            string strOldPrjPath = g_strPrjPath;
+            string strOldPrjDir = g_strPrjDir;
+
+            //保存新的项目文件位置
+            g_strPrjPath = saveDlg.FileName;
+            g_strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                    Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+
+            //保存Html
+            SaveHtmlInput();
+
+
+            //直接复制原有的工程目录到新目录
+            try
+            {
+                // An existing folder at the target is reused as it is; nothing from the old folder
+                // is copied into it.
+                if (Directory.Exists(g_strPrjDir))
+                {
+
+                }
+                else
+                {
+                    Directory.CreateDirectory(g_strPrjDir);
+                    // The new working folder is hidden, like the one created on open.
+                    File.SetAttributes(g_strPrjDir, FileAttributes.Hidden);
+
+                    // The whole old working folder, including uploaded Word and PDF chapters, is
+                    // copied so the new project keeps them.
+                    CommonBLL.CopyFolderTo(strOldPrjDir, g_strPrjDir);
+                }
+            }
+            catch (Exception e1)
+            {
+                // On a copy failure the method returns after the message, so nothing is packed or
+                // saved.
+                MessageBox.Show(e1.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+
+            //打包工程目录
+            PackProjectFile();
+
+            //保存XML文件
+            g_strXmlPrj.Save(g_strPrjPath);
+            //修正版本号
+            VersionHistory versionHistory = new VersionHistory(g_strXmlPrj);
+            // The round is re-read from the saved XML so the title reflects it.
+            g_nCurrentVersion = versionHistory.GetCurrentVersion();
+
+            if (g_nCurrentVersion > 0)
+                this.Text = string.Format("{0} - 南京工程总承包网上招标文件制作工具[{2}] - 答疑 [{1}]", g_strPrjPath, g_nCurrentVersion, g_ToolVersion);
+            else
+                this.Text = string.Format("{0} - 南京工程总承包网上招标文件制作工具[{1}]", g_strPrjPath, g_ToolVersion);
+
+            //写入最近处理的项目
+            UpdateLastProject();
+
+            // The caption in the bar is not rebuilt here, unlike in OnSaveProject.
+            MessageBox.Show(this, "保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+
+        /// <summary>
+        /// Returns the open-dialog filter for the first uploadable item whose pdf attribute ends
+        /// with strPdf.
+        /// </summary>
+        private String GetUploadFilter(String strPdf)
+        {
+            String filter = String.Empty;
+            // Only items that carry an "up" attribute are considered.
+            XmlNodeList nlItems = g_strXmlPrj.SelectNodes("yide/filetree/group/item[@up]");
+            foreach (XmlNode nodeItem in nlItems)
+            {
+                // A suffix match is used, so the first item in document order wins if several pdf
+                // names share the suffix.
+                if (XmlHelper.GetAttributeInnerTxt(nodeItem, "pdf").EndsWith(strPdf))
+                {
+                    filter = XmlHelper.GetAttributeInnerTxt(nodeItem, "filter");
+                    break;
+                }
+            }
+            // No match, or a match without a filter, falls back to PDF only.
+            if (String.IsNullOrEmpty(filter))
+                filter = "PDF文档|*.pdf";
+            return filter;
+        }
+
+        /// <summary>
+        /// 上传合同文件
+        /// </summary>
+        /// <param name="strFile"></param>
+        private void OnUpContractFile(String strFile)
+        {
+            // Every upload needs a saved project, because the target folders are derived from
+            // g_strPrjPath.
+            if (!CheckProjectBeSaved()) return;
+
+            //选择项目文件
+            openDlg.Title = strFile;
+            // Doc and docx are both accepted, but the copy is always stored under a fixed .doc
+            // name.
+            openDlg.Filter = "WORD格式自拟合同(*.doc;*docx)|*.doc;*.docx";
+
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+
+            //复制文件
+            String strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+            String strWordDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\word");
+            String strPdfDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\pdf");
+            // The word and pdf subfolders are created on demand, so uploads work even if unpacking
+            // produced neither.
+            if (!Directory.Exists(strWordDir))
+                Directory.CreateDirectory(strWordDir);
+            if (!Directory.Exists(strPdfDir))
+                Directory.CreateDirectory(strPdfDir);
+
+            string strDst = Path.Combine(strWordDir, "第四章合同条款及格式自拟.doc");
+            string strDstPDF = Path.Combine(strPdfDir, "第四章合同条款及格式自拟.pdf");
+            // Old Word and PDF copies are removed first, so a failed conversion cannot leave the
+            // previous chapter's PDF in place.
+            if (File.Exists(strDst))
+                File.Delete(strDst);
+            if (File.Exists(strDstPDF))
+                File.Delete(strDstPDF);
+
+            // The chosen file is copied byte for byte; a docx therefore sits under a .doc name
+            // until it is re-saved below.
+            File.WriteAllBytes(strDst, File.ReadAllBytes(openDlg.FileName));
+
+            //执行进度条，复制文件进工程目录中，生成Html，生成PDF
+            FrmProgressBar frm = new FrmProgressBar();
+
+            // The conversion runs inside the progress form; its dialog result tells this method
+            // whether it succeeded.
+            frm.Progress = delegate()
+           {
+               if (File.Exists(strDst))
+               {
+                   //PDF文件 对应全路径名
+                   String pdfPath = Path.Combine(strPdfDir, "第四章合同条款及格式自拟.pdf");
+                   if (File.Exists(pdfPath))
+                       File.Delete(pdfPath);
+                   // An empty "up" attribute only skips the final status text; the PDF is still
+                   // produced.
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第四章合同条款及格式自拟.pdf']"),
+                                   "up"); //对应上传页面条目
+                   bool bSpaceRem = false;
+                   // int.Parse throws if the page attribute is missing or not a number, which ends
+                   // the conversion before any PDF is written.
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='HTGKZ-1']"),
+                        "page"));
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='YBZJZ']"),
+                        "page"));
+                   List<int> listInclude = new List<int>();
+                   // The range is half-open: start 5 and end 9 give pages 5, 6, 7 and 8. If end is
+                   // not greater than start, the list is empty.
+                   for (int i = nStart; i < nEnd; i++)
+                   {
+                       listInclude.Add(i);
+                   }
+                   List<int> listExclude = new List<int>();
+
+                   //更新状态
+                   frm.Progress_Status = "正在修改中...word...";
+
+                   //格式转换
+                   Document doc = null;
+
+                   // The document is loaded from the copied file, not from the user's original.
+                   doc = new Document(strDst);
+                   // The page list is derived from the template markers above; no pages are
+                   // excluded.
+                   UploadBLL.FromDocToPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                   //自拟文档要处理
+                   doc.Save(strDst, Aspose.Words.SaveFormat.Doc);
+
+                   //修改数据源
+                   if (String.IsNullOrEmpty(strUpPage)) return;
+
+                   //更新状态
+                   frm.Progress_Status = "word更改完毕！";
+               }
+               else
+               {
+                   throw new Exception("目标文件不存在！");
+               }
+           };
+
+            // OK, Cancel and Abort are the only results handled; Cancel reports the exception kept
+            // by the progress form.
+            switch (frm.ShowDialog())
+            {
+                case DialogResult.OK:
+                    MessageBox.Show("添加成功！");
+                    break;
+                case DialogResult.Cancel:
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
+                    break;
+                case DialogResult.Abort:
+                    MessageBox.Show("用户终止");
+                    break;
+            }
+
+            //更新web
+            WebMain.Navigate(WebMain.Url.ToString());
+        }
+
+        /// <summary>
+        /// 上传合同专用条款文件
+        /// </summary>
+        /// <param name="strFile"></param>
+        private void OnupContractSpecialItemsFile(String strFile)
+        {
+            // Same flow as the contract upload, with the special-clause file names.
+            if (!CheckProjectBeSaved()) return;
+
+            //选择项目文件
+            openDlg.Title = strFile;
+            openDlg.Filter = "WORD格式自拟专用条款(*.doc;*docx)|*.doc;*.docx";
+
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+
+            //复制文件
+            String strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+            String strWordDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\word");
+            String strPdfDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\pdf");
+            if (!Directory.Exists(strWordDir))
+                Directory.CreateDirectory(strWordDir);
+            if (!Directory.Exists(strPdfDir))
+                Directory.CreateDirectory(strPdfDir);
+
+            // The fixed file name also serves as the key for the matching filetree item below.
+            string strDst = Path.Combine(strWordDir, "第四章合同条款及格式示范文本专用条款.doc");
+            string strDstPDF = Path.Combine(strPdfDir, "第四章合同条款及格式示范文本专用条款.pdf");
+            if (File.Exists(strDst))
+                File.Delete(strDst);
+            if (File.Exists(strDstPDF))
+                File.Delete(strDstPDF);
+
+            File.WriteAllBytes(strDst, File.ReadAllBytes(openDlg.FileName));
+
+            //执行进度条，复制文件进工程目录中，生成Html，生成PDF
+            FrmProgressBar frm = new FrmProgressBar();
+
+            frm.Progress = delegate()
+           {
+               if (File.Exists(strDst))
+               {
+                   //PDF文件 对应全路径名
+                   String pdfPath = Path.Combine(strPdfDir, "第四章合同条款及格式示范文本专用条款.pdf");
+                   if (File.Exists(pdfPath))
+                       File.Delete(pdfPath);
+                   // The pdf attribute in this query must equal the PDF file name used above, or
+                   // no upload entry is found.
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第四章合同条款及格式示范文本专用条款.pdf']"),
+                                   "up"); //对应上传页面条目
+                   bool bSpaceRem = false;
+                   // The page range is the same pair of chapter 4 markers used by the contract
+                   // upload.
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='HTGKZ-1']"),
+                        "page"));
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='YBZJZ']"),
+                        "page"));
+                   List<int> listInclude = new List<int>();
+                   for (int i = nStart; i < nEnd; i++)
+                   {
+                       listInclude.Add(i);
+                   }
+                   List<int> listExclude = new List<int>();
+
+                   //更新状态
+                   frm.Progress_Status = "正在修改中...word...";
+
+                   //格式转换
+                   Document doc = null;
+
+                   // Re-saving below in Doc format makes the content match the .doc name even when
+                   // a docx was uploaded.
+                   doc = new Document(strDst);
+                   UploadBLL.FromDocToPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                   //自拟文档要处理
+                   doc.Save(strDst, Aspose.Words.SaveFormat.Doc);
+
+                   //修改数据源
+                   if (String.IsNullOrEmpty(strUpPage)) return;
+
+                   //更新状态
+                   frm.Progress_Status = "word更改完毕！";
+               }
+               else
+               {
+                   throw new Exception("目标文件不存在！");
+               }
+           };
+
+            // Each outcome only shows a message; the copied Word file stays in place in every
+            // case.
+            switch (frm.ShowDialog())
+            {
+                case DialogResult.OK:
+                    MessageBox.Show("添加成功！");
+                    break;
+                case DialogResult.Cancel:
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
+                    break;
+                case DialogResult.Abort:
+                    MessageBox.Show("用户终止");
+                    break;
+            }
+
+            //更新web
+            WebMain.Refresh();
+        }
+
+        /// <summary>
+        /// 上传发包人提供的补充文件
+        /// </summary>
+        /// <param name="strFile"></param>
+        private void OnupFBRQTYQFile(String strFile)
+        {
+            // Same flow as the other Word uploads, for the chapter 6 supplementary file.
+            if (!CheckProjectBeSaved()) return;
+
+            //选择项目文件
+            openDlg.Title = strFile;
+            openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
+
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+
+            //复制文件
+            String strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+            String strWordDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\word");
+            String strPdfDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\pdf");
+            if (!Directory.Exists(strWordDir))
+                Directory.CreateDirectory(strWordDir);
+            if (!Directory.Exists(strPdfDir))
+                Directory.CreateDirectory(strPdfDir);
+
+            string strDst = Path.Combine(strWordDir, "第六章发包人其他要求自拟文档.doc");
+            string strDstPDF = Path.Combine(strPdfDir, "第六章发包人其他要求自拟文档.pdf");
+            if (File.Exists(strDst))
+                File.Delete(strDst);
+            if (File.Exists(strDstPDF))
+                File.Delete(strDstPDF);
+
+            File.WriteAllBytes(strDst, File.ReadAllBytes(openDlg.FileName));
+
+            //执行进度条，复制文件进工程目录中，生成Html，生成PDF
+            FrmProgressBar frm = new FrmProgressBar();
+
+            frm.Progress = delegate()
+           {
+               if (File.Exists(strDst))
+               {
+                   //PDF文件 对应全路径名
+                   String pdfPath = Path.Combine(strPdfDir, "第六章发包人其他要求自拟文档.pdf");
+                   if (File.Exists(pdfPath))
+                       File.Delete(pdfPath);
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第六章发包人其他要求自拟文档.pdf']"),
+                                   "up"); //对应上传页面条目
+                   bool bSpaceRem = false;
+                   // This range ends where the next chapter 6 item starts, so the two chapter 6
+                   // uploads cover adjacent page spans.
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='FBRQTYQ']"),
+                        "page"));
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='RFBRQCLQDTJ']"),
+                        "page"));
+                   List<int> listInclude = new List<int>();
+                   for (int i = nStart; i < nEnd; i++)
+                   {
+                       listInclude.Add(i);
+                   }
+                   List<int> listExclude = new List<int>();
+
+                   //更新状态
+                   frm.Progress_Status = "正在修改中...word...";
+
+                   //格式转换
+                   Document doc = null;
+
+                   doc = new Document(strDst);
+                   UploadBLL.FromDocToPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                   //自拟文档要处理
+                   doc.Save(strDst, Aspose.Words.SaveFormat.Doc);
+
+                   //修改数据源
+                   if (String.IsNullOrEmpty(strUpPage)) return;
+
+                   //更新状态
+                   frm.Progress_Status = "word更改完毕！";
+               }
+               else
+               {
+                   throw new Exception("目标文件不存在！");
+               }
+           };
+
+            switch (frm.ShowDialog())
+            {
+                case DialogResult.OK:
+                    MessageBox.Show("添加成功！");
+                    break;
+                case DialogResult.Cancel:
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
+                    break;
+                case DialogResult.Abort:
+                    MessageBox.Show("用户终止");
+                    break;
+            }
+
+            //更新web
+            WebMain.Refresh();
+        }
+        /// <summary>
+        /// 上传发包人要求附件清单自拟文档
+        /// </summary>
+        /// <param name="strFile"></param>
+        private void OnupFBRYQFJQDFile(String strFile)
+        {
+            // Same flow as the other Word uploads, for the chapter 6 attachment list.
+            if (!CheckProjectBeSaved()) return;
+
+            //选择项目文件
+            openDlg.Title = strFile;
+            openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
+
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+
+            //复制文件
+            String strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+            String strWordDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\word");
+            String strPdfDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\pdf");
+            if (!Directory.Exists(strWordDir))
+                Directory.CreateDirectory(strWordDir);
+            if (!Directory.Exists(strPdfDir))
+                Directory.CreateDirectory(strPdfDir);
+
+            string strDst = Path.Combine(strWordDir, "第六章发包人要求附件清单自拟文档.doc");
+            string strDstPDF = Path.Combine(strPdfDir, "第六章发包人要求附件清单自拟文档.pdf");
+            if (File.Exists(strDst))
+                File.Delete(strDst);
+            if (File.Exists(strDstPDF))
+                File.Delete(strDstPDF);
+
+            File.WriteAllBytes(strDst, File.ReadAllBytes(openDlg.FileName));
+
+            //执行进度条，复制文件进工程目录中，生成Html，生成PDF
+            FrmProgressBar frm = new FrmProgressBar();
+
+            frm.Progress = delegate()
+           {
+               if (File.Exists(strDst))
+               {
+                   //PDF文件 对应全路径名
+                   String pdfPath = Path.Combine(strPdfDir, "第六章发包人要求附件清单自拟文档.pdf");
+                   if (File.Exists(pdfPath))
+                       File.Delete(pdfPath);
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第六章发包人要求附件清单自拟文档.pdf']"),
+                                   "up"); //对应上传页面条目
+                   bool bSpaceRem = false;
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='FBRYQFJQD']"),
+                        "page"));
+                   // The end marker here is the start marker of the supplementary upload, so the
+                   // ranges do not overlap.
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='FBRQTYQ']"),
+                        "page"));
+                   List<int> listInclude = new List<int>();
+                   for (int i = nStart; i < nEnd; i++)
+                   {
+                       listInclude.Add(i);
+                   }
+                   List<int> listExclude = new List<int>();
+
+                   //更新状态
+                   frm.Progress_Status = "正在修改中...word...";
+
+                   //格式转换
+                   Document doc = null;
+
+                   doc = new Document(strDst);
+                   UploadBLL.FromDocToPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                   //自拟文档要处理
+                   doc.Save(strDst, Aspose.Words.SaveFormat.Doc);
+
+                   //修改数据源
+                   if (String.IsNullOrEmpty(strUpPage)) return;
+
+                   //更新状态
+                   frm.Progress_Status = "word更改完毕！";
+               }
+               else
+               {
+                   throw new Exception("目标文件不存在！");
+               }
+           };
+
+            switch (frm.ShowDialog())
+            {
+                case DialogResult.OK:
+                    MessageBox.Show("添加成功！");
+                    break;
+                case DialogResult.Cancel:
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
+                    break;
+                case DialogResult.Abort:
+                    MessageBox.Show("用户终止");
+                    break;
+            }
+
+            //更新web
+            WebMain.Refresh();
+        }
+        /// <summary>
+        /// 上传投标文件自拟文档
+        /// </summary>
+        /// <param name="strFile"></param>
+        private void OnupFBRTGDCLFile(String strFile)
+        {
+            // This upload accepts either Word or PDF, and the two are stored under different
+            // names.
+            if (!CheckProjectBeSaved()) return;
+
+            //选择项目文件
+            openDlg.Title = strFile;
+            openDlg.Filter = "WORD或PDF格式(*.doc;*docx;*.pdf)|*.doc;*docx;*.pdf";
+
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+            // A chosen file that no longer exists ends the upload quietly.
+            if (!File.Exists(openDlg.FileName)) return;
+            //避免替换分两种文件：doc和pdf
+            String strDstDoc = Path.Combine(g_strPrjDir, "word\\第七章发包人提供的资料自拟文档.doc");
+            String strDstDocPDF = Path.Combine(g_strPrjDir, "word\\第七章发包人提供的资料自拟文档.pdf");
+            String strDstPDF = Path.Combine(g_strPrjDir, "pdf\\第七章发包人提供的资料自拟文档.pdf");
+            if (File.Exists(strDstDoc)) File.Delete(strDstDoc);
+            if (File.Exists(strDstDocPDF)) File.Delete(strDstDocPDF);
+            if (File.Exists(strDstPDF)) File.Delete(strDstPDF);
+
+            String strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+            String strWordDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\word");
+            String strPdfDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\pdf");
+            if (!Directory.Exists(strWordDir))
+                Directory.CreateDirectory(strWordDir);
+            if (!Directory.Exists(strPdfDir))
+                Directory.CreateDirectory(strPdfDir);
+
+            string strDst = Path.Combine(strWordDir, "第七章发包人提供的资料自拟文档.doc");
+            // The PDF output path is reassigned to the same value built from the derived pdf
+            // folder.
+            strDstPDF = Path.Combine(strPdfDir, "第七章发包人提供的资料自拟文档.pdf");
+
+
+            //增加两种处理方式：复制doc和pdf
+            int nFileType = 0;
+            //根据文件类型确定word目录中的目标文件
+            FileInfo fileInfo = new FileInfo(openDlg.FileName);
+            // The extension decides both the stored name and the conversion branch; ".docx" is
+            // stored as .doc like ".doc".
+            switch (fileInfo.Extension.ToLower())
+            {
+                case ".doc":
+                case ".docx":
+                    nFileType = 1;
+                    strDst = Path.Combine(strWordDir, "第七章发包人提供的资料自拟文档.doc");
+                    break;
+                // A PDF is stored in the word folder under a .pdf name, so it never overwrites a
+                // Word upload.
+                case ".pdf":
+                    nFileType = 0;
+                    strDst = Path.Combine(strWordDir, "第七章发包人提供的资料自拟文档.pdf");
+                    break;
+            }
+            // The target is deleted again because its name depends on the chosen type.
+            if (File.Exists(strDst))
+                File.Delete(strDst);
+            if (File.Exists(strDstPDF))
+                File.Delete(strDstPDF);
+            File.WriteAllBytes(strDst, File.ReadAllBytes(openDlg.FileName));
+
+            //执行进度条，复制文件进工程目录中，生成Html，生成PDF
+            FrmProgressBar frm = new FrmProgressBar();
+
+            frm.Progress = delegate()
+           {
+               if (File.Exists(strDst))
+               {
+                   //PDF文件 对应全路径名
+                   String pdfPath = Path.Combine(strPdfDir, "第七章发包人提供的资料自拟文档.pdf");
+                   if (File.Exists(pdfPath))
+                       File.Delete(pdfPath);
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第七章发包人提供的资料自拟文档.pdf']"),
+                                   "up"); //对应上传页面条目
+                   bool bSpaceRem = false;
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第七章']/item[@up='QTWJJGD']"),
+                        "page"));
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第七章']/item[@up='TZADJQD']"),
+                        "page"));
+                   List<int> listInclude = new List<int>();
+                   for (int i = nStart; i < nEnd; i++)
+                   {
+                       listInclude.Add(i);
+                   }
+                   List<int> listExclude = new List<int>();
+
+                   //更新状态
+                   frm.Progress_Status = "正在修改中...word...";
+
+                   //格式转换,word/doc,pdf 两种处理方法
+                   Document doc = null;
+                   // Type 1 re-saves the Word file in Doc format; type 0 writes the result only to
+                   // the PDF output path.
+                   switch (nFileType)
+                   {
+                       case 1:
+                           doc = new Document(strDst);
+                           UploadBLL.FromDocToPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                           //自拟文档要处理
+                           doc.Save(strDst, Aspose.Words.SaveFormat.Doc);
+
+                           break;
+                       case 0:
+                           doc = new Document(strDst);
+                           // The PDF branch uses the PDF-to-PDF helper with the same page list and
+                           // then saves straight to the output path.
+                           UploadBLL.ToPdfFromPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                           //自拟文档要处理
+                           doc.Save(pdfPath, Aspose.Words.SaveFormat.Pdf);
+                           break;
+                   }
+
+                   //修改数据源
+                   if (String.IsNullOrEmpty(strUpPage)) return;
+
+                   //更新状态
+                   frm.Progress_Status = "word更改完毕！";
+               }
+               else
+               {
+                   throw new Exception("目标文件不存在！");
+               }
+           };
+
+            switch (frm.ShowDialog())
+            {
+                case DialogResult.OK:
+                    MessageBox.Show("添加成功！");
+                    break;
+                case DialogResult.Cancel:
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
+                    break;
+                case DialogResult.Abort:
+                    MessageBox.Show("用户终止");
+                    break;
+            }
+
+            //更新web
+            WebMain.Refresh();
+        }
+        /// <summary>
+        /// 上传特殊说明或者澄清
+        /// </summary>
+        /// <param name="strFile"></param>
+        private void OnupZDSSJZCFile(String strFile)
+        {
+            // Same flow as the other Word uploads, for the chapter 8 litigation form.
+            if (!CheckProjectBeSaved()) return;
+
+            //选择项目文件
+            openDlg.Title = strFile;
+            openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
+
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+
+            //复制文件
+            String strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+            String strWordDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\word");
+            String strPdfDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\pdf");
+            if (!Directory.Exists(strWordDir))
+                Directory.CreateDirectory(strWordDir);
+            if (!Directory.Exists(strPdfDir))
+                Directory.CreateDirectory(strPdfDir);
+
+            string strDst = Path.Combine(strWordDir, "第八章商务标近年发生的重大诉讼及仲裁情况范本格式.doc");
+            string strDstPDF = Path.Combine(strPdfDir, "第八章商务标近年发生的重大诉讼及仲裁情况范本格式.pdf");
+            if (File.Exists(strDst))
+                File.Delete(strDst);
+            if (File.Exists(strDstPDF))
+                File.Delete(strDstPDF);
+
+            File.WriteAllBytes(strDst, File.ReadAllBytes(openDlg.FileName));
+
+            //执行进度条，复制文件进工程目录中，生成Html，生成PDF
+            FrmProgressBar frm = new FrmProgressBar();
+
+            frm.Progress = delegate()
+           {
+               if (File.Exists(strDst))
+               {
+                   //PDF文件 对应全路径名
+                   String pdfPath = Path.Combine(strPdfDir, "第八章商务标近年发生的重大诉讼及仲裁情况范本格式.pdf");
+                   if (File.Exists(pdfPath))
+                       File.Delete(pdfPath);
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标近年发生的重大诉讼及仲裁情况范本格式.pdf']"),
+                                   "up"); //对应上传页面条目
+                   bool bSpaceRem = false;
+                   // Three chapter 8 uploads share DQTZCN as their end marker, so each range runs
+                   // from its own start marker up to that shared point.
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='SAN-1']"),
+                        "page"));
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZCN']"),
+                        "page"));
+                   List<int> listInclude = new List<int>();
+                   for (int i = nStart; i < nEnd; i++)
+                   {
+                       listInclude.Add(i);
+                   }
+                   List<int> listExclude = new List<int>();
+
+                   //更新状态
+                   frm.Progress_Status = "正在修改中...word...";
+
+                   //格式转换
+                   Document doc = null;
+
+                   doc = new Document(strDst);
+                   UploadBLL.FromDocToPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                   //自拟文档要处理
+                   doc.Save(strDst, Aspose.Words.SaveFormat.Doc);
+
+                   //修改数据源
+                   if (String.IsNullOrEmpty(strUpPage)) return;
+
+                   //更新状态
+                   frm.Progress_Status = "word更改完毕！";
+               }
+               else
+               {
+                   throw new Exception("目标文件不存在！");
+               }
+           };
+
+            switch (frm.ShowDialog())
+            {
+                case DialogResult.OK:
+                    MessageBox.Show("添加成功！");
+                    break;
+                case DialogResult.Cancel:
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
+                    break;
+                case DialogResult.Abort:
+                    MessageBox.Show("用户终止");
+                    break;
+            }
+
+            //更新web
+            WebMain.Refresh();
+        }
+        /// <summary>
+        /// 上传其他承诺或者说明
+        /// </summary>
+        /// <param name="strFile"></param>
+        private void OnupQTCNFile(String strFile)
+        {
+            // Same flow as the other Word uploads, for the chapter 8 other-commitments form.
+            if (!CheckProjectBeSaved()) return;
+
+            //选择项目文件
+            openDlg.Title = strFile;
+            openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
+
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+
+            //复制文件
+            String strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+            String strWordDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\word");
+            String strPdfDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\pdf");
+            if (!Directory.Exists(strWordDir))
+                Directory.CreateDirectory(strWordDir);
+            if (!Directory.Exists(strPdfDir))
+                Directory.CreateDirectory(strPdfDir);
+
+            string strDst = Path.Combine(strWordDir, "第八章商务标其他承诺范本格式.doc");
+            string strDstPDF = Path.Combine(strPdfDir, "第八章商务标其他承诺范本格式.pdf");
+            if (File.Exists(strDst))
+                File.Delete(strDst);
+            if (File.Exists(strDstPDF))
+                File.Delete(strDstPDF);
+
+            File.WriteAllBytes(strDst, File.ReadAllBytes(openDlg.FileName));
+
+            //执行进度条，复制文件进工程目录中，生成Html，生成PDF
+            FrmProgressBar frm = new FrmProgressBar();
+
+            frm.Progress = delegate()
+           {
+               if (File.Exists(strDst))
+               {
+                   //PDF文件 对应全路径名
+                   String pdfPath = Path.Combine(strPdfDir, "第八章商务标其他承诺范本格式.pdf");
+                   if (File.Exists(pdfPath))
+                       File.Delete(pdfPath);
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标其他承诺范本格式.pdf']"),
+                                   "up"); //对应上传页面条目
+                   bool bSpaceRem = false;
+                   // Starts at QT-1 and ends at the shared DQTZCN marker.
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='QT-1']"),
+                        "page"));
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZCN']"),
+                        "page"));
+                   List<int> listInclude = new List<int>();
+                   for (int i = nStart; i < nEnd; i++)
+                   {
+                       listInclude.Add(i);
+                   }
+                   List<int> listExclude = new List<int>();
+
+                   //更新状态
+                   frm.Progress_Status = "正在修改中...word...";
+
+                   //格式转换
+                   Document doc = null;
+
+                   doc = new Document(strDst);
+                   UploadBLL.FromDocToPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                   //自拟文档要处理
+                   doc.Save(strDst, Aspose.Words.SaveFormat.Doc);
+
+                   //修改数据源
+                   if (String.IsNullOrEmpty(strUpPage)) return;
+
+                   //更新状态
+                   frm.Progress_Status = "word更改完毕！";
+               }
+               else
+               {
+                   throw new Exception("目标文件不存在！");
+               }
+           };
+
+            switch (frm.ShowDialog())
+            {
+                case DialogResult.OK:
+                    MessageBox.Show("添加成功！");
+                    break;
+                case DialogResult.Cancel:
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
+                    break;
+                case DialogResult.Abort:
+                    MessageBox.Show("用户终止");
+                    break;
+            }
+
+            //更新web
+            WebMain.Refresh();
+        }
+
+        /// <summary>
+        /// 上传近项目情况
+        /// </summary>
+        /// <param name="strFile"></param>
+        private void OnupXCJXMQKFile(String strFile)
+        {
+            // Same flow as the other Word uploads, for the chapter 8 current-projects table.
+            if (!CheckProjectBeSaved()) return;
+
+            //选择项目文件
+            openDlg.Title = strFile;
+            openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
+
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+
+            //复制文件
+            String strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+            String strWordDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\word");
+            String strPdfDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\pdf");
+            if (!Directory.Exists(strWordDir))
+                Directory.CreateDirectory(strWordDir);
+            if (!Directory.Exists(strPdfDir))
+                Directory.CreateDirectory(strPdfDir);
+
+            string strDst = Path.Combine(strWordDir, "第八章商务标正在实施和新承接的项目情况表范本格式.doc");
+            string strDstPDF = Path.Combine(strPdfDir, "第八章商务标正在实施和新承接的项目情况表范本格式.pdf");
+            if (File.Exists(strDst))
+                File.Delete(strDst);
+            if (File.Exists(strDstPDF))
+                File.Delete(strDstPDF);
+
+            File.WriteAllBytes(strDst, File.ReadAllBytes(openDlg.FileName));
+
+            //执行进度条，复制文件进工程目录中，生成Html，生成PDF
+            FrmProgressBar frm = new FrmProgressBar();
+
+            frm.Progress = delegate()
+           {
+               if (File.Exists(strDst))
+               {
+                   //PDF文件 对应全路径名
+                   String pdfPath = Path.Combine(strPdfDir, "第八章商务标正在实施和新承接的项目情况表范本格式.pdf");
+                   if (File.Exists(pdfPath))
+                       File.Delete(pdfPath);
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标正在实施和新承接的项目情况表范本格式.pdf']"),
+                                   "up"); //对应上传页面条目
+                   bool bSpaceRem = false;
+                   // Starts at XMQK-1 and ends at the shared DQTZCN marker.
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='XMQK-1']"),
+                        "page"));
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZCN']"),
+                        "page"));
+                   List<int> listInclude = new List<int>();
+                   for (int i = nStart; i < nEnd; i++)
+                   {
+                       listInclude.Add(i);
+                   }
+                   List<int> listExclude = new List<int>();
+
+                   //更新状态
+                   frm.Progress_Status = "正在修改中...word...";
+
+                   //格式转换
+                   Document doc = null;
+
+                   doc = new Document(strDst);
+                   UploadBLL.FromDocToPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                   //自拟文档要处理
+                   doc.Save(strDst, Aspose.Words.SaveFormat.Doc);
+
+                   //修改数据源
+                   if (String.IsNullOrEmpty(strUpPage)) return;
+
+                   //更新状态
+                   frm.Progress_Status = "word更改完毕！";
+               }
+               else
+               {
+                   throw new Exception("目标文件不存在！");
+               }
+           };
+
+            switch (frm.ShowDialog())
+            {
+                case DialogResult.OK:
+                    MessageBox.Show("添加成功！");
+                    break;
+                case DialogResult.Cancel:
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
+                    break;
+                case DialogResult.Abort:
+                    MessageBox.Show("用户终止");
+                    break;
+            }
+
+            //更新web
+            WebMain.Refresh();
+        }
+
+        /// <summary>
+        /// 上传行贿犯罪告知函格式
+        /// </summary>
+        /// <param name="strFile"></param>
+        private void OnupXHFZCXGZHFile(String strFile)
+        {
+            // Same flow as the other Word uploads, for the chapter 8 bribery inquiry letter.
+            if (!CheckProjectBeSaved()) return;
+
+            //选择项目文件
+            openDlg.Title = strFile;
+            openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
+
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+
+            //复制文件
+            String strPrjDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~");
+            String strWordDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\word");
+            String strPdfDir = Path.Combine(Path.GetDirectoryName(g_strPrjPath),
+                        Path.GetFileNameWithoutExtension(g_strPrjPath) + "ydtmp~\\pdf");
+            if (!Directory.Exists(strWordDir))
+                Directory.CreateDirectory(strWordDir);
+            if (!Directory.Exists(strPdfDir))
+                Directory.CreateDirectory(strPdfDir);
+
+            string strDst = Path.Combine(strWordDir, "第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.doc");
+            string strDstPDF = Path.Combine(strPdfDir, "第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.pdf");
+            if (File.Exists(strDst))
+                File.Delete(strDst);
+            if (File.Exists(strDstPDF))
+                File.Delete(strDstPDF);
+
+            File.WriteAllBytes(strDst, File.ReadAllBytes(openDlg.FileName));
+
+            //执行进度条，复制文件进工程目录中，生成Html，生成PDF
+            FrmProgressBar frm = new FrmProgressBar();
+
+            frm.Progress = delegate()
+           {
+               if (File.Exists(strDst))
+               {
+                   //PDF文件 对应全路径名
+                   String pdfPath = Path.Combine(strPdfDir, "第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.pdf");
+                   if (File.Exists(pdfPath))
+                       File.Delete(pdfPath);
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.pdf']"),
+                                   "up"); //对应上传页面条目
+                   bool bSpaceRem = false;
+                   // Unlike the other chapter 8 uploads, this range ends at DQTZYJ rather than
+                   // DQTZCN.
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='XHFZ-1']"),
+                        "page"));
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZYJ']"),
+                        "page"));
+                   List<int> listInclude = new List<int>();
+                   for (int i = nStart; i < nEnd; i++)
+                   {
+                       listInclude.Add(i);
+                   }
+                   List<int> listExclude = new List<int>();
+
+                   //更新状态
+                   frm.Progress_Status = "正在修改中...word...";
+
+                   //格式转换
+                   Document doc = null;
+
+                   // The loaded document is re-saved below in Doc format over the copied file.
+                   doc = new Document(strDst);
+                   UploadBLL.FromDocToPdf(doc, pdfPath, bSpaceRem, listInclude, listExclude);
+
+                   //自拟文档要处理
+                   doc.Save(strDst, Aspose.Words.SaveFormat.Doc);
+
+                   //修改数据源
+                   if (String.IsNullOrEmpty(strUpPage)) return;
+
+                   //更新状态
+                   frm.Progress_Status = "word更改完毕！";
+               }
+               else
+               {
+                   throw new Exception("目标文件不存在！");
+               }
+           };
+
+            // The page is refreshed whatever the outcome, so a failed conversion still shows the
+            // page without its PDF.
+            switch (frm.ShowDialog())
+            {
+                case DialogResult.OK:
+                    MessageBox.Show("添加成功！");
+                    break;
+                case DialogResult.Cancel:
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
+                    break;
+                case DialogResult.Abort:
+                    MessageBox.Show("用户终止");
+                    break;
+            }
+
+            //更新web
+            WebMain.Refresh();
+        }
+
+
+    }
+}
