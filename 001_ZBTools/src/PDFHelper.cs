@@ -1,6 +1,5 @@
 using System;
 
-using Word = Microsoft.Office.Interop.Word;
 using Aspose.Words;
 using ZBTools;
 using System.Windows.Forms;
@@ -8,8 +7,7 @@ using System.Windows.Forms;
 namespace ZBTools
 {
     /// <summary>
-    /// PDF conversion through Aspose.Words. The Word interop namespace is imported but no Word
-    /// member is used here.
+    /// PDF conversion through Aspose.Words.
     /// </summary>
     public class PDFHelper
     {

@@ -14,7 +14,6 @@ using Aspose.Words.Replacing;
 using Aspose.Words.Lists;
 
 using ZBTools.BLL;
-using ZBTools.DAL;
 using ZBTools.Model;
 using Newtonsoft.Json;
 using System.Xml;

@@ -11,14 +11,10 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraNavBar;
 using ZBTools.BLL;
-using ZBTools.DAL;
 using Aspose.Words;
-using WebService;
 using HtmlEngine;
 using XmlTools;
 using DevExpress.XtraBars.Ribbon;
@@ -400,7 +396,7 @@ namespace ZBTools
             }
 
             String bid_zbfs_sfz = ZBTools.BLL.CommonBLL.GetValue(HtmlArrName, HtmlArrValue, "招标方式及资格审查方式组合值");
-            XmlNodeList itemList = g_strXmlPrj.SelectNodes(string.Format("lantenia/filetree/group[@catagory='{0}']/item", sCatagory));
+            XmlNodeList itemList = g_strXmlPrj.SelectNodes(string.Format("yide/filetree/group[@catagory='{0}']/item", sCatagory));
             foreach (XmlNode fileNode in itemList)
             {
                 if (null == fileNode.Attributes["name"] || null == fileNode.Attributes["url"])
@@ -482,7 +478,7 @@ namespace ZBTools
         private ArrayList GetSkipValidate(ref ArrayList arrXmlName, ref ArrayList arrXmlValue)
         {
             ArrayList arrSkipValidate = new ArrayList();
-            XmlNodeList itemSkipValidate = g_strXmlPrj.SelectNodes("lantenia/skipvalidate/item");
+            XmlNodeList itemSkipValidate = g_strXmlPrj.SelectNodes("yide/skipvalidate/item");
             if (!(itemSkipValidate.Count > 0)) return arrSkipValidate;
 
             foreach (XmlNode skipNode in itemSkipValidate)
@@ -721,7 +717,7 @@ namespace ZBTools
             string Pdf = string.Empty;
             string sSignPdf = string.Empty;
 
-            XmlNodeList nodes = g_strXmlPrj.SelectNodes("lantenia/fileinfo/item[@pdf]");
+            XmlNodeList nodes = g_strXmlPrj.SelectNodes("yide/fileinfo/item[@pdf]");
 
             XmlNode nd = null;
             foreach (XmlNode node in nodes)

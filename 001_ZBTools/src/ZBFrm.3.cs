@@ -9,7 +9,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraGrid.Columns;
 using AxiWebPDF;
 
 namespace ZBTools
@@ -57,7 +56,7 @@ namespace ZBTools
             // The item is expected to carry displayname, documentname, paraname and comtype
             // attributes. A missing one throws, because the attribute lookup returns null before
             // .Value is read.
-            XmlNodeList xnl = g_strXmlPrj.SelectNodes("lantenia/displayfield/item[@compare='1']");
+            XmlNodeList xnl = g_strXmlPrj.SelectNodes("yide/displayfield/item[@compare='1']");
             foreach (XmlNode xn in xnl)
             {
                 string strDisplayName = xn.Attributes["displayname"].Value;
@@ -231,7 +230,7 @@ namespace ZBTools
             string strAppPath = Path.GetDirectoryName(Application.ExecutablePath);
             string strPathHtml = Path.Combine(strAppPath, "wwwroot\\jl\\zb");
 
-            XmlNodeList xnl = g_strXmlPrj.SelectNodes("lantenia/filetree/item");
+            XmlNodeList xnl = g_strXmlPrj.SelectNodes("yide/filetree/item");
             foreach (XmlNode xn in xnl)
             {
                 if (xn.Attributes["name"] == null || null == xn.Attributes["url"])

@@ -9,13 +9,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using System.Xml;
 using XmlTools;
-using Utility;
 using System.IO;
 
 using System.Security.Cryptography;
 using Aspose.Words;
 
-using DevComponents.DotNetBar;
 using ZBTools.Model;
 
 namespace ZBTools
@@ -23,8 +21,51 @@ namespace ZBTools
     /// <summary>
     /// YZF主界面
     /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
     public partial class ZBFrm : DevExpress.XtraBars.Ribbon.RibbonForm
     {
+        #region 变量
+        private bool g_bProject = false;               //是否打开了工程
+        private string g_strPrjPath = string.Empty;     //工程文件路径
+        private string g_strPrjDir = string.Empty;      //工程工作目录（xxxydtmp~）
+        private XmlDocument g_strXmlPrj = new XmlDocument(); //工程XML
+        private int g_nCurrentVersion = 0;              //答疑轮次，招标为0
+        private string g_strWebRoot = FileBLL.GetZBDstDir(); //解析后页面目录
+        private string g_ToolVersion = typeof(ZBFrm).Assembly.GetName().Version.ToString();
+        private string g_strErr = string.Empty;
+        private string g_FileCreateTime = string.Empty;
+        private string g_strZipZB = string.Empty;
+        private string g_strZBFileDigitalSignalHash = string.Empty;
+        private string g_strZBSoftVersionHash = string.Empty;
+        private string g_strZipZBHash = string.Empty;
+        private string g_strMakingPDF = string.Empty;
+        private string g_ZBCategory = string.Empty;
+        private bool g_bValidate = false;               //页面加载后执行验证
+        private int g_nNewPrjCount = 0;                 //新建未保存工程计数
+        private ZBBLL zbBLL = new ZBBLL();
+        private FrmError g_FrmError = new FrmError();
+        private HtmlDocument g_htmlDoc = null;
+        private HtmlElement g_Text_AcadTxt = null;
+        private HtmlElement g_Text_AcadCmd = null;
+        private string curName = string.Empty;
+        private string curState = string.Empty;
+        private System.Drawing.Color disabledNodeColor = System.Drawing.Color.Gray;
+        #endregion
+
+        public ZBFrm()
+        {
+            InitializeComponent();
+            WebMain.ObjectForScripting = this;
+            //解析页面模板
+            HtmlEngine.HtmlEngine.Decode(FileBLL.GetZBXmlTemplatePath(), true,
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wwwroot", "jl", "zb"), g_strWebRoot);
+            bool bRemind = false;
+            bool.TryParse(ConfigAppSettings.GetValue("EnableSaveRemind"), out bRemind);
+            chkEnableRemind.EditValue = bRemind;
+            SetControlState(false);
+            this.Text = string.Format("南京工程总承包网上招标文件制作工具[{0}]", g_ToolVersion);
+        }
+
         /// <summary>
         /// 打开工程
         /// </summary>
@@ -367,7 +408,7 @@ namespace ZBTools
 
             // The conversion runs inside the progress form; its dialog result tells this method
             // whether it succeeded.
-            frm.Progress = delegate()
+            frm.Progress = delegate
            {
                if (File.Exists(strDst))
                {
@@ -481,7 +522,7 @@ namespace ZBTools
             //执行进度条，复制文件进工程目录中，生成Html，生成PDF
             FrmProgressBar frm = new FrmProgressBar();
 
-            frm.Progress = delegate()
+            frm.Progress = delegate
            {
                if (File.Exists(strDst))
                {
@@ -591,7 +632,7 @@ namespace ZBTools
             //执行进度条，复制文件进工程目录中，生成Html，生成PDF
             FrmProgressBar frm = new FrmProgressBar();
 
-            frm.Progress = delegate()
+            frm.Progress = delegate
            {
                if (File.Exists(strDst))
                {
@@ -694,7 +735,7 @@ namespace ZBTools
             //执行进度条，复制文件进工程目录中，生成Html，生成PDF
             FrmProgressBar frm = new FrmProgressBar();
 
-            frm.Progress = delegate()
+            frm.Progress = delegate
            {
                if (File.Exists(strDst))
                {
@@ -830,7 +871,7 @@ namespace ZBTools
             //执行进度条，复制文件进工程目录中，生成Html，生成PDF
             FrmProgressBar frm = new FrmProgressBar();
 
-            frm.Progress = delegate()
+            frm.Progress = delegate
            {
                if (File.Exists(strDst))
                {
@@ -947,7 +988,7 @@ namespace ZBTools
             //执行进度条，复制文件进工程目录中，生成Html，生成PDF
             FrmProgressBar frm = new FrmProgressBar();
 
-            frm.Progress = delegate()
+            frm.Progress = delegate
            {
                if (File.Exists(strDst))
                {
@@ -1050,7 +1091,7 @@ namespace ZBTools
             //执行进度条，复制文件进工程目录中，生成Html，生成PDF
             FrmProgressBar frm = new FrmProgressBar();
 
-            frm.Progress = delegate()
+            frm.Progress = delegate
            {
                if (File.Exists(strDst))
                {
@@ -1153,7 +1194,7 @@ namespace ZBTools
             //执行进度条，复制文件进工程目录中，生成Html，生成PDF
             FrmProgressBar frm = new FrmProgressBar();
 
-            frm.Progress = delegate()
+            frm.Progress = delegate
            {
                if (File.Exists(strDst))
                {
@@ -1256,7 +1297,7 @@ namespace ZBTools
             //执行进度条，复制文件进工程目录中，生成Html，生成PDF
             FrmProgressBar frm = new FrmProgressBar();
 
-            frm.Progress = delegate()
+            frm.Progress = delegate
            {
                if (File.Exists(strDst))
                {
@@ -1324,6 +1365,296 @@ namespace ZBTools
             WebMain.Refresh();
         }
 
+        #region 工程状态与工作目录
 
+        /// <summary>
+        /// 设置工程打开/关闭时的界面状态
+        /// </summary>
+        private void SetControlState(bool bProject)
+        {
+            g_bProject = bProject;
+            //打开工程时才允许页面导航
+            m_Timer.Enabled = bProject;
+            foreach (BarItem item in new BarItem[] { iSave, iSaveAs, iClose, bSave, bSaveAs, bCheckErr, bExportToWord })
+                item.Enabled = bProject;
+            if (!bProject)
+            {
+                tvwZBFile.Nodes.Clear();
+                barProjectInfo.Caption = string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// 询问是否保存并关闭当前工程，取消时返回 false
+        /// </summary>
+        private bool CloseCurrentProject()
+        {
+            if (!g_bProject) return true;
+            DialogResult res = MessageBox.Show("是否保存当前工程？", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (DialogResult.Cancel == res) return false;
+            if (DialogResult.Yes == res) bSave_ItemClick(null, null);
+            SetControlState(false);
+            RemoveProjectDir();
+            return true;
+        }
+
+        private void bOpen_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            openDlg.Title = "打开项目文件";
+            openDlg.Filter = "工程总承包招标/答疑项目文件(*.yezf,*.yecf)|*.yezf;*.yecf";
+            openDlg.FileName = "";
+            if (DialogResult.OK != openDlg.ShowDialog()) return;
+            OnOpenProject(openDlg.FileName);
+        }
+
+        private void bClosePrj_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CloseCurrentProject()) return;
+            g_strPrjPath = string.Empty;
+            g_strPrjDir = string.Empty;
+            g_strXmlPrj = new XmlDocument();
+            g_htmlDoc = null;
+            WebMain.Navigate("about:blank");
+            this.Text = string.Format("南京工程总承包网上招标文件制作工具[{0}]", g_ToolVersion);
+        }
+
+        private void bExit_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CloseCurrentProject()) return;
+            Close();
+        }
+
+        private void RemoveProjectDir()
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(g_strPrjDir) && Directory.Exists(g_strPrjDir))
+                    Directory.Delete(g_strPrjDir, true);
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>
+        /// 创建隐藏的工作目录及 word、pdf、zip 子目录
+        /// </summary>
+        private void CreateProjectDir()
+        {
+            Directory.CreateDirectory(g_strPrjDir);
+            File.SetAttributes(g_strPrjDir, FileAttributes.Hidden);
+            foreach (string strSub in new string[] { "word", "pdf", "zip" })
+                Directory.CreateDirectory(Path.Combine(g_strPrjDir, strSub));
+        }
+
+        /// <summary>
+        /// 工作目录打包（zip，Base64）保存到工程XML的 yide/projectfile
+        /// </summary>
+        private void PackProjectFile()
+        {
+            if (!Directory.Exists(g_strPrjDir)) CreateProjectDir();
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(System.Text.Encoding.UTF8))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                zip.AddDirectory(g_strPrjDir, "");
+                zip.Save(ms);
+                GetProjectElement("projectfile").InnerText = Convert.ToBase64String(ms.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// 工程XML中的打包文件解压到工作目录
+        /// </summary>
+        private void UnPackProjectFile()
+        {
+            XmlNode nd = g_strXmlPrj.SelectSingleNode("yide/projectfile");
+            if (null == nd || string.IsNullOrEmpty(nd.InnerText)) return;
+            using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(nd.InnerText)))
+            using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(ms, new Ionic.Zip.ReadOptions { Encoding = System.Text.Encoding.UTF8 }))
+            {
+                zip.ExtractAll(g_strPrjDir, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+            }
+        }
+
+        private XmlElement GetProjectElement(string strName)
+        {
+            XmlElement el = (XmlElement)g_strXmlPrj.SelectSingleNode("yide/" + strName);
+            if (null == el) el = (XmlElement)g_strXmlPrj.DocumentElement.AppendChild(g_strXmlPrj.CreateElement(strName));
+            return el;
+        }
+
+        /// <summary>
+        /// 工程缺少 GUID 或创建时间时补上（yide/project[@guid][@createtime]）
+        /// </summary>
+        private void FixGuidAndCreateTime()
+        {
+            XmlElement el = GetProjectElement("project");
+            if (string.IsNullOrEmpty(el.GetAttribute("guid"))) el.SetAttribute("guid", Guid.NewGuid().ToString());
+            if (string.IsNullOrEmpty(el.GetAttribute("createtime"))) el.SetAttribute("createtime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+        }
+
+        /// <summary>
+        /// 修正ItemName相同而DisplayName不同的命名问题：按模板的字段名改用模板的显示名
+        /// </summary>
+        private void FixDisplayNameValue()
+        {
+            XmlDocument xmlTemplet = new XmlDocument();
+            xmlTemplet.Load(FileBLL.GetZBXmlTemplatePath());
+            Dictionary<string, string> dicDisplay = new Dictionary<string, string>();
+            foreach (XmlNode nd in xmlTemplet.SelectNodes("yide/displayfield/item"))
+                dicDisplay[XmlHelper.GetAttributeInnerTxt(nd, "field")] = XmlHelper.GetAttributeInnerTxt(nd, "displayname");
+            foreach (XmlNode nd in g_strXmlPrj.SelectNodes("yide/displayfield/item"))
+            {
+                string strDisplay;
+                if (dicDisplay.TryGetValue(XmlHelper.GetAttributeInnerTxt(nd, "field"), out strDisplay))
+                    XmlHelper.SetAttributeInnerTxt(nd, "displayname", strDisplay);
+            }
+        }
+
+        /// <summary>
+        /// 设置ctrl-tab顺序
+        /// </summary>
+        private void InitTab(bool bProject)
+        {
+            navBarCtrl_Left.TabIndex = 0;
+            tvwZBFile.TabIndex = 1;
+            WebMain.TabIndex = 2;
+            tvwZBFile.TabStop = bProject;
+        }
+
+        /// <summary>
+        /// 按当前值绑定章节树
+        /// </summary>
+        private void BindFileTree()
+        {
+            ArrayList arrName = new ArrayList();
+            ArrayList arrValue = new ArrayList();
+            SplitSeralValue(SerialValueFromXml(), ref arrName, ref arrValue);
+            zbBLL.BindZBFileTree(tvwZBFile, ref arrName, ref arrValue, g_nCurrentVersion);
+        }
+
+        private void DoSaveRemind()
+        {
+            if (!g_bProject) return;
+            if (DialogResult.Yes == MessageBox.Show(this, "工程已有一段时间未保存，是否现在保存？", "保存提醒", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                OnSaveProject();
+        }
+
+        /// <summary>
+        /// 加密锁类型
+        /// </summary>
+        private int GetKeyType()
+        {
+            return 0;
+        }
+
+        private string PageUrl_Trans(string strUrl, string strZHZ)
+        {
+            return zbBLL.PageUrl_Trans(strUrl, strZHZ);
+        }
+
+        /// <summary>
+        /// 按招标方式及资格审查方式组合值取格式文件
+        /// </summary>
+        private string Xpdf_Trans(string strXpdf)
+        {
+            ArrayList arrName = new ArrayList();
+            ArrayList arrValue = new ArrayList();
+            SplitSeralValue(SerialValueFromXml(), ref arrName, ref arrValue);
+            return PageUrl_Trans(strXpdf, CommonBLL.GetValue(arrName, arrValue, "招标方式及资格审查方式组合值"));
+        }
+
+        #endregion
+
+        #region 页面数据（显示名\b值，以\f分隔）
+
+        private string SerialValueFromXml()
+        {
+            return SerialValueFromXml(g_strXmlPrj);
+        }
+
+        private string SerialValueFromXml(XmlDocument xmlPrj)
+        {
+            List<string> listPair = new List<string>();
+            foreach (XmlNode nd in xmlPrj.SelectNodes("yide/displayfield/item"))
+                listPair.Add(XmlHelper.GetAttributeInnerTxt(nd, "displayname") + "\b" + XmlHelper.GetAttributeInnerTxt(nd, "value"));
+            return string.Join("\f", listPair.ToArray());
+        }
+
+        private void SplitSeralValue(string strSerial, ref ArrayList arrName, ref ArrayList arrValue)
+        {
+            if (string.IsNullOrEmpty(strSerial)) return;
+            foreach (string strPair in strSerial.Split('\f'))
+            {
+                string[] nv = strPair.Split(new char[] { '\b' }, 2);
+                arrName.Add(nv[0]);
+                arrValue.Add(nv.Length > 1 ? nv[1] : string.Empty);
+            }
+        }
+
+        private void SerialValueToXml(string strSerial)
+        {
+            ArrayList arrName = new ArrayList();
+            ArrayList arrValue = new ArrayList();
+            SplitSeralValue(strSerial, ref arrName, ref arrValue);
+            foreach (XmlNode nd in g_strXmlPrj.SelectNodes("yide/displayfield/item"))
+            {
+                int nIdx = arrName.IndexOf(XmlHelper.GetAttributeInnerTxt(nd, "displayname"));
+                if (nIdx >= 0) XmlHelper.SetAttributeInnerTxt(nd, "value", arrValue[nIdx].ToString());
+            }
+        }
+
+        /// <summary>
+        /// 当前页面的输入保存到工程XML
+        /// </summary>
+        private void SaveHtmlInput()
+        {
+            if (null == g_htmlDoc) return;
+            try
+            {
+                object objSerial = g_htmlDoc.InvokeScript("SerialData");
+                if (null == objSerial || string.IsNullOrEmpty(objSerial.ToString())) return;
+                SerialValueToXml(objSerial.ToString());
+                BindFileTree();
+            }
+            catch (Exception) { }
+        }
+
+        #endregion
+
+        #region 页面与程序的交互
+
+        private void WebMain_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            g_htmlDoc = WebMain.Document;
+            g_Text_AcadTxt = g_htmlDoc.GetElementById("ACAD_Txt");
+            g_Text_AcadCmd = g_htmlDoc.GetElementById("ACAD_Cmd");
+            HtmlElement btnAcad = g_htmlDoc.GetElementById("ACAD_Btn");
+            if (null == g_Text_AcadTxt || null == btnAcad) return;
+            btnAcad.Click += new HtmlElementEventHandler(AcadBtn_Click);
+
+            g_Text_AcadTxt.SetAttribute("value", SerialValueFromXml());
+            g_htmlDoc.InvokeScript("InitData");
+            zbBLL.SetSelectNode(tvwZBFile, WebMain.Url.ToString());
+        }
+
+        private void AcadBtn_Click(object sender, HtmlElementEventArgs e)
+        {
+            OnNetCommand(g_Text_AcadCmd.GetAttribute("value"), g_Text_AcadTxt.GetAttribute("value"));
+        }
+
+        /// <summary>
+        /// 页面命令（ACAD_Cmd / ACAD_Txt）
+        /// </summary>
+        private void OnNetCommand(string strCmd, string strTxt)
+        {
+            switch (strCmd)
+            {
+                case "OnNavigate":
+                    SaveHtmlInput();
+                    WebMain.Navigate(g_strWebRoot + "\\" + strTxt);
+                    break;
+            }
+        }
+
+        #endregion
     }
 }

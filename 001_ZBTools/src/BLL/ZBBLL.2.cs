@@ -1,15 +1,8 @@
 using System;
-using ZBTools.Win.Form.BT;
 using System.Xml;
-using ZBTools.Win.Form.CommWaiting;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using System.Web;
-using DevExpress.XtraGrid.Views.Layout;
-using Microsoft.Office.Interop.Word;
 using DevExpress.XtraEditors;
-using ZBTools.Win.Form.FileManage;
 
 namespace ZBTools.BLL
 {

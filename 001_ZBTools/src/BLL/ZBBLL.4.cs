@@ -1,7 +1,6 @@
 using System.Xml;
 using System.Data;
 using Newtonsoft.Json;
-using ZBTools.BLL.FormData;
 
 
 namespace ZBTools.BLL

@@ -325,7 +325,7 @@ namespace ZBTools.BLL
             {
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.Load(strPrjPath);
-                XmlNode xmlNodeParam = xmldoc.SelectSingleNode("lantenia/displayfield/item[@field='XMMC']");
+                XmlNode xmlNodeParam = xmldoc.SelectSingleNode("yide/displayfield/item[@field='XMMC']");
                 if (null != xmlNodeParam)
                 {
                     strRtn = XmlHelper.GetAttributeInnerTxt(xmlNodeParam, "value");

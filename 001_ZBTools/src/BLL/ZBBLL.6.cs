@@ -170,7 +170,7 @@ namespace ZBTools.BLL
         /// <param name="strXpdf">以'|'分隔的链接列表，不含'|'时原样返回</param>
         /// <param name="strZHZ">要匹配的值</param>
         /// <returns></returns>
-        private string PageUrl_Trans(string strXpdf, string strZHZ)
+        public string PageUrl_Trans(string strXpdf, string strZHZ)
         {
             // A string that is null throws here. One with no '|', or whose first '|' is at index
             // 0, is returned unchanged.

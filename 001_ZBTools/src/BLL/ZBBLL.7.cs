@@ -223,7 +223,7 @@ namespace ZBTools.BLL
                     break;
                 case "6":
                 case "12":
-                    strSheJi = string.IsNullOrEmpty(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准技术部分初步设计文件总分")) ? "0" : CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准技术部分项目管理组织方案总分");
+                    strSheJi = string.IsNullOrEmpty(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准技术部分项目管理组织方案总分")) ? "0" : CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准技术部分项目管理组织方案总分");
                     break;
                 default:
                     break;

@@ -15,6 +15,9 @@ namespace ZBTools.BLL
         #region 变量
         private bool g_IsZHPG; //是不是综合评估法
         private int g_nZBCategory; //招标种类
+        private ArrayList g_ArrName = new ArrayList(); //标书键名称
+        private ArrayList g_ArrValue = new ArrayList(); //标书键值
+        private int g_nDYType; //答疑类型
         #endregion;
 
         /// <summary>
@@ -79,7 +82,7 @@ namespace ZBTools.BLL
                 strCataName = "pdfl";
             }
 
-            string xpath = string.Format("lantenia/filetree/group[@catagory='{0}']", strCataName);//组合项xpath语句  
+            string xpath = string.Format("yide/filetree/group[@catagory='{0}']", strCataName);//组合项xpath语句  
             XmlNodeList lst = doc.SelectNodes(xpath);
             // If no group matches, the method returns before zbTree.Nodes.Clear(), so the tree
             // shown before the call stays as it was.
