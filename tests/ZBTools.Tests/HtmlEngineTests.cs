@@ -81,5 +81,18 @@ namespace ZBTools.Tests
             // skipped fields are not checked
             Assert.Empty(global::HtmlEngine.HtmlErrorCheck.GetHtmlError(page, names, new[] { "31", "30", "5", "6" }, new[] { "工期", "单价" }));
         }
+
+        [Fact]
+        public void Decode_ShippedTemplatesGiveTheBaseInfoPageItsControls()
+        {
+            string app = AppDomain.CurrentDomain.BaseDirectory, dst = Path.Combine(dir, "web");
+            global::HtmlEngine.HtmlEngine.Decode(Path.Combine(app, "jl_zb.xml"), true, Path.Combine(app, "wwwroot", "jl", "zb"), dst);
+            string page = File.ReadAllText(Path.Combine(dst, "基本信息.html"), Gb);
+            Assert.Contains("<input id='CFClientXMMC' name='CFClientXMMC' type='text'", page);
+            Assert.Contains("CFClient.InitValidation();", page);
+            Assert.Contains("id=\"ACAD_Txt\"", page);
+            Assert.DoesNotMatch(@"\{[^}<>'""]+\}\[\[", page);
+            Assert.True(File.Exists(Path.Combine(dst, "js", "SGCardControl.js")));
+        }
     }
 }
