@@ -631,27 +631,46 @@ namespace ZBTools
             ArrayList arrValue = new ArrayList();
 
             TBBLL tbBLL = new TBBLL();
-            // Reads the base info of the tender file from the temporary tender-file folder under
-            // the web root.
-            string sReturnValue = tbBLL.GetZBBaseInfoJson(g_strWebRoot + "\\tmpZBFile\\ZBFile");
+            // Reads the base info of the tender file from the folder that ViewJNZF unpacked it
+            // into, under the web root.
+            string sReturnValue = tbBLL.GetZBBaseInfoJson(g_strViewZBFileDir);
 
             // The JSON and a command name are passed through hidden page inputs. The page script
-            // "initdata" reads them when it is invoked.
+            // OnNetDialog reads the command and hands the text to InitData.
             g_Text_AcadTxt.SetAttribute("value", sReturnValue);
             g_Text_AcadCmd.SetAttribute("value", "initdata");
-            g_htmlDoc.InvokeScript("initdata");
+            g_htmlDoc.InvokeScript("OnNetDialog");
         }
 
         private void iNewYZF_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            OnCreateNewYZF();
         }
 
         private void iNewYCF_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            OnCreateNewYCF();
         }
 
+        /// <summary>
+        /// 新建招标项目：由 jl_zb.xml 开始一个未保存的工程
+        /// </summary>
         private void OnCreateNewYZF()
         {
+            if (!CloseCurrentProject()) return;
+
+            g_strPrjPath = string.Empty;
+            g_strPrjDir = string.Empty;
+            g_strXmlPrj = new XmlDocument();
+            SetControlState(true);
+            g_strXmlPrj.Load(FileBLL.GetZBXmlTemplatePath());
+            FixGuidAndCreateTime();
+            g_nCurrentVersion = 0;
+            AfterLoadProject();
+            WebMain.Navigate(g_strWebRoot + "\\基本信息.html");
+
+            this.Text = string.Format("新建招标项目 {0}- 南京工程总承包网上招标文件制作工具[{1}]", g_nNewPrjCount <= 0 ? "" : string.Format("{0} ", g_nNewPrjCount), g_ToolVersion);
+            g_nNewPrjCount++;
         }
 
         private void OnCreateNewYCF()
@@ -777,7 +796,7 @@ namespace ZBTools
 
                             foreach (Run rn in runs)
                             {
-                                rn.Font.Name = " Wingdings ";
+                                rn.Font.Name = "Wingdings";
                             }
                             continue;
                         }

@@ -494,6 +494,7 @@ namespace ZBTools
                 return;
             }
 
+            g_strViewZBFileDir = strTmpRootPath + strDirDate;
             FrmZBDetail f = new FrmZBDetail(strTmpRootPath + strDirDate, true);
             f.Show();
 

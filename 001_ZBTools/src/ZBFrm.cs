@@ -50,6 +50,7 @@ namespace ZBTools
         private string curName = string.Empty;
         private string curState = string.Empty;
         private System.Drawing.Color disabledNodeColor = System.Drawing.Color.Gray;
+        private string g_strViewZBFileDir = string.Empty; //查看的招标/答疑文件解压目录
         #endregion
 
         public ZBFrm()
@@ -59,6 +60,9 @@ namespace ZBTools
             //解析页面模板
             HtmlEngine.HtmlEngine.Decode(FileBLL.GetZBXmlTemplatePath(), true,
                 Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wwwroot", "jl", "zb"), g_strWebRoot);
+            //格式文件（jl_zb.xml 中 fileinfo 的 xpdf）相对 Web 根目录
+            CommonBLL.CopyFolderTo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet"), Path.Combine(g_strWebRoot, "templet"));
+            YDWord.InitAsposePDFChange(Path.Combine(g_strWebRoot, "templet"));
             bool bRemind = false;
             bool.TryParse(ConfigAppSettings.GetValue("EnableSaveRemind"), out bRemind);
             chkEnableRemind.EditValue = bRemind;
@@ -187,6 +191,7 @@ namespace ZBTools
         {
             //设置ctrl-tab顺序
             InitTab(true);
+            BindFileTree();
         }
         /// <summary>
         /// 保存工程
@@ -1634,6 +1639,15 @@ namespace ZBTools
             g_Text_AcadTxt.SetAttribute("value", SerialValueFromXml());
             g_htmlDoc.InvokeScript("InitData");
             zbBLL.SetSelectNode(tvwZBFile, WebMain.Url.ToString());
+
+            if (0 == string.Compare(Path.GetFileName(WebMain.Url.LocalPath), "error.html", true))
+                InitErrorHtml();
+            //由错误列表转来的页面，执行页面自身的验证
+            if (g_bValidate)
+            {
+                g_bValidate = false;
+                g_htmlDoc.InvokeScript("CheckData");
+            }
         }
 
         private void AcadBtn_Click(object sender, HtmlElementEventArgs e)
@@ -1652,7 +1666,137 @@ namespace ZBTools
                     SaveHtmlInput();
                     WebMain.Navigate(g_strWebRoot + "\\" + strTxt);
                     break;
+                case "OnGetZBBaseInfo": OnGetZBBaseInfo(); break;
+                case "MakeZBDoc": MakeZBDoc(); break;
+                case "MakeZBFile": MakeZBFile(); break;
+                //上传：命令为处理函数名，文字为对话框标题
+                case "OnUpContractFile": OnUpContractFile(strTxt); break;
+                case "OnupContractSpecialItemsFile": OnupContractSpecialItemsFile(strTxt); break;
+                case "OnupFBRQTYQFile": OnupFBRQTYQFile(strTxt); break;
+                case "OnupFBRYQFJQDFile": OnupFBRYQFJQDFile(strTxt); break;
+                case "OnupFBRTGDCLFile": OnupFBRTGDCLFile(strTxt); break;
+                case "OnupZDSSJZCFile": OnupZDSSJZCFile(strTxt); break;
+                case "OnupQTCNFile": OnupQTCNFile(strTxt); break;
+                case "OnupXCJXMQKFile": OnupXCJXMQKFile(strTxt); break;
+                case "OnupXHFZCXGZHFile": OnupXHFZCXGZHFile(strTxt); break;
             }
+        }
+
+        #endregion
+
+        #region 生成招标文件
+
+        /// <summary>
+        /// 生成招标/答疑文件的 Word 文档及其 PDF（工作目录 zip\）
+        /// </summary>
+        private void MakeZBDoc()
+        {
+            SaveHtmlInput();
+            ArrayList arrName = new ArrayList();
+            ArrayList arrValue = new ArrayList();
+            SplitSeralValue(SerialValueFromXml(), ref arrName, ref arrValue);
+
+            string strTempletDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet");
+            string strWordDir = Path.Combine(g_strPrjDir, "word");
+            string strZipDir = Path.Combine(g_strPrjDir, "zip");
+            Directory.CreateDirectory(strWordDir);
+            Directory.CreateDirectory(strZipDir);
+            string strDoc = Path.Combine(strWordDir, "招标文件文字部分.doc");
+
+            if (0 == g_nCurrentVersion)
+            {
+                YDWord.GetZBDocFile(g_strPrjDir, Path.Combine(strTempletDir, "招标文件文字部分.doc"), strDoc, ref arrName, ref arrValue);
+                if (!PDFHelper.MSWord2PDF(strDoc, Path.Combine(strZipDir, "招标文件文字部分.pdf"))) return;
+                if (0 == CommonBLL.GetValue(arrName, arrValue, "投标保证金是否委托代收代退").CompareTo("1"))
+                {
+                    string strBZJ = YDWord.GetBZJFile(Path.Combine(strTempletDir, "保证金委托书.doc"), Path.Combine(strWordDir, "保证金委托书.doc"), arrName, arrValue);
+                    if (!PDFHelper.MSWord2PDF(strBZJ, Path.Combine(strZipDir, "保证金委托书.pdf"))) return;
+                }
+            }
+            else
+            {
+                ArrayList arrDYName = new ArrayList();
+                ArrayList arrDYOldValue = new ArrayList();
+                ArrayList arrDYNewValue = new ArrayList();
+                ArrayList arrDocumentName = new ArrayList();
+                ArrayList arrParaName = new ArrayList();
+                ComparePreProject(ref arrDYName, ref arrDYOldValue, ref arrDYNewValue, ref arrDocumentName, ref arrParaName);
+                YDWord.GetDYDocFile(g_strPrjDir, Path.Combine(strTempletDir, "招标文件文字部分.doc"), strDoc, ref arrName, ref arrValue,
+                    ref arrDYName, ref arrDYOldValue, ref arrDYNewValue, ref arrDocumentName);
+                if (!PDFHelper.MSWord2PDF(strDoc, Path.Combine(strZipDir, "招标文件文字部分.pdf"))) return;
+                string strDYSM = YDWord.GetDYDescriptionFile(Path.Combine(strTempletDir, "答疑说明文件.doc"), Path.Combine(strWordDir, "答疑说明文件.doc"),
+                    ref arrDYName, ref arrDYOldValue, ref arrDYNewValue, ref arrDocumentName, ref arrParaName, Path.Combine(strWordDir, "答疑说明文件自拟内容部分.doc"));
+                if (string.IsNullOrEmpty(strDYSM)) return;
+                if (!PDFHelper.MSWord2PDF(strDYSM, Path.Combine(strZipDir, "答疑说明文件.pdf"))) return;
+            }
+            MessageBox.Show(this, "招标文件生成成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            WebMain.Refresh();
+        }
+
+        /// <summary>
+        /// 生成加密锁签名的招标文件（.ZZF）或答疑文件（.ZCF）
+        /// </summary>
+        private void MakeZBFile()
+        {
+            if (!CheckProjectBeSaved()) return;
+            string strExt = g_nCurrentVersion > 0 ? "ZCF" : "ZZF";
+            saveDlg.Title = "保存招标/答疑文件";
+            saveDlg.Filter = string.Format("工程总承包招标/答疑文件(*.{0})|*.{0}", strExt);
+            saveDlg.FileName = Path.GetFileNameWithoutExtension(g_strPrjPath) + "." + strExt;
+            if (DialogResult.OK != saveDlg.ShowDialog()) return;
+
+            string strErr = CreateZBFile(saveDlg.FileName);
+            if (!string.IsNullOrEmpty(strErr))
+                MessageBox.Show(this, strErr, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                MessageBox.Show(this, "招标/答疑文件已生成：\n" + saveDlg.FileName, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// 打包 zip\ 为 body.zip，按 templet\zbfile.xml 填写签名与摘要，附加 XiangMuInfo 后保存；返回错误信息
+        /// </summary>
+        private string CreateZBFile(string strZBFilePath)
+        {
+            SaveHtmlInput();
+            string strZipDir = Path.Combine(g_strPrjDir, "zip");
+            Directory.CreateDirectory(strZipDir);
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(System.Text.Encoding.UTF8))
+            {
+                zip.AddDirectory(strZipDir, "");
+                zip.Save(Path.Combine(g_strPrjDir, "body.zip"));
+            }
+
+            ArrayList arrName = new ArrayList();
+            ArrayList arrValue = new ArrayList();
+            SplitSeralValue(SerialValueFromXml(), ref arrName, ref arrValue);
+            XmlDocument xmlZB = new XmlDocument();
+            xmlZB.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet", "zbfile.xml"));
+            g_strErr = string.Empty;
+            g_FileCreateTime = string.Empty;
+            g_strZBFileDigitalSignalHash = string.Empty;
+            g_strZBSoftVersionHash = string.Empty;
+            g_strZipZBHash = string.Empty;
+            string strErr = SetZbValue(xmlZB.DocumentElement, ref arrName, ref arrValue, 1);
+            if (!string.IsNullOrEmpty(strErr)) return strErr;
+
+            //答疑类型由改动项所在的页面决定，招标为 0
+            int nDYType = 0;
+            if (g_nCurrentVersion > 0)
+            {
+                ArrayList arrDYName = new ArrayList();
+                ArrayList arrOld = new ArrayList();
+                ArrayList arrNew = new ArrayList();
+                ArrayList arrDocumentName = new ArrayList();
+                ArrayList arrParaName = new ArrayList();
+                ComparePreProject(ref arrDYName, ref arrOld, ref arrNew, ref arrDocumentName, ref arrParaName);
+                ArrayList arrPageName = new ArrayList();
+                foreach (string strDspName in arrDYName) arrPageName.Add(GetContainPageName(strDspName));
+                nDYType = GetDYTypeByArrPageName(arrPageName);
+            }
+            XmlDocument xmlInfo = zbBLL.generateZBXML(ref arrName, ref arrValue, g_strPrjDir, nDYType, strZipDir, this.Handle.ToInt64());
+            xmlZB.DocumentElement.AppendChild(xmlZB.ImportNode(xmlInfo.DocumentElement, true));
+            xmlZB.Save(strZBFilePath);
+            return string.Empty;
         }
 
         #endregion
