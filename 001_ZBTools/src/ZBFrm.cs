@@ -1557,14 +1557,14 @@ namespace ZBTools
         }
 
         /// <summary>
-        /// 按招标方式及资格审查方式组合值取格式文件
+        /// 按招标方式及资格审查方式组合值取格式文件（相对路径，用本机的目录分隔符）
         /// </summary>
         private string Xpdf_Trans(string strXpdf)
         {
             ArrayList arrName = new ArrayList();
             ArrayList arrValue = new ArrayList();
             SplitSeralValue(SerialValueFromXml(), ref arrName, ref arrValue);
-            return PageUrl_Trans(strXpdf, CommonBLL.GetValue(arrName, arrValue, "招标方式及资格审查方式组合值"));
+            return PageUrl_Trans(strXpdf, CommonBLL.GetValue(arrName, arrValue, "招标方式及资格审查方式组合值")).Replace('\\', Path.DirectorySeparatorChar);
         }
 
         #endregion
@@ -1696,7 +1696,10 @@ namespace ZBTools
             ArrayList arrValue = new ArrayList();
             SplitSeralValue(SerialValueFromXml(), ref arrName, ref arrValue);
 
-            string strTempletDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet");
+            //文字部分的格式文件：jl_zb.xml fileinfo 的 xpdf，按组合值取
+            string strTextTemplet = Path.Combine(g_strWebRoot, Xpdf_Trans(XmlHelper.GetAttributeInnerTxt(
+                g_strXmlPrj.SelectSingleNode("yide/fileinfo/item[@pdf='zip\\招标文件文字部分.pdf']"), "xpdf")));
+            string strTempletDir = Path.GetDirectoryName(strTextTemplet);
             string strWordDir = Path.Combine(g_strPrjDir, "word");
             string strZipDir = Path.Combine(g_strPrjDir, "zip");
             Directory.CreateDirectory(strWordDir);
@@ -1705,7 +1708,7 @@ namespace ZBTools
 
             if (0 == g_nCurrentVersion)
             {
-                YDWord.GetZBDocFile(g_strPrjDir, Path.Combine(strTempletDir, "招标文件文字部分.doc"), strDoc, ref arrName, ref arrValue);
+                YDWord.GetZBDocFile(g_strPrjDir, strTextTemplet, strDoc, ref arrName, ref arrValue);
                 if (!PDFHelper.MSWord2PDF(strDoc, Path.Combine(strZipDir, "招标文件文字部分.pdf"))) return;
                 if (0 == CommonBLL.GetValue(arrName, arrValue, "投标保证金是否委托代收代退").CompareTo("1"))
                 {
@@ -1721,7 +1724,7 @@ namespace ZBTools
                 ArrayList arrDocumentName = new ArrayList();
                 ArrayList arrParaName = new ArrayList();
                 ComparePreProject(ref arrDYName, ref arrDYOldValue, ref arrDYNewValue, ref arrDocumentName, ref arrParaName);
-                YDWord.GetDYDocFile(g_strPrjDir, Path.Combine(strTempletDir, "招标文件文字部分.doc"), strDoc, ref arrName, ref arrValue,
+                YDWord.GetDYDocFile(g_strPrjDir, strTextTemplet, strDoc, ref arrName, ref arrValue,
                     ref arrDYName, ref arrDYOldValue, ref arrDYNewValue, ref arrDocumentName);
                 if (!PDFHelper.MSWord2PDF(strDoc, Path.Combine(strZipDir, "招标文件文字部分.pdf"))) return;
                 string strDYSM = YDWord.GetDYDescriptionFile(Path.Combine(strTempletDir, "答疑说明文件.doc"), Path.Combine(strWordDir, "答疑说明文件.doc"),

@@ -64,7 +64,7 @@ namespace ZBTools.Tests
             MethodInfo m = typeof(ZBFrm).GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
                 .First(x => x.Name == name && x.GetParameters().Length == args.Length);
             try { return m.Invoke(Form, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
         }
 
         public T Get<T>(string field)

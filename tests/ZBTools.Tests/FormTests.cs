@@ -9,9 +9,8 @@ using ZBTools.BLL;
 
 namespace ZBTools.Tests
 {
-    /// <summary>The main window's jobs, started from its own handlers.</summary>
-    [Collection("key")]
-    public class FormTests : TempDirTest
+    /// <summary>Helpers for the tests that run a project in the main window.</summary>
+    public abstract class ProjectTest : TempDirTest
     {
         protected static string Pairs(params string[] nameValue)
         {
@@ -38,7 +37,12 @@ namespace ZBTools.Tests
             typeof(ZBFrm).GetMethod("SplitSeralValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(d.Form, args);
             return CommonBLL.GetValue(names, values, name);
         }
+    }
 
+    /// <summary>The main window's jobs, started from its own handlers.</summary>
+    [Collection("key")]
+    public class FormTests : ProjectTest
+    {
         [Fact]
         public void Start_DecodesThePagesAndShowsNoProject()
         {
