@@ -26,6 +26,9 @@ namespace ZBTools.Tests
 
         public FormDriver()
         {
+            // a folder that exists, whatever the dialogs remember from an earlier run
+            Get<OpenFileDialog>("openDlg").InitialDirectory = Path.GetTempPath();
+            Get<SaveFileDialog>("saveDlg").InitialDirectory = Path.GetTempPath();
             timer.Tick += delegate { AnswerDialogs(); };
             timer.Start();
         }
@@ -41,15 +44,19 @@ namespace ZBTools.Tests
 
         void AnswerDialogs()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+            foreach (Form f in forms.Where(x => x.GetType().Name == "MessageBoxForm"))
             {
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                    f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
-                }
-                else if (f.GetType().Name == "DialogForm")
+                // a file dialog's own warning is only acknowledged
+                if (f.Owner != null && f.Owner.GetType().Name == "DialogForm") { f.DialogResult = DialogResult.OK; return; }
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                return;
+            }
+            foreach (Form f in forms)
+            {
+                if (f.GetType().Name == "DialogForm")
                 {
                     Button cancel = All(f).OfType<Button>().First(b => b.Text == "Cancel");
                     if (Files.Count == 0) { cancel.PerformClick(); continue; }
@@ -110,7 +117,7 @@ namespace ZBTools.Tests
             object test = Activator.CreateInstance(Type.GetType(args[0]));
             try
             {
-                test.GetType().GetMethod(args[1]).Invoke(test, null);
+                test.GetType().GetMethod(args[1], System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(test, null);
                 return 0;
             }
             catch (System.Reflection.TargetInvocationException e)

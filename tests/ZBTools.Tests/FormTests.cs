@@ -12,6 +12,13 @@ namespace ZBTools.Tests
     /// <summary>Helpers for the tests that run a project in the main window.</summary>
     public abstract class ProjectTest : TempDirTest
     {
+        /// <summary>Takes the test's projects off the recent-projects list again.</summary>
+        public override void Dispose()
+        {
+            foreach (string prj in Directory.GetFiles(dir, "*.yezf")) new ZBBLL().DeleteZBProjectSummary(prj);
+            base.Dispose();
+        }
+
         protected static string Pairs(params string[] nameValue)
         {
             string s = "";
@@ -76,7 +83,34 @@ namespace ZBTools.Tests
                 Assert.Equal("<p>附件</p>", File.ReadAllText(Path.Combine(work, "word", "附件.doc")));
                 Assert.Contains(prj, d.Form.Text);
                 Assert.Contains(prj, new ZBBLL().GetZBProjectSummaryJson());
-                new ZBBLL().DeleteZBProjectSummary(prj);
+            }
+        }
+
+        [Fact]
+        public void SaveAs_MovesTheProjectAndItsWorkingFolderToTheNewName()
+        {
+            using (FormDriver d = NewSavedProject("甲.yezf", "项目名称", "另存"))
+            {
+                File.WriteAllText(Path.Combine(dir, "甲ydtmp~", "pdf", "章.pdf"), "%PDF");
+                d.Files.Enqueue(Path.Combine(dir, "乙.yezf"));
+                d.Call("iSaveAs_ItemClick", null, null);
+                Assert.Equal(Path.Combine(dir, "乙.yezf"), d.Get<string>("g_strPrjPath"));
+                Assert.True(File.Exists(Path.Combine(dir, "乙ydtmp~", "pdf", "章.pdf")));
+                XmlDocument saved = new XmlDocument();
+                saved.Load(Path.Combine(dir, "乙.yezf"));
+                Assert.NotEqual("", saved.SelectSingleNode("yide/projectfile").InnerText);
+                Assert.Contains("乙.yezf", d.Form.Text);
+            }
+        }
+
+        [Fact]
+        public void DWG2PDF_SaysSoWhenTheConverterIsNotBesideTheProgram()
+        {
+            using (FormDriver d = new FormDriver())
+            {
+                // under the test host the program folder is the host's, where no converter lies
+                d.Call("btnDWG2PDF_ItemClick", null, null);
+                Assert.Contains("DWG2PDF 工具未加载，请检查安装目录", d.Messages);
             }
         }
 
@@ -134,7 +168,7 @@ namespace ZBTools.Tests
             ProgramFolder.Run(GetType(), nameof(CheckErrorsBody));
         }
 
-        public void CheckErrorsBody()
+        internal void CheckErrorsBody()
         {
             using (FormDriver d = NewSavedProject("检查.yezf", "招标类别", "1", "招标方式及资格审查方式组合值", "1", "合同价格形式", "1"))
             {

@@ -71,7 +71,7 @@ namespace ZBTools.Tests
             ProgramFolder.Run(GetType(), nameof(ErrorPageBody));
         }
 
-        public void ErrorPageBody()
+        internal void ErrorPageBody()
         {
             using (FormDriver d = NewSavedProject("页面.yezf", "投标保证金是否委托代收代退", "1"))
             {

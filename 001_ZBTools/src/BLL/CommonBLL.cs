@@ -22,10 +22,11 @@ namespace ZBTools.BLL
         }
 
         /// <summary>
-        /// 复制整个目录（含子目录）到目标目录
+        /// 复制整个目录（含子目录）到目标目录；源目录不存在（如未保存过的新工程）时不复制
         /// </summary>
         public static void CopyFolderTo(string strSrcDir, string strDstDir)
         {
+            if (!Directory.Exists(strSrcDir)) return;
             Directory.CreateDirectory(strDstDir);
             foreach (string strFile in Directory.GetFiles(strSrcDir))
                 File.Copy(strFile, Path.Combine(strDstDir, Path.GetFileName(strFile)), true);
