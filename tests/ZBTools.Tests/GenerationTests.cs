@@ -102,6 +102,34 @@ namespace ZBTools.Tests
         }
 
         [Fact]
+        public void MakeZBFile_ClarificationRoundListsTheNoteInTheSignedFile()
+        {
+            ProgramFolder.Run(GetType(), nameof(ClarificationFileBody));
+        }
+
+        internal void ClarificationFileBody()
+        {
+            using (FormDriver d = NewSavedProject("江北.yezf", Tender))
+            {
+                d.Answers.Enqueue(DialogResult.No);
+                d.Files.Enqueue(Path.Combine(dir, "江北.yezf"));
+                d.Call("bNewDY_ItemClick", null, null);
+                d.Call("SerialValueToXml", Pairs("总工期", "365"));
+                d.Call("MakeZBDoc");
+                UseKey(Shipped("testkey.xml"));
+                string zcf = Path.Combine(dir, "江北.ZCF");
+                Assert.Equal("", d.Call("CreateZBFile", zcf));
+                XmlDocument xml = new XmlDocument();
+                xml.Load(zcf);
+                XmlElement note = (XmlElement)xml.SelectSingleNode("ZBFile/XiangMuInfo/BiaoShu/ZBFileTender/ZBFile[@TenderName='答疑说明文件.pdf']");
+                Assert.Equal(new CryptoKitLib.CryptoAgent().CalculateFileHash(Work("zip/答疑说明文件.pdf")), note.GetAttribute("Ehash"));
+                ArrayList names = new ArrayList(), files = new ArrayList();
+                Assert.True(new ZBTools.BLL.TBBLL().loadZBDYFile(Path.Combine(dir, "view"), zcf, ref names, ref files));
+                Assert.Contains(Path.Combine(dir, "view", "答疑说明文件.pdf"), files.Cast<string>());
+            }
+        }
+
+        [Fact]
         public void YDWord_FillsTheShippedTemplates()
         {
             ArrayList names, values;
