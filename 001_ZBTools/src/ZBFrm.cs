@@ -1618,7 +1618,6 @@ namespace ZBTools
                 object objSerial = g_htmlDoc.InvokeScript("SerialData");
                 if (null == objSerial || string.IsNullOrEmpty(objSerial.ToString())) return;
                 SerialValueToXml(objSerial.ToString());
-                BindFileTree();
             }
             catch (Exception) { }
         }
@@ -1638,6 +1637,8 @@ namespace ZBTools
 
             g_Text_AcadTxt.SetAttribute("value", SerialValueFromXml());
             g_htmlDoc.InvokeScript("InitData");
+            //章节树按已保存的输入重绑，再选中本页
+            BindFileTree();
             zbBLL.SetSelectNode(tvwZBFile, WebMain.Url.ToString());
 
             if (0 == string.Compare(Path.GetFileName(WebMain.Url.LocalPath), "error.html", true))
