@@ -115,12 +115,18 @@ namespace ZBTools.Tests
             Assert.Contains("ZBWJ3_CBSJ.html", ch3.Nodes.Cast<TreeNode>().Select(n => n.Name));
             TreeNode ch4 = tree.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("第四章"));
             Assert.Contains("ZBWJ4_DJ.html", ch4.Nodes.Cast<TreeNode>().Select(n => n.Name));
+            Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+            all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+            List<TreeNode> pageNodes = all(tree.Nodes).ToList();
 
             // a clarification round shows its chapter; 定标方式 1 switches to the pdfl group
             Values(out names, out values, "招标类别", "1", "定标方式", "1", "招标方式及资格审查方式组合值", "7");
             new ZBBLL().BindZBFileTree(tree, ref names, ref values, 1);
             Assert.Contains("答疑说明文件", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Contains("ZBWJ3_ZYGCZCB_PDFL.html", tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Name));
+            // a click on a page node reads its Tag (the bookmark) before navigating
+            pageNodes.AddRange(all(tree.Nodes));
+            Assert.All(pageNodes.Where(n => n.Name != ""), n => Assert.NotNull(n.Tag));
         }
 
         [Fact]
