@@ -159,7 +159,7 @@ namespace HtmlEngine
             {
                 if (xmlItem.Attributes["name"] != null)
                 {
-                    string strMenu = xmlItem.Attributes["name"].InnerText;
+                    string strMenu = xmlItem.Attributes["name"].InnerText.Replace("\\", "\\\\").Replace("'", "\\'");
                     string strMenuItem = string.Empty;
                     foreach (XmlNode chitem in xmlItem.ChildNodes)
                     {
@@ -167,11 +167,11 @@ namespace HtmlEngine
                         string strID = string.Empty;
                         if (chitem.Attributes["name"] != null)
                         {
-                            strName = chitem.Attributes["name"].InnerText;
+                            strName = chitem.Attributes["name"].InnerText.Replace("\\", "\\\\").Replace("'", "\\'");
                             if (chitem.Attributes["id"] == null)
                                 strID = "0";
                             else
-                                strID = chitem.Attributes["id"].InnerText;
+                                strID = chitem.Attributes["id"].InnerText.Replace("\\", "\\\\").Replace("'", "\\'");
                             // Each item is stored as "\n<id>\b<name>", using the two-character
                             // escape sequences rather than control characters, so the text can sit
                             // inside a single-quoted JavaScript string. Items without an id get
@@ -333,8 +333,8 @@ namespace HtmlEngine
             g_sbStartJs.Append(String.Format("{0}.m_bViewMode = {1};\r\n", g_strClientCtrlID, (g_bEdit ? "false" : "true")));
             g_sbStartJs.Append(String.Format("{0}.m_strColorNotbeEmpty = '{1}';\r\n", g_strClientCtrlID, g_strColorNotbeEmpty));
             g_sbStartJs.Append(String.Format("{0}.m_strImgDragDic = '{1}';\r\n", g_strClientCtrlID, strImgDicDrag));
-            // The dictionary text is placed inside single quotes unescaped. A quote in any XML
-            // name or id ends the JavaScript string early.
+            // The dictionary text is placed inside single quotes; ReadDic escapes the quotes and
+            // backslashes of the XML names and ids.
             g_sbStartJs.Append(String.Format("{0}.m_strDic = '{1}';\r\n", g_strClientCtrlID, g_strDic));
 
 
@@ -638,9 +638,10 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
                 return Encoding.GetEncoding("GB2312");
             }
 
-            // Only the first two bytes are inspected. A first byte of at least 0xEF either matches
+            // The first two bytes are inspected. A first byte of at least 0xEF either matches
             // one of the byte-order marks below or falls back to the system default code page.
-            // Anything else is read as GB2312.
+            // Anything else is read as UTF-8 when the whole file is UTF-8 (an editor's default
+            // without a byte-order mark), else as GB2312.
             if (ss[0] >= 0xEF)
             {
                 if (ss[0] == 0xEF && ss[1] == 0xBB)
@@ -658,7 +659,25 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
                 return Encoding.Default;
             }
 
-            return Encoding.GetEncoding("GB2312");
+            return IsUtf8WithoutBom(filename) ? Encoding.UTF8 : Encoding.GetEncoding("GB2312");
+        }
+
+        /// <summary>
+        /// True when the file holds text beyond ASCII and all of it is valid UTF-8. GB2312 Chinese
+        /// text is not valid UTF-8; a plain ASCII file keeps GB2312.
+        /// </summary>
+        internal static bool IsUtf8WithoutBom(string filename)
+        {
+            byte[] bytes = File.ReadAllBytes(filename);
+            try
+            {
+                new UTF8Encoding(false, true).GetString(bytes);
+            }
+            catch (DecoderFallbackException)
+            {
+                return false;
+            }
+            return Array.Exists(bytes, b => b >= 0x80);
         }
 
 
@@ -840,12 +859,12 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
                     string[] arr = strRight.Split(':');
                     // This returns whatever follows the first ':' unchanged, for example
                     // "层多行宽度:300px" gives "300px". If there is no ':' the index is out of range.
-                    // When no width rule is given, the bare "500" is returned.
+                    // When no width rule is given, "500px" is returned.
                     return arr[1];
 
                 }
             }
-            return "500";
+            return "500px";
         }
 
 
@@ -1162,9 +1181,8 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
                                         strMax = String.Format("funcCall[ValidateFuncCall_eLessThan,{0}],", strArrNumbers[1]);
                                     }
 
-                                    // The min and max strings already end with a comma, so this
-                                    // format produces a doubled comma between the parts.
-                                    strValidation += String.Format("custom[integer],{0},{1},", strMin, strMax);
+                                    // The min and max strings already end with a comma.
+                                    strValidation += String.Format("custom[integer],{0}{1}", strMin, strMax);
                                 }
                                 else
                                 {
@@ -1198,7 +1216,7 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
                                         strMax = String.Format("funcCall[ValidateFuncCall_eLessThan,{0}],", strArrNumbers[1]);
                                     }
 
-                                    strValidation += String.Format("custom[number],{0},{1},", strMin, strMax);
+                                    strValidation += String.Format("custom[number],{0}{1}", strMin, strMax);
                                 }
                                 else
                                 {

@@ -281,8 +281,8 @@ namespace HtmlEngine
             Byte[] buffer = br.ReadBytes(2);
             br.Close();
 
-            // Any first byte below 0xEF means no byte-order mark, and the file is read as GB2312.
-            // UTF-8 without a BOM is therefore decoded as GB2312.
+            // Any first byte below 0xEF means no byte-order mark, and the file is read as UTF-8
+            // when the whole file is UTF-8 (an editor's default), else as GB2312.
             if (buffer[0] >= 0xEF)
             {
 
@@ -308,7 +308,7 @@ namespace HtmlEngine
 
             else
 
-                return System.Text.Encoding.GetEncoding("GB2312");
+                return HtmlEngine.IsUtf8WithoutBom(filename) ? System.Text.Encoding.UTF8 : System.Text.Encoding.GetEncoding("GB2312");
 
         }
 
@@ -745,16 +745,15 @@ namespace HtmlEngine
         /// <returns></returns>
         private static string Validate_Integer(string strValue, string strMin, string strMax)
         {
-            // Only unsigned digits match, so a negative value always fails, even when the range
-            // allows it.
-            string strPattern = @"^([0-9]{1,})$";
+            // Digits with an optional minus sign match; the range decides the rest.
+            string strPattern = @"^-?([0-9]{1,})$";
             bool bIs = Regex.IsMatch(strValue, strPattern);
             int intValue = 0;
             int intMin = 0;
             int intMax = 0;
-            // A failed parse leaves 0. For a bound, that makes the range start or end at 0, and an
-            // overflowing value is compared as 0.
-            int.TryParse(strValue, out intValue);
+            // A failed parse of a bound leaves 0, so the range starts or ends at 0. A value past
+            // the int range is no valid integer.
+            if (!int.TryParse(strValue, out intValue)) bIs = false;
             int.TryParse(strMin, out intMin);
             int.TryParse(strMax, out intMax);
             if (intValue < intMin)
@@ -782,12 +781,13 @@ namespace HtmlEngine
         {
             // Each bound is either a literal integer or the name of another field. Example:
             // "整数:1~intMax" requires value >= 1 and <= the value submitted for intMax.
-            string strPattern = @"^([0-9]{1,})$";
+            string strPattern = @"^-?([0-9]{1,})$";
             bool bIs = Regex.IsMatch(strValue, strPattern);
             int intValue = 0;
             int intMin = 0;
             int intMax = 0;
-            int.TryParse(strValue, out intValue);
+            // A value past the int range is no valid integer.
+            if (!int.TryParse(strValue, out intValue)) bIs = false;
             string strInfoMin = string.Empty;
             string strInfoMax = string.Empty;
             //处理变量符合

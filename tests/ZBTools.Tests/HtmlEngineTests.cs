@@ -62,6 +62,10 @@ namespace ZBTools.Tests
             Assert.Equal(new[] { "[工期] 仅限输入 2 - 3 个字", "[邮箱] Email 格式不正确" },
                 global::HtmlEngine.HtmlErrorCheck.GetHtmlWeakError(page, names, new[] { "", "x", "bad" }));
             Assert.Empty(global::HtmlEngine.HtmlErrorCheck.GetHtmlError(page, names, new[] { "工程", "12", "a@b.cn" }));
+            // a template saved as UTF-8 without a byte-order mark reads the same
+            File.WriteAllText(page, File.ReadAllText(page, Gb), new UTF8Encoding(false));
+            Assert.Equal(new[] { "[项目名称] 不能为空", "[工期] 仅限输入整数" },
+                global::HtmlEngine.HtmlErrorCheck.GetHtmlError(page, names, new[] { "", "x", "bad" }));
             Assert.Equal(new object[] { "项目名称", "工期", "邮箱" }, global::HtmlEngine.HtmlErrorCheck.GetHtmlDisplayName(page).ToArray());
         }
 
@@ -78,6 +82,9 @@ namespace ZBTools.Tests
             Assert.Empty(global::HtmlEngine.HtmlErrorCheck.GetHtmlError(page, names, new[] { "31", "", "5", "" }));
             Assert.Equal(new[] { "[单价] 仅限输入 大于 下限:6 -  范围内的实数" },
                 global::HtmlEngine.HtmlErrorCheck.GetHtmlError(page, names, new[] { "1", "30", "5", "6" }));
+            // a range may allow negative values
+            string cold = Write("c.html", "<form>{温度}[[验证:整数:-10~10]]</form>");
+            Assert.Empty(global::HtmlEngine.HtmlErrorCheck.GetHtmlError(cold, new[] { "温度" }, new[] { "-5" }));
             // skipped fields are not checked
             Assert.Empty(global::HtmlEngine.HtmlErrorCheck.GetHtmlError(page, names, new[] { "31", "30", "5", "6" }, new[] { "工期", "单价" }));
         }
