@@ -39,9 +39,8 @@ namespace ZBTools
         /// </summary>
         private static string m_ContractPath = string.Empty;
         /// <summary>
-        /// Text that the Replace evaluators write at the match. Each evaluator clears it after its
-        /// first match, so a placeholder that appears twice gets the value only at its first
-        /// occurrence and nothing at the rest.
+        /// Text that the Replace evaluators write at the match. It stays set for the whole
+        /// Replace, so every occurrence of a placeholder gets the value.
         /// </summary>
         private static string m_ReplaceValue = string.Empty;
         /// <summary>
@@ -77,8 +76,8 @@ namespace ZBTools
                     bGo = false;
                 }
             }
-            // An empty return value tells the caller that the user cancelled and no file was
-            // written.
+            // An empty return value tells the caller that the user cancelled or the notice could
+            // not be made.
             if(!bGo)
                 return "";
 
@@ -124,16 +123,15 @@ namespace ZBTools
                         doc.AppendDocument(new Document(strCusWordPath), ImportFormatMode.KeepSourceFormatting);
                 }
 
-                // Save is inside the try block, so after a failure the copied but unfilled
-                // template remains and its path is still returned.
                 doc.Save(strDestPath);
             }
             catch (System.Exception e)
             {
+                // After a failure the copied but unfilled template remains; the empty return
+                // tells the caller that no notice was made.
                 MessageBox.Show(e.Message);
+                return "";
             }
-            // The path is returned even after an exception. The caller cannot tell success from
-            // failure by this value alone.
             return strDestPath;
         }
 
@@ -247,7 +245,7 @@ namespace ZBTools
             else
             {
                 // This path is not checked for existence here. CheckHasContractFile is the shown
-                // check, and it looks at this file only for price form "1".
+                // check for it.
                 strDestFilePath = System.IO.Path.Combine(strProjectDir, "word\\第四章合同条款及格式自拟.doc");
             }
             m_ContractPath = strDestFilePath;
@@ -257,14 +255,12 @@ namespace ZBTools
             //追加自拟内容
             //发包人要求自拟文档
             string strFBRYQDoc = System.IO.Path.Combine(strProjectDir, "word\\第六章发包人其他要求自拟文档.doc");
-            // Each optional chapter document below follows one rule. If the file exists, its
-            // content replaces the marker paragraph. Otherwise the marker text is removed, so no
-            // bracket marker is left in the output.
-            if (File.Exists(strFBRYQDoc))
+            // Each optional chapter document below follows one rule. If the file exists and is not
+            // empty, its content replaces the marker paragraph. Otherwise the marker text is
+            // removed, so no bracket marker is left in the output.
+            if (File.Exists(strFBRYQDoc) && new FileInfo(strFBRYQDoc).Length > 0)
             {
                 m_ContractPath = strFBRYQDoc;
-                // This marker is inserted whenever the file exists, even with zero length. The
-                // same marker in GetDYDocFile also checks the length.
                 doc.Range.Replace(new Regex(@"\[FBRQTYQFILECONTENTREPLACE\]"),
                                                 new InsertDocumentAtReplaceHandler(), false);
             }else
@@ -274,7 +270,7 @@ namespace ZBTools
 
             //发包人要求附件清单自拟文档
             string strFBRYQFJQDDoc = System.IO.Path.Combine(strProjectDir, "word\\第六章发包人要求附件清单自拟文档.doc");
-            if (File.Exists(strFBRYQFJQDDoc))
+            if (File.Exists(strFBRYQFJQDDoc) && new FileInfo(strFBRYQFJQDDoc).Length > 0)
             {
                 m_ContractPath = strFBRYQFJQDDoc;
                 doc.Range.Replace(new Regex(@"\[FBRYQFJQDFILECONTENTREPLACE\]"),
@@ -287,7 +283,7 @@ namespace ZBTools
 
             //发包人提供资料清单自拟文档
             string strFBRTGZLDoc = System.IO.Path.Combine(strProjectDir, "word\\第七章发包人提供的资料自拟文档.doc");
-            if (File.Exists(strFBRTGZLDoc))
+            if (File.Exists(strFBRTGZLDoc) && new FileInfo(strFBRTGZLDoc).Length > 0)
             {
                 m_ContractPath = strFBRTGZLDoc;
                 doc.Range.Replace(new Regex(@"\[FBRTGDCLFILECONTENTREPLACE\]"),
@@ -373,11 +369,9 @@ namespace ZBTools
             }
             //企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式自拟文档
             string strXHFZGZHDoc = System.IO.Path.Combine(strProjectDir, "word\\第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.doc");
-            // This section and the next check the checkbox but not the file length, so a zero-byte
-            // file still reaches the insert handler.
             if (File.Exists(strXHFZGZHDoc))
             {
-                if (0 == GetBiaoShuValue("构成投标文件的材料商务标其他资料行贿犯罪查询告知函", ArrName, ArrValue).CompareTo("1"))
+                if (0 == GetBiaoShuValue("构成投标文件的材料商务标其他资料行贿犯罪查询告知函", ArrName, ArrValue).CompareTo("1") && new FileInfo(strXHFZGZHDoc).Length > 0)
                 {
                     m_ContractPath = strXHFZGZHDoc;
                     doc.Range.Replace(new Regex(@"\[XHFZGZHFILECONTENTREPLACE\]"),
@@ -396,7 +390,7 @@ namespace ZBTools
             string strOTHERECNOMICDoc = System.IO.Path.Combine(strProjectDir, "word\\第八章商务标其他资料范本格式.doc");
             if (File.Exists(strOTHERECNOMICDoc))
             {
-                if (0 == GetBiaoShuValue("构成投标文件的材料商务标其他资料自拟内容", ArrName, ArrValue).CompareTo("1"))
+                if (0 == GetBiaoShuValue("构成投标文件的材料商务标其他资料自拟内容", ArrName, ArrValue).CompareTo("1") && new FileInfo(strOTHERECNOMICDoc).Length > 0)
                 {
                     m_ContractPath = strOTHERECNOMICDoc;
                     doc.Range.Replace(new Regex(@"\[OTHERECNOMICFILECONTENTREPLACE\]"),
@@ -421,13 +415,14 @@ namespace ZBTools
         }
 
         /// <summary>
-        /// Returns false only for price form "1" when the custom contract file is missing. Every
-        /// other price form returns true without looking at any file.
+        /// Returns false only for a price form other than "0", "1" and "2" (the own-contract form,
+        /// which GetZBDocFile and GetDYDocFile fill from that file) when the custom contract file
+        /// is missing. The three template forms return true without looking at any file.
         /// </summary>
         public static bool CheckHasContractFile(ArrayList ArrName, ArrayList ArrValue, string strPrjDir)
         {
             string strDestFilePath = string.Empty; ;
-            if (0 == GetBiaoShuValue("合同价格形式", ArrName, ArrValue).CompareTo("1"))
+            if (Array.IndexOf(new string[] { "0", "1", "2" }, GetBiaoShuValue("合同价格形式", ArrName, ArrValue)) < 0)
             {
                 strDestFilePath = System.IO.Path.Combine(strPrjDir, "word\\第四章合同条款及格式自拟.doc");
                 if (System.IO.File.Exists(strDestFilePath)) return true;
@@ -666,8 +661,6 @@ namespace ZBTools
                 m_ReplaceValue = strKeyValue;
                 if (ALMulitLineRow.Contains(strKeyName))
                 {
-                    // m_ReplaceValue is cleared after the first match, so any later occurrence of
-                    // the same placeholder is replaced with nothing.
                     doc.Range.Replace(new Regex(strKeyName), new ReplaceWithDYNRWithBREvaluator(), false);
                 }
                 else
@@ -750,8 +743,7 @@ namespace ZBTools
             if (File.Exists(strFBRYQDoc))
             {
                 m_ContractPath = strFBRYQDoc;
-                // Unlike GetZBDocFile, this copy also checks the file length, so an empty custom
-                // document only removes the marker.
+                // An empty custom document only removes the marker.
                 FileInfo fi = new FileInfo(strFBRYQDoc);
                 if (fi.Length > 0)
                 {
@@ -770,7 +762,7 @@ namespace ZBTools
 
             //发包人要求附件清单自拟文档
             string strFBRYQFJQDDoc = System.IO.Path.Combine(strProjectDir, "word\\第六章发包人要求附件清单自拟文档.doc");
-            if (File.Exists(strFBRYQFJQDDoc))
+            if (File.Exists(strFBRYQFJQDDoc) && new FileInfo(strFBRYQFJQDDoc).Length > 0)
             {
                 m_ContractPath = strFBRYQFJQDDoc;
                 doc.Range.Replace(new Regex(@"\[FBRYQFJQDFILECONTENTREPLACE\]"),
@@ -783,7 +775,7 @@ namespace ZBTools
 
             //发包人提供资料清单自拟文档
             string strFBRTGZLDoc = System.IO.Path.Combine(strProjectDir, "word\\第七章发包人提供的资料自拟文档.doc");
-            if (File.Exists(strFBRTGZLDoc))
+            if (File.Exists(strFBRTGZLDoc) && new FileInfo(strFBRTGZLDoc).Length > 0)
             {
                 m_ContractPath = strFBRTGZLDoc;
                 doc.Range.Replace(new Regex(@"\[FBRTGDCLFILECONTENTREPLACE\]"),
@@ -872,7 +864,7 @@ namespace ZBTools
             string strXHFZGZHDoc = System.IO.Path.Combine(strProjectDir, "word\\第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.doc");
             if (File.Exists(strXHFZGZHDoc))
             {
-                if (0 == GetBiaoShuValue("构成投标文件的材料商务标其他资料行贿犯罪查询告知函", ArrName, ArrValue).CompareTo("1"))
+                if (0 == GetBiaoShuValue("构成投标文件的材料商务标其他资料行贿犯罪查询告知函", ArrName, ArrValue).CompareTo("1") && new FileInfo(strXHFZGZHDoc).Length > 0)
                 {
                     m_ContractPath = strXHFZGZHDoc;
                     doc.Range.Replace(new Regex(@"\[XHFZGZHFILECONTENTREPLACE\]"),
@@ -891,7 +883,7 @@ namespace ZBTools
             string strOTHERECNOMICDoc = System.IO.Path.Combine(strProjectDir, "word\\第八章商务标其他资料范本格式.doc");
             if (File.Exists(strOTHERECNOMICDoc))
             {
-                if (0 == GetBiaoShuValue("构成投标文件的材料商务标其他资料自拟内容", ArrName, ArrValue).CompareTo("1"))
+                if (0 == GetBiaoShuValue("构成投标文件的材料商务标其他资料自拟内容", ArrName, ArrValue).CompareTo("1") && new FileInfo(strOTHERECNOMICDoc).Length > 0)
                 {
                     m_ContractPath = strOTHERECNOMICDoc;
                     doc.Range.Replace(new Regex(@"\[OTHERECNOMICFILECONTENTREPLACE\]"),
@@ -1314,7 +1306,9 @@ namespace ZBTools
                         "偏离不足1%的，按照插入法计算得分。", strPingfenDescription, strPingFenLowPrice, strPingFenHighPrice);
                     strPingfenDescription = strPingfenDescription +
                         "<br />有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
-
+                }
+                if ("1" == strisZdjs1 || "1" == strisZdjs2)
+                {
                     AddTableRow(table);
                     oldRowCount++;
                     AddTableCellText(builder, nTableIndex, oldRowCount, 0, nNumber.ToString(), "",
@@ -1399,10 +1393,8 @@ namespace ZBTools
                         strPingfenDescription += "7%、";
                         tmpAL.Add("7%");
                     }
-                    // If no reduction box is ticked, this cuts the last character of the opening
-                    // text instead of a separator. If neither method is "1", "无" is cut to an
-                    // empty string.
-                    strPingfenDescription = strPingfenDescription.Substring(0, strPingfenDescription.Length - 1);
+                    // Drops the trailing "、" left by the last ticked rate, when one was ticked.
+                    if (tmpAL.Count > 0) strPingfenDescription = strPingfenDescription.Substring(0, strPingfenDescription.Length - 1);
                     strPingfenDescription += "中开标时随机抽取）为评标基准价。";
                 }
                  
@@ -2958,9 +2950,6 @@ namespace ZBTools
                 builder.Write(m_ReplaceValue);
                 //The text that will replace the search string.
                 e.Replacement = "";
-                // Cleared after the first match, so later matches of the same pattern get an empty
-                // string.
-                m_ReplaceValue = "";
                 return ReplaceAction.Replace;
             }
         }
@@ -2992,7 +2981,6 @@ namespace ZBTools
 
                 //The text that will replace the search string.
                 e.Replacement = "";
-                m_ReplaceValue = "";
                 return ReplaceAction.Replace;
             }
         }
@@ -3025,7 +3013,6 @@ namespace ZBTools
 
                 //The text that will replace the search string.
                 e.Replacement = "";
-                m_ReplaceValue = "";
                 return ReplaceAction.Replace;
             }
         }

@@ -688,6 +688,7 @@ namespace ZBTools
                 else if (DialogResult.Yes == result)
                 {
                     bSave_ItemClick(null, null);
+                    if (String.IsNullOrEmpty(g_strPrjPath)) return;
                 }
                 else
                 {
@@ -849,10 +850,10 @@ namespace ZBTools
                     break;
                 case DialogResult.Cancel:
                     MessageBox.Show("处理异常，因为:\n\n" + frm2.Exception);
-                    break;
+                    return;
                 case DialogResult.Abort:
                     MessageBox.Show("用户终止");
-                    break;
+                    return;
             }
 
             saveDlg.Title = "导出招标/答疑文件";

@@ -263,6 +263,7 @@ namespace ZBTools
                 else if (DialogResult.Yes == dlgRes)
                 {
                     bSave_ItemClick(null, null);
+                    if (String.IsNullOrEmpty(g_strPrjPath)) return;
                     SetControlState(false);
                 }
                 else { return; }
@@ -286,6 +287,8 @@ namespace ZBTools
             if (!bValidExt)
             {
                 MessageBox.Show(this, "所选文件不符合招标/答疑文件的文件格式！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                g_strPrjPath = "";
+                g_strPrjDir = "";
             }
             else
             {
@@ -300,7 +303,7 @@ namespace ZBTools
                 if (nTemplateVersion < 2)
                 {
                     MessageBox.Show("当前打开的工程文件为已不兼容的旧版文件，请重新选择最新版本工程文件或新建工程文件！", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    g_bProject = false;
+                    SetControlState(false);
                     g_strPrjPath = "";
                     g_strPrjDir = "";
                     g_strXmlPrj = new XmlDocument();
@@ -832,8 +835,8 @@ namespace ZBTools
         }
 
         /// <summary>
-        /// Returns true when a project directory exists. Otherwise it asks the user and saves.
-        /// After a save it returns true without checking that the save succeeded.
+        /// Returns true when a project directory exists. Otherwise it asks the user and saves,
+        /// and returns whether the project was saved.
         /// </summary>
         private bool CheckProjectBeSaved()
         {
@@ -843,7 +846,7 @@ namespace ZBTools
                 if (dlr == DialogResult.Yes)
                 {
                     bSave_ItemClick(null, null);
-                    return true;
+                    return !string.IsNullOrEmpty(g_strPrjPath);
                 }
                 else 
                 {

@@ -80,7 +80,7 @@ namespace ZBTools
             if (g_bProject)
             {
                 // Yes and No both leave the current project and tear down its working folder
-                // below; only Cancel keeps it open untouched.
+                // below; only Cancel, or a cancelled save, keeps it open untouched.
                 DialogResult res = MessageBox.Show("是否保存当前工程？", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (DialogResult.No == res)
                 {
@@ -90,8 +90,10 @@ namespace ZBTools
                 else if (DialogResult.Yes == res)
                 {
                     // Saving goes through the same handler as the Save button, so the user also
-                    // sees its "saved" message before the open continues.
+                    // sees its "saved" message before the open continues. A cancelled save
+                    // cancels the open too.
                     bSave_ItemClick(null, null);
+                    if (String.IsNullOrEmpty(g_strPrjPath)) return;
 
                     SetControlState(false);
                 }
@@ -133,13 +135,13 @@ namespace ZBTools
             g_strXmlPrj.Load(g_strPrjPath);
             VersionHistory versionHistory = new VersionHistory(g_strXmlPrj);
             int nTempVer = versionHistory.GetCurrentTempletVersion();
-            // Template versions below 2 are refused. The globals are cleared so the form behaves
-            // as if no project is open, although the controls were already switched on above.
+            // Template versions below 2 are refused. The globals are cleared and the controls
+            // switched off again, so the form behaves as if no project is open.
             if (nTempVer < 2)
             {
                 MessageBox.Show("当前打开的工程文件为已不兼容的旧版文件，请重新选择最新版本工程文件或新建工程文件！", ""
                              , MessageBoxButtons.OK, MessageBoxIcon.Error);
-                g_bProject = false;
+                SetControlState(false);
                 g_strPrjPath = "";
                 g_strPrjDir = "";
                 g_strXmlPrj = new XmlDocument();
@@ -200,9 +202,10 @@ namespace ZBTools
         /// <param name="e"></param>
         private void bSave_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // The "saved" message appears even when the user cancels the save dialog for an
-            // unsaved project, because OnSaveProject returns silently in that case.
+            // OnSaveProject returns silently when the user cancels the save dialog for an unsaved
+            // project; the path then stays empty and no "saved" message appears.
             OnSaveProject();
+            if (String.IsNullOrEmpty(g_strPrjPath)) return;
             MessageBox.Show(this, "保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         /// <summary>
@@ -289,14 +292,15 @@ namespace ZBTools
             //直接复制原有的工程目录到新目录
             try
             {
-                // An existing folder at the target is reused as it is; nothing from the old folder
-                // is copied into it.
-                if (Directory.Exists(g_strPrjDir))
+                // Saving as the same file keeps its folder as it is. Any other folder already at
+                // the target is stale and is replaced by a copy of the current one.
+                if (0 == string.Compare(g_strPrjDir, strOldPrjDir, true))
                 {
 
                 }
                 else
                 {
+                    if (Directory.Exists(g_strPrjDir)) Directory.Delete(g_strPrjDir, true);
                     Directory.CreateDirectory(g_strPrjDir);
                     // The new working folder is hidden, like the one created on open.
                     File.SetAttributes(g_strPrjDir, FileAttributes.Hidden);
@@ -1397,7 +1401,11 @@ namespace ZBTools
             if (!g_bProject) return true;
             DialogResult res = MessageBox.Show("是否保存当前工程？", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (DialogResult.Cancel == res) return false;
-            if (DialogResult.Yes == res) bSave_ItemClick(null, null);
+            if (DialogResult.Yes == res)
+            {
+                bSave_ItemClick(null, null);
+                if (String.IsNullOrEmpty(g_strPrjPath)) return false;
+            }
             SetControlState(false);
             RemoveProjectDir();
             return true;

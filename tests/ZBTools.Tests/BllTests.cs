@@ -49,7 +49,7 @@ namespace ZBTools.Tests
             File.WriteAllText(Path.Combine(zipDir, "招标文件文字部分.pdf"), "%PDF-1.4 test");
             ArrayList names, values;
             Values(out names, out values, "项目名称", "城南道路工程", "招标类别", "1", "招标方式及资格审查方式组合值", "1", "投标保证金是否委托代收代退", "1",
-                "投标截止时间", "2027-01-20 09:30", "招标文件发售时间", "2027-01-05 09:00");
+                "投标截止时间", "2027-01-20 09:30", "招标文件发售时间", "2027-01-05 09:00", "构成投标文件的材料商务标拟再发包计划表", "1");
 
             UseKey(Shipped("testkey.xml"));
             XmlDocument doc = new ZBBLL().generateZBXML(ref names, ref values, dir, 0, zipDir, 0);
@@ -62,6 +62,9 @@ namespace ZBTools.Tests
             Assert.NotEqual("", text.GetAttribute("Ehash"));
             // the deposit letter is listed, without a hash while its PDF is missing
             Assert.Equal("", ((XmlElement)root.SelectSingleNode("BiaoShu/ZBFileTender/ZBFile[@TenderName='保证金委托书.pdf']")).GetAttribute("Ehash"));
+            // the bid's sections follow their own settings
+            Assert.NotNull(root.SelectSingleNode("//TBFileMx[@FileName='拟再发包计划表']"));
+            Assert.Null(root.SelectSingleNode("//TBFileMx[@FileName='拟分包计划表']"));
 
             UseKey(Path.Combine(dir, "nokey.xml"));
             Assert.ThrowsAny<Exception>(() => new ZBBLL().generateZBXML(ref names, ref values, dir, 0, zipDir, 0));
@@ -143,6 +146,14 @@ namespace ZBTools.Tests
             System.Data.DataTable all = new ZBBLL().GetDataTableFromJson(json);
             Assert.Equal(new object[] { "1", "2" }, all.Rows.Cast<System.Data.DataRow>().Select(r => r["Xh"]).ToArray());
             Assert.Equal(0, new ZBBLL().GetDataTableFromJson("").Rows.Count);
+        }
+
+        [Fact]
+        public void GetQueryString_DecodesUtf8AndGb2312Escapes()
+        {
+            System.Collections.Specialized.NameValueCollection query = new ZBBLL().GetQueryString("?a=%e6%b1%9f%e5%8c%97&b=%BD%AD%B1%B1");
+            Assert.Equal("江北", query["a"]);
+            Assert.Equal("江北", query["b"]);
         }
 
         [Fact]

@@ -92,10 +92,14 @@ namespace ZBTools.Tests
             using (FormDriver d = NewSavedProject("甲.yezf", "项目名称", "另存"))
             {
                 File.WriteAllText(Path.Combine(dir, "甲ydtmp~", "pdf", "章.pdf"), "%PDF");
+                // a folder left at the new name from before is stale
+                Directory.CreateDirectory(Path.Combine(dir, "乙ydtmp~", "pdf"));
+                File.WriteAllText(Path.Combine(dir, "乙ydtmp~", "pdf", "旧.pdf"), "%PDF");
                 d.Files.Enqueue(Path.Combine(dir, "乙.yezf"));
                 d.Call("iSaveAs_ItemClick", null, null);
                 Assert.Equal(Path.Combine(dir, "乙.yezf"), d.Get<string>("g_strPrjPath"));
                 Assert.True(File.Exists(Path.Combine(dir, "乙ydtmp~", "pdf", "章.pdf")));
+                Assert.False(File.Exists(Path.Combine(dir, "乙ydtmp~", "pdf", "旧.pdf")));
                 XmlDocument saved = new XmlDocument();
                 saved.Load(Path.Combine(dir, "乙.yezf"));
                 Assert.NotEqual("", saved.SelectSingleNode("yide/projectfile").InnerText);
@@ -135,6 +139,14 @@ namespace ZBTools.Tests
         {
             using (FormDriver d = new FormDriver())
             {
+                // an unsaved project whose save is cancelled stays open
+                d.Call("iNewYZF_ItemClick", null, null);
+                d.Answers.Enqueue(DialogResult.Yes);
+                d.Call("OnOpenProject", Path.Combine(dir, "无.yezf"));
+                Assert.DoesNotContain("保存成功！", d.Messages);
+                Assert.True(d.Get<bool>("g_bProject"));
+
+                d.Answers.Enqueue(DialogResult.No);
                 d.Call("OnOpenProject", Path.Combine(dir, "无.yezf"));
                 Assert.Contains(d.Messages, m => m.Contains("工程文件不存在"));
                 Assert.False(d.Get<bool>("g_bProject"));

@@ -151,9 +151,48 @@ namespace ZBTools.Tests
             YDWord.GetTBFile(Path.Combine(templet, "投标函及投标函附录.doc"), Path.Combine(dir, "投标函及投标函附录.doc"), ref names, ref values);
             Assert.Contains("河西公园", File.ReadAllText(Path.Combine(dir, "投标函及投标函附录.doc")));
 
+            // the own-contract price form needs its uploaded contract; the template forms do not
+            Values(out names, out values, "合同价格形式", "3");
+            Assert.False(YDWord.CheckHasContractFile(names, values, dir));
+            Values(out names, out values, "合同价格形式", "1");
+            Assert.True(YDWord.CheckHasContractFile(names, values, dir));
+
             Assert.Equal("2024年3月5日", YDWord.GetChineseDate("2024-03-05 09:07", 1));
             Assert.Equal("2024年03月05日 09时07分00秒", YDWord.GetChineseDate("2024-03-05 09:07", 2));
             Assert.Equal("", YDWord.GetChineseDate("", 0));
+        }
+
+        [Fact]
+        public void GetZBDocFile_Combination6ScoresThePriceAndSkipsEmptyCustomFiles()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "word"));
+            File.WriteAllText(Path.Combine(dir, "word", "第六章发包人其他要求自拟文档.doc"), "");
+            File.WriteAllText(Path.Combine(dir, "word", "第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.doc"), "");
+            ArrayList names, values;
+            Values(out names, out values, "招标方式及资格审查方式组合值", "6", "合同价格形式", "0",
+                "评分标准初步设计完成之后的总承包评标基准价计算方法直接确定", "1", "构成投标文件的材料商务标其他资料行贿犯罪查询告知函", "1");
+
+            string doc = File.ReadAllText(YDWord.GetZBDocFile(dir, Path.Combine(Shipped("templet"), "招标文件文字部分_初步设计.doc"), Path.Combine(dir, "正文.doc"), ref names, ref values));
+            Assert.Contains("工程总承包报价", doc);
+            Assert.Contains("直接确定为方法五", doc);
+            Assert.DoesNotContain("[FBRQTYQFILECONTENTREPLACE]", doc);
+            Assert.DoesNotContain("[XHFZGZHFILECONTENTREPLACE]", doc);
+        }
+
+        [Fact]
+        public void GetDYDocFile_FillsEveryOccurrenceOfAPlaceholder()
+        {
+            string templet = Path.Combine(dir, "templet");
+            ZBTools.BLL.CommonBLL.CopyFolderTo(Shipped("templet"), templet);
+            string text = Path.Combine(templet, "招标文件文字部分.doc");
+            File.WriteAllText(text, File.ReadAllText(text).Replace("</body>", "<p>{总工期}</p><p>{招标范围}</p></body>"));
+            ArrayList names, values;
+            Values(out names, out values, "招标方式及资格审查方式组合值", "1", "合同价格形式", "0", "总工期", "365", "招标范围", "设计\r\n施工");
+            ArrayList dyNames = new ArrayList { "总工期" }, dyOld = new ArrayList { "300" }, dyNew = new ArrayList { "365" }, dyDocs = new ArrayList { "招标文件" };
+
+            string doc = File.ReadAllText(YDWord.GetDYDocFile(dir, text, Path.Combine(dir, "正文.doc"), ref names, ref values, ref dyNames, ref dyOld, ref dyNew, ref dyDocs));
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(doc, "Red;\">365<").Count);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(doc, "施工</").Count);
         }
     }
 }

@@ -106,6 +106,13 @@ namespace ZBTools.Tests
                     foreach (Aspose.Words.Run run in field.Start.ParentParagraph.Runs) Assert.Equal("Wingdings", run.Font.Name);
                 }
                 Assert.True(bSymbol);
+
+                // with no combination value there is no format file: nothing is offered to save
+                d.Call("SerialValueToXml", Pairs("招标方式及资格审查方式组合值", ""));
+                d.Files.Enqueue(Path.Combine(dir, "导出2.doc"));
+                d.Call("bExportToWord_ItemClick", null, null);
+                Assert.Contains(d.Messages, m => m.StartsWith("处理异常"));
+                Assert.False(File.Exists(Path.Combine(dir, "导出2.doc")));
             }
         }
     }

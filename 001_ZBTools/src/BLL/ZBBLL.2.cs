@@ -146,7 +146,7 @@ namespace ZBTools.BLL
                 catelog += 1;//8
             }
             //10-------------------
-            if (0 == GetBiaoShuValue("构成投标文件的材料商务标拟再发包计划表").CompareTo("1"))
+            if (0 == GetBiaoShuValue("构成投标文件的材料商务标拟分包计划表").CompareTo("1"))
             {
                 itemElem = pDoc.CreateElement("", "TBFileMx", "");
                 itemElem.SetAttribute("Xh", index.ToString());

@@ -435,9 +435,9 @@ namespace ZBTools.BLL
 						text3 += "7%、";
 						arrayList.Add("7%");
 					}
-					// Drops the trailing "、" left by the last ticked rate. For example, ticking 3%
-					// and 5% gives "…在3%、5%".
-					text3 = text3.Substring(0, text3.Length - 1);
+					// Drops the trailing "、" left by the last ticked rate, when one was ticked. For
+					// example, ticking 3% and 5% gives "…在3%、5%".
+					if (arrayList.Count > 0) text3 = text3.Substring(0, text3.Length - 1);
 					for (int i = 0; i < arrayList.Count; i++)
 					{
 						if (i == 0)

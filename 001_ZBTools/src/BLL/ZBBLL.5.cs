@@ -667,7 +667,7 @@ namespace ZBTools.BLL
 
         /// <summary>
         /// When no encoding is given, the string is decoded as UTF-8 and re-encoded. If that round
-        /// trip reproduces str exactly, UTF-8 is used; otherwise gb2312 is used. Null returns null.
+        /// trip reproduces str, case aside, UTF-8 is used; otherwise gb2312 is used. Null returns null.
         /// </summary>
         public static string MyUrlDeCode(string str, Encoding encoding)
         {
@@ -679,9 +679,8 @@ namespace ZBTools.BLL
                 string code = HttpUtility.UrlDecode(str.ToUpper(), utf8);
                 //将已经解码的字符再次进行编码看是否与之前相同，如果相同则认为utf-8解码，否则为ANSI解码
                 string encode = HttpUtility.UrlEncode(code, utf8).ToUpper();
-                // UrlEncode emits lowercase hex, so the result is uppercased before comparing. str
-                // itself is compared as passed.
-                if (str == encode)
+                // UrlEncode emits lowercase hex, so both sides are compared in upper case.
+                if (str.ToUpper() == encode)
                     encoding = Encoding.UTF8;
                 else
                     encoding = Encoding.GetEncoding("gb2312");
