@@ -299,7 +299,7 @@ namespace HtmlEngine
 
             string strImgDicDrag = strPreDir + "images/drag_dic.gif";
 
-            int ii = 0;
+            int intIndex = 0;
 
             //输出 dispalyfield 中的内容
             g_sbStartJs.Append("//\r\n");
@@ -309,18 +309,18 @@ namespace HtmlEngine
             // display names, not their order in the XML.
             foreach (String key in g_DicDisplay.Keys)
             {
-                string strTemletID = string.Empty;
-                g_DicDisplay.TryGetValue(key, out strTemletID);
+                string strField = string.Empty;
+                g_DicDisplay.TryGetValue(key, out strField);
 
-                if (!String.IsNullOrEmpty(key) && !String.IsNullOrEmpty(strTemletID))
+                if (!String.IsNullOrEmpty(key) && !String.IsNullOrEmpty(strField))
                 {
-                    strTemletID = strTemletID.Replace(".", "_");
+                    strField = strField.Replace(".", "_");
 
                     // Each display name gets a parallel index in m_ArrDspName and m_ArrFldName.
                     // The field name is the control ID, with dots in the field replaced by
                     // underscores to match GenControlID. Entries with an empty key or field are
                     // skipped and do not use up an index.
-                    g_sbStartJs.Append(String.Format("{0}.m_ArrDspName[{1}] = '{2}'; {0}.m_ArrFldName[{1}] = '{3}';\r\n", g_strClientCtrlID, ii++, key, g_strClientCtrlID + strTemletID));
+                    g_sbStartJs.Append(String.Format("{0}.m_ArrDspName[{1}] = '{2}'; {0}.m_ArrFldName[{1}] = '{3}';\r\n", g_strClientCtrlID, intIndex++, key, g_strClientCtrlID + strField));
                 }
             }
 
@@ -580,10 +580,10 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
             // The hidden bridge elements ACAD_Txt, ACAD_Cmd and ACAD_Btn carry commands and text
             // between the page script and its host. They are inserted before the last "</form>",
             // and pages without one do not get them.
-            int spos = g_strHtmlString.LastIndexOf("</form>");
-            if (spos > 0)
+            int intPos = g_strHtmlString.LastIndexOf("</form>");
+            if (intPos > 0)
             {
-                g_strHtmlString = g_strHtmlString.Insert(spos, strHtml);
+                g_strHtmlString = g_strHtmlString.Insert(intPos, strHtml);
             }
         }
 
@@ -629,11 +629,11 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
             // be read again by path.
             FileStream fs = new FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             System.IO.BinaryReader r = new System.IO.BinaryReader(fs);
-            byte[] ss = r.ReadBytes(2);
+            byte[] arrHead = r.ReadBytes(2);
             r.Close();
 
             // Files shorter than two bytes, including empty ones, are read as GB2312.
-            if (ss.Length < 2)
+            if (arrHead.Length < 2)
             {
                 return Encoding.GetEncoding("GB2312");
             }
@@ -642,17 +642,17 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
             // one of the byte-order marks below or falls back to the system default code page.
             // Anything else is read as UTF-8 when the whole file is UTF-8 (an editor's default
             // without a byte-order mark), else as GB2312.
-            if (ss[0] >= 0xEF)
+            if (arrHead[0] >= 0xEF)
             {
-                if (ss[0] == 0xEF && ss[1] == 0xBB)
+                if (arrHead[0] == 0xEF && arrHead[1] == 0xBB)
                 {
                     return Encoding.UTF8;
                 }
-                if (ss[0] == 0xFE && ss[1] == 0xFF)
+                if (arrHead[0] == 0xFE && arrHead[1] == 0xFF)
                 {
                     return Encoding.BigEndianUnicode;
                 }
-                if (ss[0] == 0xFF && ss[1] == 0xFE)
+                if (arrHead[0] == 0xFF && arrHead[1] == 0xFE)
                 {
                     return Encoding.Unicode;
                 }
@@ -750,8 +750,8 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
             // from the working copy. Without this, the single-line pattern {...} would match
             // inside them and produce broken fragments. The removal affects only the local string,
             // and the original text is still replaced later.
-            string[] strComments = GetMathString(strHtml, @"{(?<key>.[^\{]+)\]\]");
-            foreach (string strMov in strComments)
+            string[] strTwoParts = GetMathString(strHtml, @"{(?<key>.[^\{]+)\]\]");
+            foreach (string strMov in strTwoParts)
             {
                 strHtml = strHtml.Replace(strMov, "");
             }
@@ -760,17 +760,17 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
             // entry is later replaced with String.Replace, so a placeholder that appears several
             // times in a page is replaced everywhere on its first match.
             string[] strSingleLines = GetMathString(strHtml, @"{(?<key>.[^\}]+)}");
-            ArrayList arrayllist = new ArrayList(strSingleLines.Length + strComments.Length);
+            ArrayList arrlist = new ArrayList(strSingleLines.Length + strTwoParts.Length);
             foreach (string strMov in strSingleLines)
             {
-                arrayllist.Add(strMov);
+                arrlist.Add(strMov);
             }
 
-            foreach (string strMov in strComments)
+            foreach (string strMov in strTwoParts)
             {
-                arrayllist.Add(strMov);
+                arrlist.Add(strMov);
             }
-            return (string[])arrayllist.ToArray(typeof(string));
+            return (string[])arrlist.ToArray(typeof(string));
         }
 
 
@@ -1034,15 +1034,15 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
             g_sbStartJs.Append(string.Format("{0}.SetControlLength('{1}', {2});\r\n", g_strClientCtrlID, strControlID, strLength));
         }
         //设置控件高度
-        private static void SetHtmlControl_Height(string strControlID, string strWidth)
+        private static void SetHtmlControl_Height(string strControlID, string strHeight)
         {
-            g_sbStartJs.Append(string.Format("{0}.SetControlHeight('{1}', {2});\r\n", g_strClientCtrlID, strControlID, strWidth));
+            g_sbStartJs.Append(string.Format("{0}.SetControlHeight('{1}', {2});\r\n", g_strClientCtrlID, strControlID, strHeight));
         }
 
         //设置控件为自动宽度
-        private static void SetHtmlControl_AutoWidth(string strControlID, string strHeight)
+        private static void SetHtmlControl_AutoWidth(string strControlID, string strWidth)
         {
-            g_sbStartJs.Append(string.Format("{0}.SetControlAutoWidth('{1}', {2});\r\n", g_strClientCtrlID, strControlID, strHeight));
+            g_sbStartJs.Append(string.Format("{0}.SetControlAutoWidth('{1}', {2});\r\n", g_strClientCtrlID, strControlID, strWidth));
         }
 
         //设置控件为自动高度
@@ -1599,14 +1599,14 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
                 //是否弱验证
                 bool bISWeakValidation = IsWeakValidation(strArrRight);
                 //取得必须非空属性
-                bool bIsEmpty = IsCannotBeEmpty(strArrRight);
+                bool bCannotBeEmpty = IsCannotBeEmpty(strArrRight);
                 //取得是否只读属性
                 bool bReadOnly = IsReadOnly(strArrRight);
 
 
                 //设置样式
-                if (bIsEmpty && bReadOnly != false) { SetHtmlControl_Css(strControlID, "background-color", "#EEFFC0"); }
-                else if (bIsEmpty) { SetHtmlControl_Css(strControlID, "background-color", g_strColorNotbeEmpty); }
+                if (bCannotBeEmpty && bReadOnly != false) { SetHtmlControl_Css(strControlID, "background-color", "#EEFFC0"); }
+                else if (bCannotBeEmpty) { SetHtmlControl_Css(strControlID, "background-color", g_strColorNotbeEmpty); }
                 else if (bReadOnly) { SetHtmlControl_Css(strControlID, "background-color", "#EEEEEE"); }
 
                 if (bISWeakValidation)
@@ -1635,16 +1635,14 @@ function ValidateFuncCall_eMoreThan(field, rules, i, options)
         private static bool IsValidate_Integer(string strValue)
         {
             string strTemple = "^([1-9]\\d*)|(-[1-9]\\d*)|0$";
-            bool bMatch = Regex.IsMatch(strValue, strTemple);
-            return bMatch;
+            return Regex.IsMatch(strValue, strTemple);
         }
         private static bool IsValidate_double(string strValue)
         {
             // This accepts an optional minus sign, then digits, then an optional dot with more
             // digits, such as "-3", "2." or "1.25". It does not accept ".5" or a plus sign.
             string strTemple = "^[-]?\\d+[.]?\\d*$";
-            bool bMatch = Regex.IsMatch(strValue, strTemple);
-            return bMatch;
+            return Regex.IsMatch(strValue, strTemple);
         }
 
 

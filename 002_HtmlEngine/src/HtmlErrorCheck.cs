@@ -103,14 +103,14 @@ namespace HtmlEngine
             string strHtml = ReadHtml(strHtmlFile);
             string[] strArrMovement = GetMovement(strHtml);
 
-            foreach (string strTemp in strArrMovement)
+            foreach (string strMovement in strArrMovement)
             {
 
-                string strMovementLeft = GetMovementLeft(strTemp);
+                string strMovementLeft = GetMovementLeft(strMovement);
                 //判断是否需要验证
                 if (dNameValue.ContainsKey(strMovementLeft) && !ALSkip.Contains(strMovementLeft))
                 {
-                    string[] strArrMovementRight = GetMovementRight(strTemp);
+                    string[] strArrMovementRight = GetMovementRight(strMovement);
                     // 验证
                     string strError = Validation(strArrMovementRight, dNameValue[strMovementLeft], strArrName, strArrValue);
                     if (!string.IsNullOrEmpty(strError))
@@ -210,14 +210,14 @@ namespace HtmlEngine
             string strHtml = ReadHtml(strHtmlFile);
             string[] strArrMovement = GetMovement(strHtml);
 
-            foreach (string strTemp in strArrMovement)
+            foreach (string strMovement in strArrMovement)
             {
 
-                string strMovementLeft = GetMovementLeft(strTemp);
+                string strMovementLeft = GetMovementLeft(strMovement);
                 //判断是否需要验证
                 if (dNameValue.ContainsKey(strMovementLeft) && !ALSkip.Contains(strMovementLeft))
                 {
-                    string[] strArrMovementRight = GetMovementRight(strTemp);
+                    string[] strArrMovementRight = GetMovementRight(strMovement);
                     // 验证
                     string strError = WeakValidation(strArrMovementRight, dNameValue[strMovementLeft], strArrName, strArrValue);
                     if (!string.IsNullOrEmpty(strError))
@@ -246,10 +246,10 @@ namespace HtmlEngine
             // Names come back in GetMovement order: plain tags first, then rule tags, not page
             // order. Duplicates stay in the list.
             string[] strArrMovement = GetMovement(ReadHtml(strHtmlFile));
-            foreach (string strTemp in strArrMovement)
+            foreach (string strMovement in strArrMovement)
             {
 
-                string strMovementLeft = GetMovementLeft(strTemp);
+                string strMovementLeft = GetMovementLeft(strMovement);
                 if (!string.IsNullOrEmpty(strMovementLeft))
                 {
                     arrStrings.Add(strMovementLeft);
@@ -342,23 +342,23 @@ namespace HtmlEngine
         private static string[] GetMovement(string strHtml)
         {
             //取出带验证规则的标签
-            string[] strArr = GetMathString(strHtml, @"{(?<key>.[^\{]+)\]\]");
-            foreach (string strTemp in strArr) {
-                strHtml = strHtml.Replace(strTemp, "");
+            string[] strTwoParts = GetMathString(strHtml, @"{(?<key>.[^\{]+)\]\]");
+            foreach (string strTag in strTwoParts) {
+                strHtml = strHtml.Replace(strTag, "");
             }
 
             //得到标签
-            string[] arrReturn = GetMathString(strHtml, @"{(?<key>.[^\}]+)}");
+            string[] strSingleLines = GetMathString(strHtml, @"{(?<key>.[^\}]+)}");
             {
 
-                ArrayList arrBack = new ArrayList(arrReturn.Length + strArr.Length);
-                foreach (string strTemp in arrReturn)
+                ArrayList arrBack = new ArrayList(strSingleLines.Length + strTwoParts.Length);
+                foreach (string strTag in strSingleLines)
                 {
-                    arrBack.Add(strTemp);
+                    arrBack.Add(strTag);
                 }
-                foreach (string strTemp in strArr)
+                foreach (string strTag in strTwoParts)
                 {
-                    arrBack.Add(strTemp);
+                    arrBack.Add(strTag);
                 }
 
                 return (string[])arrBack.ToArray(typeof(string));
@@ -372,17 +372,17 @@ namespace HtmlEngine
         /// <returns></returns>
         private static string GetMovementLeft(string strMovement)
         {
-            string strTemp = string.Empty;
+            string strLeft = string.Empty;
             // Adjacent rule blocks are split onto separate lines. The greedy ".*" cannot cross a
             // line break, so the name match stops at the last "}" before the rules and never runs
             // into later "[[...]]" text. Example: "{a}>[[x]][[y]]" yields "a".
             string[] strArr = GetMathString(strMovement.Replace("]][[", "]]\r\n[["), "{(?<key>.*)}");
             if (strArr.Length > 0)
             {
-                strTemp = strArr[0];
-                strTemp = strTemp.Replace("{", "").Replace("}", "");
+                strLeft = strArr[0];
+                strLeft = strLeft.Replace("{", "").Replace("}", "");
             }
-            return strTemp;
+            return strLeft;
         }
 
         /// <summary>
@@ -394,13 +394,13 @@ namespace HtmlEngine
         {
             // The lazy ".*?" keeps each "[[...]]" block a separate match. With
             // "[[验证:非空]][[验证:仅数字]]" it gives two rules, not one spanning both.
-            string[] strArr = GetMathString(strMovement, @"\[\[(?<key>.*?)\]\]");
-            for (int i = 0; i < strArr.Length; i++) {
+            string[] strArrRight = GetMathString(strMovement, @"\[\[(?<key>.*?)\]\]");
+            for (int i = 0; i < strArrRight.Length; i++) {
                 // Every "[" and "]" is stripped, including any inside the rule text. A custom rule
                 // body loses its brackets for that reason.
-                strArr[i] = strArr[i].Replace("[","").Replace("]","");
+                strArrRight[i] = strArrRight[i].Replace("[","").Replace("]","");
             }
-            return strArr;
+            return strArrRight;
         }
 
         /// <summary>
@@ -419,11 +419,11 @@ namespace HtmlEngine
             }
 
             string strReturn = string.Empty;
-            foreach (string strTemp in strArrRight)
+            foreach (string strRule in strArrRight)
             {
                 // A rule reads "prefix:kind[:argument]". For a value range the argument is
                 // "min~max", as in "验证:整数:1~10". A rule with no ":" is ignored.
-                string[] strArrRule = strTemp.Split(':');
+                string[] strArrRule = strRule.Split(':');
                 if (strArrRule.Length >= 2)
                 {
                     switch (strArrRule[0])
@@ -536,9 +536,9 @@ namespace HtmlEngine
             }
 
             string strReturn = string.Empty;
-            foreach (string strTemp in strArrRight)
+            foreach (string strRule in strArrRight)
             {
-                string[] strArrRule = strTemp.Split(':');
+                string[] strArrRule = strRule.Split(':');
                 if (strArrRule.Length >= 2)
                 {
                     // Only rules prefixed "验证" are applied here. Weak-prefixed rules are ignored,
@@ -1040,8 +1040,7 @@ namespace HtmlEngine
         {
 
             string strPattern = @"^(([1-9]\d*)|(-[1-9]\d*)|0)$";
-            bool bIs = Regex.IsMatch(strValue, strPattern);
-            return bIs;
+            return Regex.IsMatch(strValue, strPattern);
         }
 
         /// <summary>
@@ -1055,8 +1054,7 @@ namespace HtmlEngine
             // Accepts "12", "12." and "-1.5", but not ".5" or "+1". This decides whether a bound
             // is a literal or a field name.
             string strPattern = @"^[-]?\d+[.]?\d*$";
-            bool bIs = Regex.IsMatch(strValue, strPattern);
-            return bIs;
+            return Regex.IsMatch(strValue, strPattern);
         }
 
         /// <summary>
