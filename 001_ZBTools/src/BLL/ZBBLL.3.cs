@@ -223,55 +223,55 @@ namespace ZBTools.BLL
 			string str = string.Empty;
 			System.Data.DataTable dataTable = new System.Data.DataTable("json");
 			int num = 1;
-			string text = string.Empty;
-			string text2 = string.Empty;
-			string text3 = string.Empty;
-			string text4 = string.Empty;
-			string text5 = string.Empty;
-			string text6 = string.Empty;
+			string strJZZGS = string.Empty;
+			string strJZZGSParams = string.Empty;
+			string strPsbzText = string.Empty;
+			string strGSParams = string.Empty;
+			string strHighKF = string.Empty;
+			string strLowKF = string.Empty;
 			string text7 = string.Empty;
-			string text8 = string.Empty;
-			text8 = this.GetBiaoShuValue("招标方式及资格审查方式组合值");
+			string strZBFS = string.Empty;
+			strZBFS = this.GetBiaoShuValue("招标方式及资格审查方式组合值");
 			// Types 6 and 12 can emit up to three price rows, one for each base-price method that
 			// is ticked, numbered by num. If no method is ticked, no price row is added. Every
 			// other type always emits exactly one row with Xh "1".
-			if (text8.CompareTo("6") == 0 || 0 == text8.CompareTo("12"))
+			if (strZBFS.CompareTo("6") == 0 || 0 == strZBFS.CompareTo("12"))
 			{
-				text = "";
-				text2 = "";
-				text3 = "";
-				text5 = this.GetBiaoShuValue("评分标准初步设计已完成阶段评标价高于基准价扣分标准");
-				text6 = this.GetBiaoShuValue("评分标准初步设计已完成阶段评标价低于基准价扣分标准");
+				strJZZGS = "";
+				strJZZGSParams = "";
+				strPsbzText = "";
+				strHighKF = this.GetBiaoShuValue("评分标准初步设计已完成阶段评标价高于基准价扣分标准");
+				strLowKF = this.GetBiaoShuValue("评分标准初步设计已完成阶段评标价低于基准价扣分标准");
 				// In GSParams, A1 is the deduction per 1% above the base price and A2 the
 				// deduction per 1% below it. The description text below lists them the other way
 				// round, low first and then high. For example, a high value of 0.5 and a low value
 				// of 0.3 give "[A1]:0.5,[A2]:0.3".
-				text4 = string.Format("[A1]:{0},[A2]:{1}", text5, text6);
-				text3 = string.Format("投标报价相对评标基准价每低1%扣分值{0}分；每高1%扣分值{1}分；偏离不足1%的，按照插入法计算得分。", text6, text5);
-				string str2 = string.Format("投标报价相对评标基准价每低1%扣分值{0}分；每高1%扣分值{1}分；偏离不足1%的，按照插入法计算得分。", text6, text5);
+				strGSParams = string.Format("[A1]:{0},[A2]:{1}", strHighKF, strLowKF);
+				strPsbzText = string.Format("投标报价相对评标基准价每低1%扣分值{0}分；每高1%扣分值{1}分；偏离不足1%的，按照插入法计算得分。", strLowKF, strHighKF);
+				string strKFText = string.Format("投标报价相对评标基准价每低1%扣分值{0}分；每高1%扣分值{1}分；偏离不足1%的，按照插入法计算得分。", strLowKF, strHighKF);
 				string strPsbz = "该项评审因素是否设立，由招标人自主确定，本项指标用于对工程总承包报价中不合理报价的评价，以下评审方法供参考：\r\n1．工程总承包报价是否与招标范围相一致；\r\n2．工程总承包报价是否与投标项目管理组织方案相匹配；\r\n3．工程总承包报价中的风险金计取是否明确、合理。\r\n说明：1.评标价指经澄清、补正和修正算术计算错误的投标报价；\r\n2.有效投标文件是指未被评标委员会判定为无效标的投标文件。";
-				bool flag = false;
-				bool flag2 = false;
-				bool flag3 = false;
+				bool bMethod1 = false;
+				bool bMethod2 = false;
+				bool bMethod3 = false;
 				if (0 == this.GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法一").CompareTo("1"))
 				{
-					flag = true;
+					bMethod1 = true;
 				}
 				if (0 == this.GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法二").CompareTo("1"))
 				{
-					flag2 = true;
+					bMethod2 = true;
 				}
 				if (0 == this.GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法三").CompareTo("1"))
 				{
-					flag3 = true;
+					bMethod3 = true;
 				}
-				if (flag)
+				if (bMethod1)
 				{
-					text = "avg3_jsnew([num1],[num2])";
-					text2 = "[num1]:20,[num2]:20";
-					// text3 is overwritten for each method, so each row's Psbz carries only its
+					strJZZGS = "avg3_jsnew([num1],[num2])";
+					strJZZGSParams = "[num1]:20,[num2]:20";
+					// strPsbzText is overwritten for each method, so each row's Psbz carries only its
 					// own method text plus the shared deduction sentence.
-					text3 = "方法一：以有效投标文件的评标价（评标价是指经澄清、补正和修正算术计算错误的投标报价，下同）算术平均值为A〔当有效投标文件≥7家时，去掉最高和最低20%（四舍五入取整）后进行平均；当有效投标文件4-6家时，剔除最高报价后进行算术平均；当有效投标文件＜4时，则次低报价作为投标平均价A〕。\r\n评标基准价 =A×K，K 值在开标时由招标人随机抽取确定，K 值的取值范围为 95%-98%。" + str2 + "有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
+					strPsbzText = "方法一：以有效投标文件的评标价（评标价是指经澄清、补正和修正算术计算错误的投标报价，下同）算术平均值为A〔当有效投标文件≥7家时，去掉最高和最低20%（四舍五入取整）后进行平均；当有效投标文件4-6家时，剔除最高报价后进行算术平均；当有效投标文件＜4时，则次低报价作为投标平均价A〕。\r\n评标基准价 =A×K，K 值在开标时由招标人随机抽取确定，K 值的取值范围为 95%-98%。" + strKFText + "有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
 					System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "EconomicCS", "");
 					xmlElement.SetAttribute("Xh", num.ToString());
 					xmlElement.SetAttribute("Psys", "投标报价");
@@ -281,15 +281,15 @@ namespace ZBTools.BLL
 					xmlElement.SetAttribute("MinDF", "0");
 					// An empty price total becomes "0", which caps the automatic score at zero.
 					xmlElement.SetAttribute("MaxDF", string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准报价评审总分")) ? "0" : this.GetBiaoShuValue("评分标准报价评审总分"));
-					xmlElement.SetAttribute("JZZGS", text);
-					xmlElement.SetAttribute("JZZGSParams", text2);
+					xmlElement.SetAttribute("JZZGS", strJZZGS);
+					xmlElement.SetAttribute("JZZGSParams", strJZZGSParams);
 					// All three rows share the same scoring formula and deduction parameters. Only
 					// the base-price formula (JZZGS) and its parameters differ between methods.
 					xmlElement.SetAttribute("GS", "if([A1],[A2])");
-					xmlElement.SetAttribute("GSParams", text4);
+					xmlElement.SetAttribute("GSParams", strGSParams);
 					xmlElement.SetAttribute("ZHDJGS", "");
 					xmlElement.SetAttribute("ZHDJParams", "");
-					xmlElement.SetAttribute("Psbz", text3);
+					xmlElement.SetAttribute("Psbz", strPsbzText);
 					xmlElement.SetAttribute("EconomicPWS", "-999");
 					xmlElement.SetAttribute("PingFenMethod", "0");
 					xmlElement.SetAttribute("IsMustPass", "0");
@@ -299,14 +299,14 @@ namespace ZBTools.BLL
 					pEcomicES.AppendChild(xmlElement);
 					num++;
 				}
-				if (flag2)
+				if (bMethod2)
 				{
 					string biaoShuValue = this.GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法二K2值");
-					text = "avg4_jsnew([num1],[num2],[K2])";
+					strJZZGS = "avg4_jsnew([num1],[num2],[K2])";
 					// The K2 value entered by the user is placed verbatim into the formula
 					// parameters. For example, "0.95" gives "[num1]:20,[num2]:20,[K2]:0.95".
-					text2 = string.Format("[num1]:20,[num2]:20,[K2]:{0}", biaoShuValue);
-					text3 = "方法二：以有效投标文件的评标价算术平均值为A〔当有效投标文件≥7家时，去掉最高和最低20%（四舍五入取整）后进行平均；当有效投标文件4-6家时，剔除最高报价后进行算术平均；当有效投标文件＜4时，则次低报价作为投标平均价A〕，招标控制价为B，则:\r\n评标基准价=A×K1×Q1+B×K2×Q2\r\nQ2=1-Q1, Q1取值范围为65%～85%；K1 的取值范围为 95%～98%；Q1、K1 值在开标时由招标人随机抽取确定。K2 的取值范围，建筑工程为90%～100%，装饰、安装为88%～100%，市政工程为86%～100%，园林绿化工程为84%～100%，其他工程 88%～100%。K2由招标人在招标文件中明确。" + str2 + "有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
+					strJZZGSParams = string.Format("[num1]:20,[num2]:20,[K2]:{0}", biaoShuValue);
+					strPsbzText = "方法二：以有效投标文件的评标价算术平均值为A〔当有效投标文件≥7家时，去掉最高和最低20%（四舍五入取整）后进行平均；当有效投标文件4-6家时，剔除最高报价后进行算术平均；当有效投标文件＜4时，则次低报价作为投标平均价A〕，招标控制价为B，则:\r\n评标基准价=A×K1×Q1+B×K2×Q2\r\nQ2=1-Q1, Q1取值范围为65%～85%；K1 的取值范围为 95%～98%；Q1、K1 值在开标时由招标人随机抽取确定。K2 的取值范围，建筑工程为90%～100%，装饰、安装为88%～100%，市政工程为86%～100%，园林绿化工程为84%～100%，其他工程 88%～100%。K2由招标人在招标文件中明确。" + strKFText + "有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
 					System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "EconomicCS", "");
 					xmlElement.SetAttribute("Xh", num.ToString());
 					xmlElement.SetAttribute("Psys", "投标报价");
@@ -315,13 +315,13 @@ namespace ZBTools.BLL
 					xmlElement.SetAttribute("DFFS", "1");
 					xmlElement.SetAttribute("MinDF", "0");
 					xmlElement.SetAttribute("MaxDF", string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准报价评审总分")) ? "0" : this.GetBiaoShuValue("评分标准报价评审总分"));
-					xmlElement.SetAttribute("JZZGS", text);
-					xmlElement.SetAttribute("JZZGSParams", text2);
+					xmlElement.SetAttribute("JZZGS", strJZZGS);
+					xmlElement.SetAttribute("JZZGSParams", strJZZGSParams);
 					xmlElement.SetAttribute("GS", "if([A1],[A2])");
-					xmlElement.SetAttribute("GSParams", text4);
+					xmlElement.SetAttribute("GSParams", strGSParams);
 					xmlElement.SetAttribute("ZHDJGS", "");
 					xmlElement.SetAttribute("ZHDJParams", "");
-					xmlElement.SetAttribute("Psbz", text3);
+					xmlElement.SetAttribute("Psbz", strPsbzText);
 					xmlElement.SetAttribute("EconomicPWS", "-999");
 					xmlElement.SetAttribute("PingFenMethod", "0");
 					xmlElement.SetAttribute("IsMustPass", "0");
@@ -333,11 +333,11 @@ namespace ZBTools.BLL
 					// 2, 3 with no gaps, whichever methods are ticked.
 					num++;
 				}
-				if (flag3)
+				if (bMethod3)
 				{
-					text = "cd*[B1]%";
-					text2 = "[B1]:100";
-					text3 = "方法三：以有效投标文件的次低评标价为评标基准价。" + str2 + "有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
+					strJZZGS = "cd*[B1]%";
+					strJZZGSParams = "[B1]:100";
+					strPsbzText = "方法三：以有效投标文件的次低评标价为评标基准价。" + strKFText + "有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
 					System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "EconomicCS", "");
 					xmlElement.SetAttribute("Xh", num.ToString());
 					xmlElement.SetAttribute("Psys", "投标报价");
@@ -346,13 +346,13 @@ namespace ZBTools.BLL
 					xmlElement.SetAttribute("DFFS", "1");
 					xmlElement.SetAttribute("MinDF", "0");
 					xmlElement.SetAttribute("MaxDF", string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准报价评审总分")) ? "0" : this.GetBiaoShuValue("评分标准报价评审总分"));
-					xmlElement.SetAttribute("JZZGS", text);
-					xmlElement.SetAttribute("JZZGSParams", text2);
+					xmlElement.SetAttribute("JZZGS", strJZZGS);
+					xmlElement.SetAttribute("JZZGSParams", strJZZGSParams);
 					xmlElement.SetAttribute("GS", "if([A1],[A2])");
-					xmlElement.SetAttribute("GSParams", text4);
+					xmlElement.SetAttribute("GSParams", strGSParams);
 					xmlElement.SetAttribute("ZHDJGS", "");
 					xmlElement.SetAttribute("ZHDJParams", "");
-					xmlElement.SetAttribute("Psbz", text3);
+					xmlElement.SetAttribute("Psbz", strPsbzText);
 					xmlElement.SetAttribute("EconomicPWS", "-999");
 					xmlElement.SetAttribute("PingFenMethod", "0");
 					xmlElement.SetAttribute("IsMustPass", "0");
@@ -369,91 +369,91 @@ namespace ZBTools.BLL
 				// and only one row is emitted. When both methods are ticked, method two is checked
 				// later and its formula, parameters and text replace those of method one. When
 				// neither is ticked, JZZGS, GSParams and Psbz stay empty.
-				text5 = this.GetBiaoShuValue("评分标准评标价高于基准价扣分标准");
+				strHighKF = this.GetBiaoShuValue("评分标准评标价高于基准价扣分标准");
 				if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法一").CompareTo("1"))
 				{
-					text = "least";
+					strJZZGS = "least";
 					// Method one deducts only for bids above the base price, so A2 is fixed at 0.
-					text4 = string.Format("[A1]:{0},[A2]:0", text5);
-					text3 = string.Format("方法一：以有效投标文件的最低评标价为评标基准价。评标价等于评标基准价的得满分，每高1%扣{0}分。偏离不足1%的，按照插入法计算得分。\r\n有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。", text5);
+					strGSParams = string.Format("[A1]:{0},[A2]:0", strHighKF);
+					strPsbzText = string.Format("方法一：以有效投标文件的最低评标价为评标基准价。评标价等于评标基准价的得满分，每高1%扣{0}分。偏离不足1%的，按照插入法计算得分。\r\n有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。", strHighKF);
 				}
 				if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二").CompareTo("1"))
 				{
-					text = "avg()";
+					strJZZGS = "avg()";
 					// Method two uses fixed deductions of 0.6 per 1% above and 0.1 per 1% below
 					// the base price. These replace the value read from the user a few lines
 					// earlier.
-					text5 = "0.6";
-					text6 = "0.1";
-					text4 = string.Format("[A1]:{0},[A2]:{1}", text5, text6);
-					text3 = "方法二：以有效投标文件的评标价进行算术平均，该平均值下浮3%—7%（具体数值由招标人在";
+					strHighKF = "0.6";
+					strLowKF = "0.1";
+					strGSParams = string.Format("[A1]:{0},[A2]:{1}", strHighKF, strLowKF);
+					strPsbzText = "方法二：以有效投标文件的评标价进行算术平均，该平均值下浮3%—7%（具体数值由招标人在";
 					// Each ticked discount rate is added to the description in ascending order,
 					// from 3% to 7%, and each one is followed by "、".
 					System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
 					if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数3%").CompareTo("1"))
 					{
-						text3 += "3%、";
+						strPsbzText += "3%、";
 						arrayList.Add("3%");
 					}
 					if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数3.5%").CompareTo("1"))
 					{
-						text3 += "3.5%、";
+						strPsbzText += "3.5%、";
 						arrayList.Add("3.5%");
 					}
 					if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数4%").CompareTo("1"))
 					{
-						text3 += "4%、";
+						strPsbzText += "4%、";
 						arrayList.Add("4%");
 					}
 					if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数4.5%").CompareTo("1"))
 					{
-						text3 += "4.5%、";
+						strPsbzText += "4.5%、";
 						arrayList.Add("4.5%");
 					}
 					if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数5%").CompareTo("1"))
 					{
-						text3 += "5%、";
+						strPsbzText += "5%、";
 						arrayList.Add("5%");
 					}
 					if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数5.5%").CompareTo("1"))
 					{
-						text3 += "5.5%、";
+						strPsbzText += "5.5%、";
 						arrayList.Add("5.5%");
 					}
 					if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数6%").CompareTo("1"))
 					{
-						text3 += "6%、";
+						strPsbzText += "6%、";
 						arrayList.Add("6%");
 					}
 					if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数6.5%").CompareTo("1"))
 					{
-						text3 += "6.5%、";
+						strPsbzText += "6.5%、";
 						arrayList.Add("6.5%");
 					}
 					if (0 == this.GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数7%").CompareTo("1"))
 					{
-						text3 += "7%、";
+						strPsbzText += "7%、";
 						arrayList.Add("7%");
 					}
 					// Drops the trailing "、" left by the last ticked rate, when one was ticked. For
 					// example, ticking 3% and 5% gives "…在3%、5%".
-					if (arrayList.Count > 0) text3 = text3.Substring(0, text3.Length - 1);
+					if (arrayList.Count > 0) strPsbzText = strPsbzText.Substring(0, strPsbzText.Length - 1);
 					for (int i = 0; i < arrayList.Count; i++)
 					{
 						if (i == 0)
 						{
-							text2 = arrayList[i].ToString();
+							strJZZGSParams = arrayList[i].ToString();
 						}
 						else
 						{
-							text2 = string.Format("{0};{1}", text2, arrayList[i].ToString());
+							strJZZGSParams = string.Format("{0};{1}", strJZZGSParams, arrayList[i].ToString());
 						}
 					}
-					text2 = "";
-					// The low deduction (text6) is placed before the high one (text5). With the
+					strJZZGSParams = "";
+					// The low deduction (strLowKF) is placed before the high one (strHighKF). With the
 					// fixed values this reads "每低…1%扣0.1分；每高…1%扣 0.6分".
-					text3 += string.Format("中开标时随机抽取）为评标基准价。评标价等于评标基准价的得满分，每低于评标基准价1%扣{0}分；每高于评标基准价1%扣 {1}分。偏离不足1%的，按照插入法计算得分。", text6, text5);
-					text3 += "\r\n有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
+					strPsbzText += string.Format("中开标时随机抽取）为评标基准价。评标价等于评标基准价的得满分，每低于评标基准价1%扣{0}分；每高于评标基准价1%扣 {1}分。偏离不足1%的，按照插入法计算得分。", strLowKF, strHighKF);
+					strPsbzText += "\r\n有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
 				}
 				string strPsbz = "该项评审因素是否设立，由招标人自主确定，本项指标用于对工程总承包报价中不合理报价的评价，以下评审方法供参考：\r\n1．工程总承包报价是否与招标范围相一致；\r\n2．工程总承包报价是否与投标方案设计文件相匹配；\r\n3．工程总承包报价是否与投标项目管理组织方案相匹配；\r\n4．工程总承包报价中的风险金计取是否明确、合理。";
 				System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "EconomicCS", "");
@@ -467,13 +467,13 @@ namespace ZBTools.BLL
 				xmlElement.SetAttribute("DFFS", "1");
 				xmlElement.SetAttribute("MinDF", "0");
 				xmlElement.SetAttribute("MaxDF", string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准报价评审总分")) ? "0" : this.GetBiaoShuValue("评分标准报价评审总分"));
-				xmlElement.SetAttribute("JZZGS", text);
-				xmlElement.SetAttribute("JZZGSParams", text2);
+				xmlElement.SetAttribute("JZZGS", strJZZGS);
+				xmlElement.SetAttribute("JZZGSParams", strJZZGSParams);
 				xmlElement.SetAttribute("GS", "if([A1],[A2])");
-				xmlElement.SetAttribute("GSParams", text4);
+				xmlElement.SetAttribute("GSParams", strGSParams);
 				xmlElement.SetAttribute("ZHDJGS", "");
 				xmlElement.SetAttribute("ZHDJParams", "");
-				xmlElement.SetAttribute("Psbz", text3);
+				xmlElement.SetAttribute("Psbz", strPsbzText);
 				xmlElement.SetAttribute("EconomicPWS", "-999");
 				xmlElement.SetAttribute("PingFenMethod", "0");
 				xmlElement.SetAttribute("IsMustPass", "0");
@@ -499,8 +499,7 @@ namespace ZBTools.BLL
 			// through to an empty JSON string.
 			string biaoShuValue = this.GetBiaoShuValue("招标方式及资格审查方式组合值");
 			System.Data.DataTable dataTable = new System.Data.DataTable("json");
-			string text = biaoShuValue;
-			switch (text)
+			switch (biaoShuValue)
 			{
 			case "1":
 			case "7":

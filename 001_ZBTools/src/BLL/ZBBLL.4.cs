@@ -153,7 +153,7 @@ namespace ZBTools.BLL
 
             //(1)项目管理机构
             string strm_ProjGLJGMax = string.IsNullOrEmpty(GetBiaoShuValue("评分标准商务部分项目管理机构总分")) ? "0" : GetBiaoShuValue("评分标准商务部分项目管理机构总分");
-            // The same exact-string "0" rule applies here. When the total is "0" or blank, no
+            // Only the exact string "0" skips this item. When the total is "0" or blank, no
             // element is added and the number stays at 1 for the next item.
             if (strm_ProjGLJGMax == "0")
             {
@@ -195,12 +195,12 @@ namespace ZBTools.BLL
             string strm_JL_LSGCYJ = string.IsNullOrEmpty(GetBiaoShuValue("项目经理类似工程业绩总分")) ? "0" : GetBiaoShuValue("项目经理类似工程业绩总分");
             // Both totals must parse as numbers, otherwise double.Parse throws. Blanks have
             // already become "0". For example, 5 and 3 give a group maximum of 8.
-            var strTTRLSGCYJTotal = double.Parse(strm_LSGCYJ) + double.Parse(strm_JL_LSGCYJ);
+            var dTTRLSGCYJTotal = double.Parse(strm_LSGCYJ) + double.Parse(strm_JL_LSGCYJ);
 
 
             // The performance group and its sub-items are written only when the combined total is
             // positive. A group that is skipped does not take up a top-level number.
-            if (strTTRLSGCYJTotal > 0)
+            if (dTTRLSGCYJTotal > 0)
             {
 
                 pZhCS = pDoc.CreateElement("", "ZhCS", "");
@@ -210,7 +210,7 @@ namespace ZBTools.BLL
                 pZhCS.SetAttribute("MinDF", "0");
                 // The group's maximum is the sum of its two sub-item maxima, formatted by
                 // double.ToString. For example, 5 + 3.5 is written as "8.5".
-                pZhCS.SetAttribute("MaxDF", strTTRLSGCYJTotal.ToString());
+                pZhCS.SetAttribute("MaxDF", dTTRLSGCYJTotal.ToString());
                 pZhCS.SetAttribute("AutoCalc", "0");
                 pZhCS.SetAttribute("JZZGS", "");
                 pZhCS.SetAttribute("JZZGSParams", "");

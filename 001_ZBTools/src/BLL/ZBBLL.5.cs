@@ -39,7 +39,7 @@ namespace ZBTools.BLL
             string strFilePath = "";
             string strHash = "";
 
-            CryptoKitLib.CryptoAgent doc = UsbKeyBLL.GetSignSC(handle);
+            CryptoKitLib.CryptoAgent cryptoAgent = UsbKeyBLL.GetSignSC(handle);
 
             XmlElement nodeZBFileTender = pDoc.CreateElement("", "ZBFileTender", "");
 
@@ -52,7 +52,7 @@ namespace ZBTools.BLL
             strFilePath = Path.Combine(strPrjZipDir, "招标文件文字部分.pdf");
             // A missing file still gets an entry, but its Ehash is left as an empty string rather
             // than failing.
-            if (File.Exists(strFilePath)) strHash = doc.CalculateFileHash(strFilePath);
+            if (File.Exists(strFilePath)) strHash = cryptoAgent.CalculateFileHash(strFilePath);
             nodeZbFile.SetAttribute("Ehash", strHash);
             nodeZBFileTender.AppendChild(nodeZbFile);
             iXh++;
@@ -69,7 +69,7 @@ namespace ZBTools.BLL
                 nodeZbFile.SetAttribute("TenderLx", "7");
                 nodeZbFile.SetAttribute("TenderName", "保证金委托书.pdf");
                 strFilePath = Path.Combine(strPrjZipDir, "保证金委托书.pdf");
-                if (File.Exists(strFilePath)) strHash = doc.CalculateFileHash(strFilePath);
+                if (File.Exists(strFilePath)) strHash = cryptoAgent.CalculateFileHash(strFilePath);
                 nodeZbFile.SetAttribute("Ehash", strHash);
                 nodeZBFileTender.AppendChild(nodeZbFile);
                 iXh++;
@@ -85,7 +85,7 @@ namespace ZBTools.BLL
                 nodeZbFile.SetAttribute("TenderLx", "8");
                 nodeZbFile.SetAttribute("TenderName", "答疑说明文件.pdf");
                 strFilePath = Path.Combine(strPrjZipDir, "答疑说明文件.pdf");
-                if (File.Exists(strFilePath)) strHash = doc.CalculateFileHash(strFilePath);
+                if (File.Exists(strFilePath)) strHash = cryptoAgent.CalculateFileHash(strFilePath);
                 nodeZbFile.SetAttribute("Ehash", strHash);
                 nodeZBFileTender.AppendChild(nodeZbFile);
                 iXh++;
@@ -226,7 +226,7 @@ namespace ZBTools.BLL
                 // New items go to the front, so the list reads most recent first. There is no
                 // check for an existing item with the same path, so calling this twice adds two
                 // items.
-                XmlNode xmlNewNode = xmldoc.DocumentElement.PrependChild(xmlNodeItem);
+                xmldoc.DocumentElement.PrependChild(xmlNodeItem);
                 xmldoc.Save(strPath);
                 bRet = true;
             }
@@ -305,7 +305,7 @@ namespace ZBTools.BLL
                     // backslashes.
                     xmlNodeItem.SetAttribute("ProjectPath", strPrjPath);
                     xmlNodeItem.SetAttribute("LastTime", System.DateTime.Now.ToString("yyyy年MM月dd日HH:mm:ss"));
-                    XmlNode xmlNewNode = xmldoc.DocumentElement.PrependChild(xmlNodeItem);
+                    xmldoc.DocumentElement.PrependChild(xmlNodeItem);
                     xmldoc.Save(strPath);
                 }
             }
@@ -592,7 +592,7 @@ namespace ZBTools.BLL
             string dirPath = model.TempDir;
 
             if (Directory.Exists(dirPath)) return;
-            DirectoryInfo tempDirInfo = Directory.CreateDirectory(dirPath);
+            Directory.CreateDirectory(dirPath);
         }
 
         public NameValueCollection GetQueryString(string queryString)
@@ -676,11 +676,11 @@ namespace ZBTools.BLL
             {
                 Encoding utf8 = Encoding.UTF8;
                 //首先用utf-8进行解码                    
-                string code = HttpUtility.UrlDecode(str.ToUpper(), utf8);
+                string decoded = HttpUtility.UrlDecode(str.ToUpper(), utf8);
                 //将已经解码的字符再次进行编码看是否与之前相同，如果相同则认为utf-8解码，否则为ANSI解码
-                string encode = HttpUtility.UrlEncode(code, utf8).ToUpper();
+                string reEncoded = HttpUtility.UrlEncode(decoded, utf8).ToUpper();
                 // UrlEncode emits lowercase hex, so both sides are compared in upper case.
-                if (str.ToUpper() == encode)
+                if (str.ToUpper() == reEncoded)
                     encoding = Encoding.UTF8;
                 else
                     encoding = Encoding.GetEncoding("gb2312");

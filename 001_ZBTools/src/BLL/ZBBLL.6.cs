@@ -28,8 +28,8 @@ namespace ZBTools.BLL
                 // SelectSingleNode returns null when the row has no Xh property, so InnerText
                 // throws here. Every row must carry all three fields.
                 string strXh = aXmlSubNodeXh.InnerText;
-                XmlNode aXmlSubNodeXMMC = aItemXmlNode.SelectSingleNode("TKName");
-                string strTKName = aXmlSubNodeXMMC.InnerText;
+                XmlNode aXmlSubNodeTKName = aItemXmlNode.SelectSingleNode("TKName");
+                string strTKName = aXmlSubNodeTKName.InnerText;
                 XmlNode aXmlSubNodeTKContent = aItemXmlNode.SelectSingleNode("TKContent");
                 string strTKContent = aXmlSubNodeTKContent.InnerText;
                 
@@ -67,8 +67,8 @@ namespace ZBTools.BLL
                 // Each of the five fields must exist on every row, or InnerText throws on the null
                 // node.
                 string strXh = aXmlSubNodeXh.InnerText;
-                XmlNode aXmlSubNodeXMMC = aItemXmlNode.SelectSingleNode("PayCount");
-                string strTKName = aXmlSubNodeXMMC.InnerText;
+                XmlNode aXmlSubNodePayCount = aItemXmlNode.SelectSingleNode("PayCount");
+                string strPayCount = aXmlSubNodePayCount.InnerText;
                 XmlNode aXmlSubNodePayTime = aItemXmlNode.SelectSingleNode("PayTime");
                 string strPayTime = aXmlSubNodePayTime.InnerText;
                 XmlNode aXmlSubNodePayScale = aItemXmlNode.SelectSingleNode("PayScale");
@@ -77,7 +77,7 @@ namespace ZBTools.BLL
                 string strPaySum = aXmlSubNodePaySum.InnerText;
                 DataRow aRow = aDt.NewRow();
                 aRow["Xh"] = strXh;
-                aRow["PayCount"] = strTKName;
+                aRow["PayCount"] = strPayCount;
                 aRow["PayTime"] = strPayTime;
                 aRow["PayScale"] = strPayScale;
                 aRow["PaySum"] = strPaySum;

@@ -160,8 +160,8 @@ namespace ZBTools.BLL
                     ZanliejineMaxPrice = Decimal.Parse(strZanliejineMaxPrice);
             }
             //工程总承包最高投标限价金额与所选各分项金额之和校验
-            decimal Mytotal = ShejiMaxPrice + SheibeiMaxPrice + ShigongMaxPrice + ZongchengbaoOtherMaxPrice + ZanliejineMaxPrice;
-            if (ToubaoduaMaxPrice.CompareTo(Mytotal) != 0)
+            decimal FenXiangTotal = ShejiMaxPrice + SheibeiMaxPrice + ShigongMaxPrice + ZongchengbaoOtherMaxPrice + ZanliejineMaxPrice;
+            if (ToubaoduaMaxPrice.CompareTo(FenXiangTotal) != 0)
             {
                 ArrName.Add("第二章 投标人须知 2.4.1");
                 ArrUrl.Add(DownLoadZBWJName);
@@ -496,7 +496,7 @@ namespace ZBTools.BLL
             //每个“评审项”的得分
             decimal TotalFen = 0;
             decimal JinTotalFen = 0;
-            string strsingle = string.Empty;
+            string strSectionName = string.Empty;
             // This sets the design-file section's cap and its JSON source for each mode. Modes 6
             // and 12 and unknown modes pass an empty string, and they have no cap.
             switch (ZBFS)
@@ -504,7 +504,7 @@ namespace ZBTools.BLL
                 case "1":
                 case "7":
                     {
-                        strsingle = "专业工程设计文件";
+                        strSectionName = "专业工程设计文件";
                         TotalFen = 20;
                         DesignJsonStr = CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准专业工程设计文件评分标准");
                         break;
@@ -512,7 +512,7 @@ namespace ZBTools.BLL
                 case "2":
                 case "8":
                     {
-                        strsingle = "方案设计文件";
+                        strSectionName = "方案设计文件";
                         TotalFen = 35;
                         DesignJsonStr = CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准房屋建筑工程方案设计文件评分标准");
                         break;
@@ -520,7 +520,7 @@ namespace ZBTools.BLL
                 case "3":
                 case "9":
                     {
-                        strsingle = "方案设计文件";
+                        strSectionName = "方案设计文件";
                         TotalFen = 35;
                         DesignJsonStr = CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准园林景观等市政工程方案设计文件评分标准");
                         break;
@@ -528,7 +528,7 @@ namespace ZBTools.BLL
                 case "4":
                 case "10":
                     {
-                        strsingle = "初步设计文件";
+                        strSectionName = "初步设计文件";
                         TotalFen = 25;
                         DesignJsonStr = CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准房屋建筑工程初步设计文件评分标准");
                         break;
@@ -536,7 +536,7 @@ namespace ZBTools.BLL
                 case "5":
                 case "11":
                     {
-                        strsingle = "初步设计文件";
+                        strSectionName = "初步设计文件";
                         TotalFen = 25;
                         DesignJsonStr = CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准园林景观等市政工程工程初步设计文件评分标准");
                         break;
@@ -544,7 +544,7 @@ namespace ZBTools.BLL
                 case "6":
                 case "12":
                     {
-                        strsingle = "";
+                        strSectionName = "";
                         DesignJsonStr = "";
                         break;
                     }
@@ -573,11 +573,11 @@ namespace ZBTools.BLL
                 if (!string.IsNullOrEmpty(dr["MaxDF"].ToString()))
                     FileTotalFen = Decimal.Parse(dr["MaxDF"].ToString());
                 //设置方式
-                string PSYS = dr["PingFenMethod"].ToString();
+                string strPingFenMethod = dr["PingFenMethod"].ToString();
                 // PingFenMethod selects which grade columns are checked. "4" reads the interval
                 // columns (Max and Min per grade) and "3" reads the single grade scores. "2" and
                 // any other value get no grade checks, only the MaxDF checks after the switch.
-                switch (PSYS)
+                switch (strPingFenMethod)
                 {
                     case "2":
                         break;
@@ -624,7 +624,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分分值设置有误，请检查并重新设置！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分分值设置有误，请检查并重新设置！", strSectionName, dr["PSYS"].ToString()));
                             }
                             // The grades must be strictly descending, so two grades with the same
                             // value fail. For example, 5 > 4 > 3 > 2 passes, and 5 > 4 > 4 > 2 is
@@ -637,7 +637,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级区间分优良中差必须由高到低依次设分！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级区间分优良中差必须由高到低依次设分！", strSectionName, dr["PSYS"].ToString()));
                             }
                             //各评审要点得分不应低于该评审要点满分的70%
                             if (ChaMinFen < (YouMaxF * decimal.Parse("0.7")))
@@ -646,7 +646,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("依据“第三章2.1.6设计文件评审”要求，【评审项“{0}-{1}”】各评审要点得分不应低于该评审要点满分的70%！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("依据“第三章2.1.6设计文件评审”要求，【评审项“{0}-{1}”】各评审要点得分不应低于该评审要点满分的70%！", strSectionName, dr["PSYS"].ToString()));
                             }
                             break;
                         }
@@ -678,7 +678,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分分值设置有误，请检查并重新设置！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分分值设置有误，请检查并重新设置！", strSectionName, dr["PSYS"].ToString()));
                             }
                             if (YouF > LiangF && LiangF > ZhongF && ZhongF > ChaF)
                             { }
@@ -688,7 +688,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分优良中差必须由高到低依次设分！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分优良中差必须由高到低依次设分！", strSectionName, dr["PSYS"].ToString()));
                             }
                             //各评审要点得分不应低于该评审要点满分的70%
                             if (ChaF < (YouF * decimal.Parse("0.7")))
@@ -697,7 +697,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("依据“第三章2.1.6设计文件评审”要求，【评审项“{0}-{1}”】各评审要点得分不应低于该评审要点满分的70%！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("依据“第三章2.1.6设计文件评审”要求，【评审项“{0}-{1}”】各评审要点得分不应低于该评审要点满分的70%！", strSectionName, dr["PSYS"].ToString()));
                             }
                             break;
                         }
@@ -714,7 +714,7 @@ namespace ZBTools.BLL
                     ArrUrl.Add(PGFJClassName);
                     ArrError.Add("1");
                     ArrType.Add("错误");
-                    ArrContent.Add(string.Format("评审项“{0}-{1}”未设置打分分值！", strsingle, dr["PSYS"].ToString()));
+                    ArrContent.Add(string.Format("评审项“{0}-{1}”未设置打分分值！", strSectionName, dr["PSYS"].ToString()));
                 }
                 JinTotalFen = JinTotalFen + FileTotalFen;
             }
@@ -729,15 +729,15 @@ namespace ZBTools.BLL
                 ArrUrl.Add(PGFJClassName);
                 ArrError.Add("1");
                 ArrType.Add("错误");
-                ArrContent.Add(string.Format("评审项“{0}”分值超出打分区间{1}！", strsingle, TotalFen.ToString()));
+                ArrContent.Add(string.Format("评审项“{0}”分值超出打分区间{1}！", strSectionName, TotalFen.ToString()));
             }
 
             //项目组织方案
             TotalFen = 0;
             JinTotalFen = 0;
-            strsingle = "项目组织方案";
+            strSectionName = "项目组织方案";
             DesignJsonStr = "";
-            bool IsNewRow = false;
+            bool isHadPianFu = false;
             // dt is replaced on the next assignment anyway. Clearing it first empties the
             // design-file rows before the table is reused.
             dt.Rows.Clear();
@@ -791,11 +791,11 @@ namespace ZBTools.BLL
             {
                 if (!string.IsNullOrEmpty(dr["PSYS"].ToString()))
                 {
-                    // Any factor whose name contains "篇幅" sets IsNewRow. This raises a single
+                    // Any factor whose name contains "篇幅" sets isHadPianFu. This raises a single
                     // warning after the loop, however many rows match.
                     if (dr["PSYS"].ToString().Contains("篇幅"))
                     {
-                        IsNewRow = true;
+                        isHadPianFu = true;
                     }
                     //有重复的评审因素
                     if (CItemArr.Contains(dr["PSYS"].ToString().Trim()))
@@ -809,10 +809,10 @@ namespace ZBTools.BLL
                 if (!string.IsNullOrEmpty(dr["MaxDF"].ToString()))
                     FileTotalFen = Decimal.Parse(dr["MaxDF"].ToString());
                 //设置方式
-                string PSYS = dr["PingFenMethod"].ToString();
+                string strPingFenMethod = dr["PingFenMethod"].ToString();
                 // The project-organisation section repeats the design-file grade checks without
                 // the 70% floor.
-                switch (PSYS)
+                switch (strPingFenMethod)
                 {
                     case "2":
                         break;
@@ -857,7 +857,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分分值设置有误，请检查并重新设置！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分分值设置有误，请检查并重新设置！", strSectionName, dr["PSYS"].ToString()));
                             }
                             if (YouMaxF > LiangMaxFen && LiangMaxFen > ZhongMaxFen && ZhongMaxFen > ChaMaxFen)
                             { }
@@ -867,7 +867,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级区间分优良中差必须由高到低依次设分！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级区间分优良中差必须由高到低依次设分！", strSectionName, dr["PSYS"].ToString()));
                             }
                             break;
                         }
@@ -899,7 +899,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分分值设置有误，请检查并重新设置！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分分值设置有误，请检查并重新设置！", strSectionName, dr["PSYS"].ToString()));
                             }
                             if (YouF > LiangF && LiangF > ZhongF && ZhongF > ChaF)
                             { }
@@ -909,7 +909,7 @@ namespace ZBTools.BLL
                                 ArrUrl.Add(PGFJClassName);
                                 ArrError.Add("1");
                                 ArrType.Add("错误");
-                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分优良中差必须由高到低依次设分！", strsingle, dr["PSYS"].ToString()));
+                                ArrContent.Add(string.Format("【评审项“{0}-{1}”】等级分优良中差必须由高到低依次设分！", strSectionName, dr["PSYS"].ToString()));
                             }
                             break;
                         }
@@ -952,7 +952,7 @@ namespace ZBTools.BLL
                     ArrContent.Add(string.Format("有重复的评审因素“{0}”！", CFindArr[X].ToString()));
                 }
             }
-            if (IsNewRow)
+            if (isHadPianFu)
             {
                 ArrName.Add("第三章 评标办法");
                 ArrUrl.Add(PGFJClassName);
@@ -963,7 +963,7 @@ namespace ZBTools.BLL
             //工程总承包报价
             TotalFen = 0;
             JinTotalFen = 0;
-            strsingle = "";
+            strSectionName = "";
             DesignJsonStr = "";
             dt.Rows.Clear();
             // This sets the minimum economic total for each mode. An unknown mode leaves the
@@ -1081,10 +1081,10 @@ namespace ZBTools.BLL
 
             //工程业绩
             TotalFen = 0;
-            string strPMTJTotal = CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准商务部分工程业绩总分");
-            decimal PMTJTotal = 0;
-            if (Decimal.TryParse(strPMTJTotal, out PMTJTotal))
-                PMTJTotal = Decimal.Parse(strPMTJTotal);
+            string strYeJiTotal = CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准商务部分工程业绩总分");
+            decimal YeJiTotal = 0;
+            if (Decimal.TryParse(strYeJiTotal, out YeJiTotal))
+                YeJiTotal = Decimal.Parse(strYeJiTotal);
             // This sets the upper limit for the project-performance score for each mode. The rule
             // is the same as above: an unknown mode gives a limit of 0.
             switch (ZBFS)
@@ -1118,7 +1118,7 @@ namespace ZBTools.BLL
                         break;
                     }
             }
-            if (TotalFen >= PMTJTotal)
+            if (TotalFen >= YeJiTotal)
             { }
             else
             {
@@ -1129,13 +1129,13 @@ namespace ZBTools.BLL
                 ArrContent.Add(string.Format("“工程业绩”分值必须小于或等于{0}分！", TotalFen.ToString()));
             }
             //市场信用评价
-            string strTotolSWB = CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准商务部分投标人市场信用评价总分");
-            decimal TotolSWB = 0;
-            if (Decimal.TryParse(strTotolSWB, out TotolSWB))
-                TotolSWB = Decimal.Parse(strTotolSWB);
+            string strXinYongTotal = CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准商务部分投标人市场信用评价总分");
+            decimal XinYongTotal = 0;
+            if (Decimal.TryParse(strXinYongTotal, out XinYongTotal))
+                XinYongTotal = Decimal.Parse(strXinYongTotal);
             // The credit-rating score must lie between 6 and 8, including both ends. A blank value
             // counts as 0 and fails.
-            if (TotolSWB >= 6 && TotolSWB <= 8)
+            if (XinYongTotal >= 6 && XinYongTotal <= 8)
             { }
             else
             {

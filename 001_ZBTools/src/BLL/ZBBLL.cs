@@ -92,13 +92,13 @@ namespace ZBTools.BLL
             TreeNode parentNode = null;
             foreach (XmlNode xn in lst)
             {
-                bool bFlag = true;
+                bool bAddNode = true;
                 if (xn.Attributes["name"] == null)
                 {
                     continue;
                 }
-                string strNodeName01 = xn.Attributes["name"].Value;
-                if (string.IsNullOrEmpty(strNodeName01))
+                string strGroupName = xn.Attributes["name"].Value;
+                if (string.IsNullOrEmpty(strGroupName))
                 {
                     continue;
                 }
@@ -107,9 +107,9 @@ namespace ZBTools.BLL
                 // top-level node. A group that repeats the previous name is skipped whole, and its
                 // children are not merged in. The same name appearing later, after a different
                 // one, does create a second node.
-                if (null == parentNode || parentNode.Text != strNodeName01)
+                if (null == parentNode || parentNode.Text != strGroupName)
                 {
-                    parentNode = new TreeNode(strNodeName01, 2, 3);
+                    parentNode = new TreeNode(strGroupName, 2, 3);
                     if (xn.Attributes["url"] != null)
                         parentNode.Name = PageUrl_Trans(xn.Attributes["url"].Value, strZHFStr);
                     if (xn.Attributes["bookmark"] != null)
@@ -122,7 +122,7 @@ namespace ZBTools.BLL
                     {
                         if ("0" == GetBiaoShuValue("投标保证金是否委托代收代退"))
                         {
-                            bFlag = false;
+                            bAddNode = false;
                         }
                     }
                     //为答疑文件
@@ -131,12 +131,12 @@ namespace ZBTools.BLL
                         // nDYType below 1 means no clarification file was chosen, so that chapter
                         // is left out.
                         if (nDYType < 1)//在没选择的情况下也不会显示出来
-                            bFlag = false;
+                            bAddNode = false;
                     }
-                    // Children are bound even for a node that bFlag will exclude. This keeps the
+                    // Children are bound even for a node that bAddNode will exclude. This keeps the
                     // build the same for every node, and an excluded node is simply never added.
                     BindNodeFromXML(parentNode, xn.ChildNodes, strZHFStr);
-                    if (bFlag)
+                    if (bAddNode)
                         zbTree.Nodes.Add(parentNode);
                 }
             }
@@ -154,7 +154,7 @@ namespace ZBTools.BLL
         {
             foreach (XmlNode xn in xnlst)
             {
-                bool bFlag = true;
+                bool bAddNode = true;
                 bool bAddChild = true;
                 if (xn.Attributes["name"] == null)
                 {
@@ -231,7 +231,7 @@ namespace ZBTools.BLL
                 // Child nodes start collapsed, and only top-level nodes are expanded in
                 // BindZBFileTree.
                 tnNew.Collapse();
-                if (bFlag)
+                if (bAddNode)
                 tn.Nodes.Add(tnNew);
             }
         }
@@ -524,10 +524,10 @@ namespace ZBTools.BLL
             pZBInfoMxElement.SetAttribute("BookMarkName", "保证金允许缴纳的方式");
             // The allowed payment ways start at 905. The credit-promise option adds 1024, giving
             // 1929, and only the exact value "1" does this.
-            int iFee = 905;
+            int nPayWays = 905;
             if (GetBiaoShuValue("投标保证金委托代收代退形式信用承诺") == "1")
-                iFee += 1024;
-            pZBInfoMxElement.SetAttribute("MarkValue", iFee.ToString());
+                nPayWays += 1024;
+            pZBInfoMxElement.SetAttribute("MarkValue", nPayWays.ToString());
             pZBInfoElement.AppendChild(pZBInfoMxElement);
             //招标文件费用
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
