@@ -29,7 +29,7 @@ namespace ZBTools
     public class YDWord
     {
         /// <summary>
-        /// Not read or written by any shown code.
+        /// Not read or written anywhere.
         /// </summary>
         private static string m_PBXZPath = string.Empty;
         /// <summary>
@@ -102,14 +102,14 @@ namespace ZBTools
                     // Row 0 is the header, so item i goes into table row i + 1, and the serial
                     // number shown starts at 1.
                     int nIndex = i + 1;
-                    string strValue = ArrName[i].ToString();
+                    string strItemName = ArrName[i].ToString();
                     string strOldValue = ReplaceBRToWriteLine(ArrDYOldValue[i].ToString());
                     string strNewValue = ReplaceBRToWriteLine(ArrDYNewValue[i].ToString());
                     // Document name and clause position share one cell, separated by a line break.
                     string strChapName = string.Format("{0}\n{1}",ArrDocumentName[i].ToString(),ArrParaName[i].ToString());
                     // Add a row to the table.
                     AddTableRow(table);
-                    AddDYDescriptionCell(builder, nIndex, nIndex.ToString(), strChapName,strValue, strOldValue, strNewValue);
+                    AddDYDescriptionCell(builder, nIndex, nIndex.ToString(), strChapName,strItemName, strOldValue, strNewValue);
                 }
                 
                 // The cursor is moved to the end before appending. After the loop it is still
@@ -244,8 +244,8 @@ namespace ZBTools
             }
             else
             {
-                // This path is not checked for existence here. CheckHasContractFile is the shown
-                // check for it.
+                // This path is not checked for existence here. CheckHasContractFile is the check
+                // for it.
                 strDestFilePath = System.IO.Path.Combine(strProjectDir, "word\\第四章合同条款及格式自拟.doc");
             }
             m_ContractPath = strDestFilePath;
@@ -938,8 +938,8 @@ namespace ZBTools
                     {
                         // Combination "6" or "12" puts the bid-letter appendix table at index 8
                         // instead of 7, because those templates have one extra table before it.
-                        string tmpValue = ZBTools.BLL.CommonBLL.GetValue(ArrName, ArrValue, "招标方式及资格审查方式组合值");
-                        switch(tmpValue)
+                        string strZBType = ZBTools.BLL.CommonBLL.GetValue(ArrName, ArrValue, "招标方式及资格审查方式组合值");
+                        switch(strZBType)
                         {
                             case "6":
                             case "12":
@@ -1076,7 +1076,7 @@ namespace ZBTools
         public static void SetContractPayItemsToWord(Document aDoc, string strJson)
         {
             // Fills the second table of the document with payment rows, placed before the last two
-            // template rows. This method is not called anywhere in the shown code.
+            // template rows. This method is not called anywhere.
             int nTableIndex = 1;
             Table table = (Table)aDoc.GetChild(NodeType.Table, nTableIndex, true);
             DocumentBuilder builder = new DocumentBuilder(aDoc);
@@ -1121,7 +1121,7 @@ namespace ZBTools
             DocumentBuilder builder = new DocumentBuilder(aDoc);
             ZBBLL zbbll = new ZBBLL();
             string strJson = string.Empty;
-            string strPingfenDescrip = string.Empty;
+            string strPingfenItem = string.Empty;
             DataTable dt = new DataTable();
             string strPsys = "";
             string strPsbz = "";
@@ -1210,56 +1210,56 @@ namespace ZBTools
             }
 
             string strItemName = "";
-            string strValue1 = "";
-            string strValue2 = "";
-            string strValue3 = "";
+            string strMethod1 = "";
+            string strMethod2 = "";
+            string strMethod3 = "";
             strPingfenDescription = "无";
             // For combination "6" or "12", the price row is added only when one of the two method
             // checkboxes is "1". With neither set, no price row appears and strPingfenDescription
             // stays "无".
             if (strZBType== "6" || strZBType == "12")
             {
-                strPingfenDescrip = "报价评审（工程总承包范围内的所有费用）";
-                string strisZdjs1 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法直接确定", ArrName, ArrValue);
-                string strisZdjs2 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法随机抽取", ArrName, ArrValue);
+                strPingfenItem = "报价评审（工程总承包范围内的所有费用）";
+                string strIsDirectChoice = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法直接确定", ArrName, ArrValue);
+                string strIsRandomDraw = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法随机抽取", ArrName, ArrValue);
                 // A direct choice takes priority. The random-draw options are read only when
                 // direct choice is not "1".
-                if ("1" == strisZdjs1)
+                if ("1" == strIsDirectChoice)
                 {
                     strPingfenDescription = string.Format("1、评标基准值计算方法的确定：" +
                                                         "<br />√直接确定为方法五；" +
                                                         "<br />各方法计算规则详见附件A ");
                 }
-                else if ("1" == strisZdjs2)
+                else if ("1" == strIsRandomDraw)
                 {
-                    strValue1 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法一", ArrName, ArrValue);
-                    strValue2 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法二", ArrName, ArrValue);
-                    strValue3 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法三", ArrName, ArrValue);
-                    string strValue4 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法四", ArrName, ArrValue);
+                    strMethod1 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法一", ArrName, ArrValue);
+                    strMethod2 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法二", ArrName, ArrValue);
+                    strMethod3 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法三", ArrName, ArrValue);
+                    string strMethod4 = GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法四", ArrName, ArrValue);
                     strPingfenDescription = string.Format("1、评标基准值计算方法的确定：" +
                                                         "<br />√开标时从以下种方法中随机抽取确定：<br />");
-                    if ("1" == strValue1)
+                    if ("1" == strMethod1)
                     {
                         strPingfenDescription = string.Format("{0}    √方法一", strPingfenDescription);
                     }
-                    if ("1" == strValue2)
+                    if ("1" == strMethod2)
                     {
                         strPingfenDescription = string.Format("{0}    √方法二", strPingfenDescription);
                     }
-                    if ("1" == strValue3)
+                    if ("1" == strMethod3)
                     {
                         strPingfenDescription = string.Format("{0}    √方法三", strPingfenDescription);
                     }
-                    if ("1" == strValue4)
+                    if ("1" == strMethod4)
                     {
                         strPingfenDescription = string.Format("{0}    √方法四", strPingfenDescription);
                     }
                     strPingfenDescription = string.Format("{0}<br />2、评标基准值计算具体细则见本章附件A，参数设置如下：", strPingfenDescription);
-                    if ("1" == strValue1)
+                    if ("1" == strMethod1)
                     {
                         strPingfenDescription = string.Format("{0} <br />方法一：K值取值范围：95%～98%，开标时随机抽取确定；", strPingfenDescription);
                     }
-                    if ("1" == strValue2)
+                    if ("1" == strMethod2)
                     {
                         strPingfenDescription = string.Format("{0} <br />方法二：K1值取值范围：95%～98%，开标时随机抽取确定；" +
                             "<br />Q1值取值范围：65%～85%，开标时随机抽取确定；" +
@@ -1268,30 +1268,30 @@ namespace ZBTools
                     }
                     strPingfenDescription = string.Format("{0}<br />3、评标后评标基准价调整方式：", strPingfenDescription);
 
-                    string strValue5 = "";
-                    string strValue6 = "";
-                    string strValue7 = "";
-                    string strValue8 = "";
+                    string strAdjustWay1 = "";
+                    string strAdjustWay2 = "";
+                    string strAdjustWay3 = "";
+                    string strAdjustWay4 = "";
 
-                    strValue5 = GetBiaoShuValue("评分标准初步设计已完成阶段评标后评标基准价的调整方式一勾选", ArrName, ArrValue);
-                    strValue6 = GetBiaoShuValue("评分标准初步设计已完成阶段评标后评标基准价的调整方式二勾选", ArrName, ArrValue);
-                    strValue7 = GetBiaoShuValue("评分标准初步设计已完成阶段评标后评标基准价的调整方式三勾选", ArrName, ArrValue);
-                    strValue8 = GetBiaoShuValue("评分标准初步设计已完成阶段评标后评标基准价的调整方式四勾选", ArrName, ArrValue);
+                    strAdjustWay1 = GetBiaoShuValue("评分标准初步设计已完成阶段评标后评标基准价的调整方式一勾选", ArrName, ArrValue);
+                    strAdjustWay2 = GetBiaoShuValue("评分标准初步设计已完成阶段评标后评标基准价的调整方式二勾选", ArrName, ArrValue);
+                    strAdjustWay3 = GetBiaoShuValue("评分标准初步设计已完成阶段评标后评标基准价的调整方式三勾选", ArrName, ArrValue);
+                    strAdjustWay4 = GetBiaoShuValue("评分标准初步设计已完成阶段评标后评标基准价的调整方式四勾选", ArrName, ArrValue);
 
-                    if ("1" == strValue5)
+                    if ("1" == strAdjustWay1)
                     {
                         strPingfenDescription = string.Format("{0}<br />    √不因任何情形而改变；",
                                                                                          strPingfenDescription);
                     }
-                    if ("1" == strValue6)
+                    if ("1" == strAdjustWay2)
                     {
                         strPingfenDescription = string.Format("{0}<br />    √因招投标当事人质疑、投诉而重新计算；", strPingfenDescription);
                     }
-                    if ("1" == strValue7)
+                    if ("1" == strAdjustWay3)
                     {
                         strPingfenDescription = string.Format("{0}<br />    √因评委评审错误而重新计算；", strPingfenDescription);
                     }
-                    if ("1" == strValue8)
+                    if ("1" == strAdjustWay4)
                     {
                         strPingfenDescription = string.Format("{0}<br />    √因评委计算错误而重新计算；", strPingfenDescription);
                     }
@@ -1307,7 +1307,7 @@ namespace ZBTools
                     strPingfenDescription = strPingfenDescription +
                         "<br />有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
                 }
-                if ("1" == strisZdjs1 || "1" == strisZdjs2)
+                if ("1" == strIsDirectChoice || "1" == strIsRandomDraw)
                 {
                     AddTableRow(table);
                     oldRowCount++;
@@ -1315,7 +1315,7 @@ namespace ZBTools
                         ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.First);
                     AddTableCellText(builder, nTableIndex, oldRowCount, 1, "工程总承包报价", "",
                         ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.First);
-                    AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenDescrip, "",
+                    AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenItem, "",
                         ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
                     AddTableCellText(builder, nTableIndex, oldRowCount, 3, strPingfenDescription, "",
                        ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
@@ -1325,76 +1325,76 @@ namespace ZBTools
             {
                 // Other layouts: two rows are written for price, x.1 for the base price and x.2
                 // for the price score, merged vertically under one number.
-                strValue1 = GetBiaoShuValue("评分标准评标基准价计算方法一", ArrName, ArrValue);
-                strValue2 = GetBiaoShuValue("评分标准评标基准价计算方法二", ArrName, ArrValue);
+                strMethod1 = GetBiaoShuValue("评分标准评标基准价计算方法一", ArrName, ArrValue);
+                strMethod2 = GetBiaoShuValue("评分标准评标基准价计算方法二", ArrName, ArrValue);
 
-                strPingfenDescrip = string.Format("{0}.1评标基准价计算", nNumber.ToString());
-                if ("1" == strValue1)
+                strPingfenItem = string.Format("{0}.1评标基准价计算", nNumber.ToString());
+                if ("1" == strMethod1)
                 {
                     strPingfenDescription = string.Format("本标段的评标基准值计算方法为：<br />√方法一：" +
                                                     "<br />以有效投标文件的最低评标价为评标基准价。");
                 }
-                else if ("1" == strValue2)
+                else if ("1" == strMethod2)
                 {
                     strPingfenDescription = "本标段的评标基准值计算方法为：<br />√方法二：" +
                         "<br />以有效投标文件的评标价进行算术平均，该平均值下浮3%—7%（具体数值由招标人在";
-                    ArrayList tmpAL = new ArrayList();
+                    ArrayList ALCheckedRates = new ArrayList();
                     if (0 ==
                         GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数3%", ArrName, ArrValue).CompareTo("1"))
                     {
                         strPingfenDescription += "3%、";
-                        tmpAL.Add("3%");
+                        ALCheckedRates.Add("3%");
                     }
                     if (0 ==
                         GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数3.5%", ArrName, ArrValue).CompareTo("1"))
                     {
                         strPingfenDescription += "3.5%、";
-                        tmpAL.Add("3.5%");
+                        ALCheckedRates.Add("3.5%");
                     }
                     if (0 ==
                         GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数4%", ArrName, ArrValue).CompareTo("1"))
                     {
                         strPingfenDescription += "4%、";
-                        tmpAL.Add("4%");
+                        ALCheckedRates.Add("4%");
                     }
                     if (0 ==
                         GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数4.5%", ArrName, ArrValue).CompareTo("1"))
                     {
                         strPingfenDescription += "4.5%、";
-                        tmpAL.Add("4.5%");
+                        ALCheckedRates.Add("4.5%");
                     }
                     if (0 ==
                         GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数5%", ArrName, ArrValue).CompareTo("1"))
                     {
                         strPingfenDescription += "5%、";
-                        tmpAL.Add("5%");
+                        ALCheckedRates.Add("5%");
                     }
                     if (0 ==
                         GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数5.5%", ArrName, ArrValue).CompareTo("1"))
                     {
                         strPingfenDescription += "5.5%、";
-                        tmpAL.Add("5.5%");
+                        ALCheckedRates.Add("5.5%");
                     }
                     if (0 ==
                         GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数6%", ArrName, ArrValue).CompareTo("1"))
                     {
                         strPingfenDescription += "6%、";
-                        tmpAL.Add("6%");
+                        ALCheckedRates.Add("6%");
                     }
                     if (0 ==
                         GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数6.5%", ArrName, ArrValue).CompareTo("1"))
                     {
                         strPingfenDescription += "6.5%、";
-                        tmpAL.Add("6.5%");
+                        ALCheckedRates.Add("6.5%");
                     }
                     if (0 ==
                         GetBiaoShuValue("评分标准评标基准价计算方法二下浮系数7%", ArrName, ArrValue).CompareTo("1"))
                     {
                         strPingfenDescription += "7%、";
-                        tmpAL.Add("7%");
+                        ALCheckedRates.Add("7%");
                     }
                     // Drops the trailing "、" left by the last ticked rate, when one was ticked.
-                    if (tmpAL.Count > 0) strPingfenDescription = strPingfenDescription.Substring(0, strPingfenDescription.Length - 1);
+                    if (ALCheckedRates.Count > 0) strPingfenDescription = strPingfenDescription.Substring(0, strPingfenDescription.Length - 1);
                     strPingfenDescription += "中开标时随机抽取）为评标基准价。";
                 }
                  
@@ -1404,7 +1404,7 @@ namespace ZBTools
                     ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.First);
                 AddTableCellText(builder, nTableIndex, oldRowCount, 1, "工程总承包报价", "",
                     ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.First);
-                AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenDescrip, "",
+                AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenItem, "",
                     ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
                 AddTableCellText(builder, nTableIndex, oldRowCount, 3, strPingfenDescription, "",
                    ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
@@ -1415,14 +1415,14 @@ namespace ZBTools
                 strPsbz = GetBiaoShuValue("评分标准报价评审总分", ArrName, ArrValue);
                 string strHightPrice = GetBiaoShuValue("评分标准评标价高于基准价扣分标准", ArrName, ArrValue);
                 // Example: nNumber 2 and total "60" give "2.2报价评审（工程总承包范围内的所有费用） 60 分".
-                strPingfenDescrip = string.Format("{0}.2报价评审（工程总承包范围内的所有费用） {1} 分",
+                strPingfenItem = string.Format("{0}.2报价评审（工程总承包范围内的所有费用） {1} 分",
                     nNumber.ToString(), strPsbz);
-                if ("1" == strValue1)
+                if ("1" == strMethod1)
                 {
                     strPingfenDescription = string.Format("√方法一：评标价等于评标基准价的得满分，每高1%扣{0}分。" + "偏离不足1%的，按照插入法计算得分。", strHightPrice);
                     
                 }
-                else if ("1" == strValue2)
+                else if ("1" == strMethod2)
                 {
                     strPingfenDescription = "√方法二：评标价等于评标基准价的得满分；" +
                                                     "每低于评标基准价1%扣0.1分；每高于评标基准价1%扣0.6分。" +
@@ -1436,7 +1436,7 @@ namespace ZBTools
                     ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.Previous);
                 AddTableCellText(builder, nTableIndex, oldRowCount, 1, "", "",
                     ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.Previous);
-                AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenDescrip, "",
+                AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenItem, "",
                    ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
                 AddTableCellText(builder, nTableIndex, oldRowCount, 3, strPingfenDescription, "",
                    ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
@@ -1539,11 +1539,11 @@ namespace ZBTools
             strPsbz = GetBiaoShuValue("投标人类似工程业绩总分", ArrName, ArrValue);
             // The argument order is swapped on purpose to fit the format: {1} is the serial number
             // and {0} the score. Example: nNumber 5 and score "10" give "5.1 投标人类似工程业绩 10 分".
-            strPingfenDescrip = string.Format("{1}.1 投标人类似工程业绩 {0} 分", strPsbz, nNumber.ToString());
+            strPingfenItem = string.Format("{1}.1 投标人类似工程业绩 {0} 分", strPsbz, nNumber.ToString());
 
             string strQua = string.Empty;
             string strTbrPerformanceCount = string.Empty;
-            string strTbrPerformanceMaxScore = string.Format("类似工程要求：{0}<br />类似工程的数量要求： {1} 个" +
+            string strPerformanceRequirement = string.Format("类似工程要求：{0}<br />类似工程的数量要求： {1} 个" +
                 "<br />每个类似工程总承包业绩得 {2} 分；<br />联合体承担过的工程总承包业绩分值计算方法为：牵头方按该项分值的100%计取、" +
                 "参与方按该项分值的60%计取。<br />以联合体方式投标的，只对参加本次投标联合体牵头人承担过的工程总承包业绩加分。",
                 GetBiaoShuValue("投标人类似工程业绩类似工程要求", ArrName, ArrValue),
@@ -1558,7 +1558,7 @@ namespace ZBTools
                 case "7":
                     break;
                 default:
-                    strTbrPerformanceMaxScore = string.Format("类似工程要求：{0}<br />类似工程的数量要求： {1} 个" +
+                    strPerformanceRequirement = string.Format("类似工程要求：{0}<br />类似工程的数量要求： {1} 个" +
                     "<br />1.每个类似工程总承包业绩得 {2} 分；<br />联合体承担过的工程总承包业绩分值计算方法为：牵头方按该项分值的100%计取、" +
                     "参与方按该项分值的60%计取。<br />2.每个类似设计业绩得 {3} 分；<br />3.每个类似施工业绩得 {4} 分；" +
                     "<br />以联合体方式投标的，只对参加本次投标联合体牵头人承担过的工程总承包业绩加分。",
@@ -1575,15 +1575,15 @@ namespace ZBTools
                 ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.First);           
             AddTableCellText(builder, nTableIndex, oldRowCount, 1, "工程业绩", "",
                 ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.First);
-            AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenDescrip, "",
+            AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenItem, "",
                 ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
-            AddTableCellText(builder, nTableIndex, oldRowCount, 3, strTbrPerformanceMaxScore, "",
+            AddTableCellText(builder, nTableIndex, oldRowCount, 3, strPerformanceRequirement, "",
                 ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
 
             strQua = GetBiaoShuValue("项目经理类似工程业绩总分", ArrName, ArrValue);
-            strPingfenDescrip = string.Format("{1}.2 工程总承包项目经理类似工程业绩 {0} 分",
+            strPingfenItem = string.Format("{1}.2 工程总承包项目经理类似工程业绩 {0} 分",
                                                 strQua, nNumber.ToString());
-            strTbrPerformanceMaxScore = string.Format("类似工程要求：{0}<br />类似工程的数量要求： {1} 个" +
+            strPerformanceRequirement = string.Format("类似工程要求：{0}<br />类似工程的数量要求： {1} 个" +
                 "<br />每个类似工程总承包业绩得 {2} 分；"
                 , GetBiaoShuValue("项目经理类似工程业绩类似工程要求", ArrName, ArrValue)
                 , GetBiaoShuValue("项目经理类似工程业绩类似工程数量要求", ArrName, ArrValue)
@@ -1594,7 +1594,7 @@ namespace ZBTools
                 case "7":
                     break;
                 default:
-                    strTbrPerformanceMaxScore = string.Format("类似工程要求：{0}<br />类似工程的数量要求： {1} 个" +
+                    strPerformanceRequirement = string.Format("类似工程要求：{0}<br />类似工程的数量要求： {1} 个" +
                 "<br />1.每个类似工程总承包业绩得 {2} 分；<br />2.每个类似设计业绩得 {3} 分；<br />3.每个类似施工业绩得 {4} 分；",
                 GetBiaoShuValue("项目经理类似工程业绩类似工程要求", ArrName, ArrValue)
                 , GetBiaoShuValue("项目经理类似工程业绩类似工程数量要求", ArrName, ArrValue)
@@ -1611,9 +1611,9 @@ namespace ZBTools
                 ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.Previous);
             AddTableCellText(builder, nTableIndex, oldRowCount, 1, "", "",
                 ParagraphAlignment.Center, false, System.Drawing.Color.Black, CellMerge.First, CellMerge.Previous);
-            AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenDescrip, "",
+            AddTableCellText(builder, nTableIndex, oldRowCount, 2, strPingfenItem, "",
                 ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
-            AddTableCellText(builder, nTableIndex, oldRowCount, 3, strTbrPerformanceMaxScore, "",
+            AddTableCellText(builder, nTableIndex, oldRowCount, 3, strPerformanceRequirement, "",
                 ParagraphAlignment.Left, false, System.Drawing.Color.Blue, CellMerge.First, CellMerge.First);
 
             nNumber++;
@@ -2032,10 +2032,10 @@ namespace ZBTools
             int fistStartRowIndex = nRowIndex;
             // Row 24 is the first group's template row. The template must have at least this many
             // rows in its first table.
-            Row tempRow = table.Rows[24];
+            Row tempYeJiRow = table.Rows[24];
             foreach (DataRow drPsbz in dt.Select("TYPE='业绩评分'"))
             {
-                Row newRow = (Row)tempRow.Clone(true);
+                Row newRow = (Row)tempYeJiRow.Clone(true);
                 nRowIndex += 1;
                 // Each clone goes directly below the previous one, so rows stay in the order
                 // returned by Select.
@@ -2045,33 +2045,33 @@ namespace ZBTools
 
             //1.2财务状况评分
             nRowIndex += 1;
-            int strCaiWuStartRowIndex = nRowIndex;
-            Row tempRow1 = table.Rows[nRowIndex];
+            int nCaiWuStartRowIndex = nRowIndex;
+            Row tempCaiWuRow = table.Rows[nRowIndex];
             foreach (DataRow drPsbz in dt.Select("TYPE='财务状况评分'"))
             {
-                Row newRow = (Row)tempRow1.Clone(true);
+                Row newRow = (Row)tempCaiWuRow.Clone(true);
                 nRowIndex += 1;
                 table.Rows.Insert(nRowIndex, newRow);
                 AddPBMethodCell(builder, nRowIndex, drPsbz["PSYS"].ToString(), drPsbz["PSBZ"].ToString());
             }
             //1.3信誉评分
             nRowIndex += 1;
-            int strXinYuStartRowIndex = nRowIndex;
-            Row tempRow2 = table.Rows[nRowIndex];
+            int nXinYuStartRowIndex = nRowIndex;
+            Row tempXinYuRow = table.Rows[nRowIndex];
             foreach (DataRow drPsbz in dt.Select("TYPE='信誉评分'"))
             {
-                Row newRow = (Row)tempRow2.Clone(true);
+                Row newRow = (Row)tempXinYuRow.Clone(true);
                 nRowIndex += 1;
                 table.Rows.Insert(nRowIndex, newRow);
                 AddPBMethodCell(builder, nRowIndex, drPsbz["PSYS"].ToString(), drPsbz["PSBZ"].ToString());
             }
             //1.4服务评分
             nRowIndex += 1;
-            int strFuWuStartRowIndex = nRowIndex;
-            Row tempRow3 = table.Rows[nRowIndex];
+            int nFuWuStartRowIndex = nRowIndex;
+            Row tempFuWuRow = table.Rows[nRowIndex];
             foreach (DataRow drPsbz in dt.Select("TYPE='服务评分'"))
             {
-                Row newRow = (Row)tempRow3.Clone(true);
+                Row newRow = (Row)tempFuWuRow.Clone(true);
                 nRowIndex += 1;
                 table.Rows.Insert(nRowIndex, newRow);
                 AddPBMethodCell(builder, nRowIndex, drPsbz["PSYS"].ToString(), drPsbz["PSBZ"].ToString());
@@ -2079,19 +2079,19 @@ namespace ZBTools
             //合并一级评判项目
             builder.MoveToCell(0, fistStartRowIndex + 1, 2, 0);
             builder.CellFormat.VerticalMerge = CellMerge.First;
-            builder.MoveToCell(0, strCaiWuStartRowIndex + 1, 2, 0);
+            builder.MoveToCell(0, nCaiWuStartRowIndex + 1, 2, 0);
             builder.CellFormat.VerticalMerge = CellMerge.First;
-            builder.MoveToCell(0, strXinYuStartRowIndex + 1, 2, 0);
+            builder.MoveToCell(0, nXinYuStartRowIndex + 1, 2, 0);
             builder.CellFormat.VerticalMerge = CellMerge.First;
-            builder.MoveToCell(0, strFuWuStartRowIndex + 1, 1, 0);
+            builder.MoveToCell(0, nFuWuStartRowIndex + 1, 1, 0);
             builder.CellFormat.VerticalMerge = CellMerge.First;
-            builder.MoveToCell(0, strFuWuStartRowIndex + 1, 2, 0);
+            builder.MoveToCell(0, nFuWuStartRowIndex + 1, 2, 0);
             builder.CellFormat.VerticalMerge = CellMerge.First;
             //删除模板中的伪行
-            table.Rows.Remove(tempRow);
-            table.Rows.Remove(tempRow1);
-            table.Rows.Remove(tempRow2);
-            table.Rows.Remove(tempRow3);
+            table.Rows.Remove(tempYeJiRow);
+            table.Rows.Remove(tempCaiWuRow);
+            table.Rows.Remove(tempXinYuRow);
+            table.Rows.Remove(tempFuWuRow);
 
             //替换详细比较因素表格
             string strPbjPingDe = string.Empty;
@@ -2359,17 +2359,17 @@ namespace ZBTools
         {
             // Makes one copy of the template table per selected row, each after a page break, then
             // fills the copies. Returns how many copies were added.
-            int retRadio = 0;
+            int nCopyCount = 0;
             if (string.IsNullOrEmpty(json)) json = "[]";
             // Wraps the JSON array so it converts to XML: each array element becomes a "TotalRows"
             // element under "root".
             json = "{\"root\":{\"TotalRows\":" + json + "}}";
             XmlDocument xmlDoc = JsonConvert.DeserializeXmlNode(json);
             XmlNode root = xmlDoc.DocumentElement;
-            if (root == null) return retRadio;
+            if (root == null) return nCopyCount;
 
             XmlNodeList TotalNodeList = root.SelectNodes("TotalRows/isSelect[text()='true']");
-            if (TotalNodeList == null) return retRadio;
+            if (TotalNodeList == null) return nCopyCount;
 
             int startIndex = 0;
             // For index 1 the first selected row uses the original table, so copying starts at the
@@ -2391,11 +2391,11 @@ namespace ZBTools
                 insertTable.ParentNode.InsertAfter(p, insertTable);
                 builder.MoveTo(p);//builder光标到新段落 
                 builder.InsertBreak(BreakType.PageBreak);//插入分页符 
-                retRadio++;
+                nCopyCount++;
             }
 
             TotalNodeList = root.SelectNodes("TotalRows");
-            if (TotalNodeList == null) return retRadio;
+            if (TotalNodeList == null) return nCopyCount;
 
             List<XmlNode> nodeList = new List<XmlNode>();
             foreach (var totalNode in TotalNodeList)
@@ -2423,7 +2423,7 @@ namespace ZBTools
             int index = afterTableIndex == 1 ? 0 : afterTableIndex;
             foreach (XmlNode node in nodeList)
             {
-                XmlNode singleNode = (XmlNode)node;
+                XmlNode singleNode = node;
                 string isSelect = GetSingleNodeText(singleNode, "isSelect");
                 if (isSelect != null && isSelect == "true")
                 {
@@ -2460,7 +2460,7 @@ namespace ZBTools
                 }
             }
 
-            return retRadio;
+            return nCopyCount;
         }
 
         /// <summary>
@@ -2519,7 +2519,7 @@ namespace ZBTools
             // Only rows with isSelect "true" are written. Unselected rows are skipped entirely.
             foreach (XmlNode node in nodeList)
             {
-                XmlNode singleNode = (XmlNode)node; 
+                XmlNode singleNode = node; 
                 string isSelect = GetSingleNodeText(singleNode, "isSelect");
                 if (isSelect != null && isSelect == "true")
                 {
@@ -2818,7 +2818,7 @@ namespace ZBTools
         private static string GetZizhiLevelContents(string json)
         {
             // Joins the selected qualifications with line breaks, for example "主项（A1）建筑" then
-            // "增项（B2）市政". Not called in the shown code.
+            // "增项（B2）市政". Not called.
             string retStr = "";
             if (string.IsNullOrEmpty(json)) json = "[]";
             json = "{\"root\":{\"TotalRows\":" + json + "}}";
@@ -2894,9 +2894,9 @@ namespace ZBTools
         {
             // A missing node gives an empty string, never null, so the null checks at the callers
             // are never true.
-            XmlNode testNode = parentNode.SelectSingleNode(xpath);
-            if (testNode == null) return "";
-            return testNode.InnerText;
+            XmlNode childNode = parentNode.SelectSingleNode(xpath);
+            if (childNode == null) return "";
+            return childNode.InnerText;
         }
         #endregion
         /// <summary>
