@@ -92,8 +92,7 @@ namespace ZBTools
                     try
                     {
                         CryptoKitLib.CryptoAgent SignSC = UsbKeyBLL.GetSignSC(hWnd);
-                        string sSignCert = UsbKeyBLL.GetSignCertContent(SignSC);
-                        nd.InnerText = sSignCert;
+                        nd.InnerText = UsbKeyBLL.GetSignCertContent(SignSC);
                     }
                     catch (Exception exSignCert)
                     {
@@ -107,8 +106,7 @@ namespace ZBTools
                 else if (0 == strAction.CompareTo("usbcertencrypt"))
                 {
                     CryptoKitLib.CryptoAgent EnCryptSC = UsbKeyBLL.GetEnCryptSC(hWnd);
-                    string sEnCryptCert = UsbKeyBLL.GetEnCryptCertContent(EnCryptSC);
-                    nd.InnerText = sEnCryptCert;
+                    nd.InnerText = UsbKeyBLL.GetEnCryptCertContent(EnCryptSC);
                     if (string.IsNullOrEmpty(nd.InnerText)) g_strErr = "获取加密锁加密证书公钥失败，请检查加密锁！";
                     RemoveNodeAction(nd);
                 }
@@ -181,17 +179,15 @@ namespace ZBTools
                 }
                 else if (0 == strAction.CompareTo("machinekey"))
                 {
-                    string machinekey = ZBTools.BLL.CommonBLL.getMachineKey();
-                    nd.InnerText = machinekey;
+                    nd.InnerText = ZBTools.BLL.CommonBLL.getMachineKey();
                     if (string.IsNullOrEmpty(nd.InnerText)) g_strErr = "获取机器码失败！";
                     RemoveNodeAction(nd);
 
                 }
                 else if (0 == strAction.CompareTo("checkno"))
                 {
-                    string checkNo = "";
                     // The check number is always written as empty text.
-                    nd.InnerText = checkNo;
+                    nd.InnerText = "";
                     RemoveNodeAction(nd);
                 }
                 else if (0 == strAction.CompareTo("ehash"))
@@ -374,10 +370,10 @@ namespace ZBTools
             string sStoreDir = Path.Combine(sApplicationDir, @"wwwroot\jl\zb");
             string sCatagory = string.Empty;
 
-            String inb_type_mode = ZBTools.BLL.CommonBLL.GetValue(HtmlArrName, HtmlArrValue, "招标类别");
+            String sZBCategory = ZBTools.BLL.CommonBLL.GetValue(HtmlArrName, HtmlArrValue, "招标类别");
             // An unknown or missing tender category leaves sCatagory empty. The XPath then looks
             // for catagory='' and usually finds no pages.
-            switch (inb_type_mode)
+            switch (sZBCategory)
             {
                 case "0":
                     sCatagory = "kc";
@@ -395,8 +391,8 @@ namespace ZBTools
                     break;
             }
 
-            String bid_zbfs_sfz = ZBTools.BLL.CommonBLL.GetValue(HtmlArrName, HtmlArrValue, "招标方式及资格审查方式组合值");
-            XmlNodeList itemList = g_strXmlPrj.SelectNodes(string.Format("yide/filetree/group[@catagory='{0}']/item", sCatagory));
+            String sZHZ = ZBTools.BLL.CommonBLL.GetValue(HtmlArrName, HtmlArrValue, "招标方式及资格审查方式组合值");
+            XmlNodeList itemList = g_xmlPrj.SelectNodes(string.Format("yide/filetree/group[@catagory='{0}']/item", sCatagory));
             foreach (XmlNode fileNode in itemList)
             {
                 if (null == fileNode.Attributes["name"] || null == fileNode.Attributes["url"])
@@ -405,7 +401,7 @@ namespace ZBTools
                 }
                 string sDocName = fileNode.Attributes["name"].InnerText;
 
-                string sUrl = PageUrl_Trans(fileNode.Attributes["url"].InnerText, bid_zbfs_sfz);
+                string sUrl = PageUrl_Trans(fileNode.Attributes["url"].InnerText, sZHZ);
                 if (string.IsNullOrEmpty(sDocName) || string.IsNullOrEmpty(sUrl))
                 {
                     continue;
@@ -478,7 +474,7 @@ namespace ZBTools
         private ArrayList GetSkipValidate(ref ArrayList arrXmlName, ref ArrayList arrXmlValue)
         {
             ArrayList arrSkipValidate = new ArrayList();
-            XmlNodeList itemSkipValidate = g_strXmlPrj.SelectNodes("yide/skipvalidate/item");
+            XmlNodeList itemSkipValidate = g_xmlPrj.SelectNodes("yide/skipvalidate/item");
             if (!(itemSkipValidate.Count > 0)) return arrSkipValidate;
 
             foreach (XmlNode skipNode in itemSkipValidate)
@@ -563,10 +559,10 @@ namespace ZBTools
             string strContractDoc = System.IO.Path.Combine(g_strPrjDir, "word\\第七章发包人提供的资料自拟文档.doc");
             // The PDF is also looked for in the word folder, because this attachment may have been
             // stored there.
-            string strContractDoc2 = System.IO.Path.Combine(g_strPrjDir, "word\\第七章发包人提供的资料自拟文档.pdf");
+            string strContractWordPdf = System.IO.Path.Combine(g_strPrjDir, "word\\第七章发包人提供的资料自拟文档.pdf");
             string strContractPdf = System.IO.Path.Combine(g_strPrjDir, "pdf\\第七章发包人提供的资料自拟文档.pdf");
             if (System.IO.File.Exists(strContractDoc)) System.IO.File.Delete(strContractDoc);
-            if (System.IO.File.Exists(strContractDoc2)) System.IO.File.Delete(strContractDoc2);
+            if (System.IO.File.Exists(strContractWordPdf)) System.IO.File.Delete(strContractWordPdf);
             if (System.IO.File.Exists(strContractPdf)) System.IO.File.Delete(strContractPdf);
             WebMain.Refresh();
         }
@@ -661,9 +657,9 @@ namespace ZBTools
 
             g_strPrjPath = string.Empty;
             g_strPrjDir = string.Empty;
-            g_strXmlPrj = new XmlDocument();
+            g_xmlPrj = new XmlDocument();
             SetControlState(true);
-            g_strXmlPrj.Load(FileBLL.GetZBXmlTemplatePath());
+            g_xmlPrj.Load(FileBLL.GetZBXmlTemplatePath());
             FixGuidAndCreateTime();
             g_nCurrentVersion = 0;
             AfterLoadProject();
@@ -706,13 +702,13 @@ namespace ZBTools
             g_strPrjPath = string.Empty;
             // The new project starts from the jl_zb.xml template and has no path or folder until
             // it is saved.
-            g_strXmlPrj = new XmlDocument();
+            g_xmlPrj = new XmlDocument();
 
             SetControlState(true);
 
             string sAppPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
             string zbXmlPath = System.IO.Path.Combine(sAppPath, "jl_zb.xml");
-            g_strXmlPrj.Load(zbXmlPath);
+            g_xmlPrj.Load(zbXmlPath);
             g_strPrjDir = string.Empty;
 
             FixGuidAndCreateTime();
@@ -737,15 +733,15 @@ namespace ZBTools
             string Pdf = string.Empty;
             string sSignPdf = string.Empty;
 
-            XmlNodeList nodes = g_strXmlPrj.SelectNodes("yide/fileinfo/item[@pdf]");
+            XmlNodeList nodes = g_xmlPrj.SelectNodes("yide/fileinfo/item[@pdf]");
 
             XmlNode nd = null;
             foreach (XmlNode node in nodes)
             {
-                string sXpdf = XmlHelper.GetAttributeInnerTxt(node, "pdf");
+                string sPdf = XmlHelper.GetAttributeInnerTxt(node, "pdf");
                 // The first fileinfo item whose pdf path ends with the text-part file name selects
                 // the source and target.
-                if (!sXpdf.EndsWith(sXPdfName)) continue;
+                if (!sPdf.EndsWith(sXPdfName)) continue;
 
                 nd = node;
                 break;
@@ -760,23 +756,23 @@ namespace ZBTools
             XPdf = Xpdf_Trans(XPdf);
 
             string strWebPath = System.IO.Path.Combine(g_strWebRoot, XPdf);
-            string strPdfPath = System.IO.Path.Combine(g_strPrjDir, XPdf);
+            string strDocPath = System.IO.Path.Combine(g_strPrjDir, XPdf);
 
             // The old output is deleted first, so a failed export cannot leave an earlier file to
             // be copied.
-            if (System.IO.File.Exists(strPdfPath)) System.IO.File.Delete(strPdfPath);
+            if (System.IO.File.Exists(strDocPath)) System.IO.File.Delete(strDocPath);
             g_strMakingPDF = Pdf;
 
-            if( !Directory.Exists( Path.GetDirectoryName(strPdfPath) ) )
-                Directory.CreateDirectory(Path.GetDirectoryName(strPdfPath));
+            if( !Directory.Exists( Path.GetDirectoryName(strDocPath) ) )
+                Directory.CreateDirectory(Path.GetDirectoryName(strDocPath));
 
-            FrmProgressBar frm2 = new FrmProgressBar();
-            frm2.Progress = (ht) =>
+            FrmProgressBar frm = new FrmProgressBar();
+            frm.Progress = (ht) =>
             {
                 Document doc = null;
                 if (!File.Exists(strWebPath))
                 {
-                    ht["Exception"] = strPdfPath + " 导出word文件失败[格式文件不存在]！";
+                    ht["Exception"] = strDocPath + " 导出word文件失败[格式文件不存在]！";
                     return;
                 }
 
@@ -833,23 +829,23 @@ namespace ZBTools
                     }
                     // The output is saved in Word .doc format even though the path was taken from
                     // the xpdf attribute.
-                    doc.Save(strPdfPath, SaveFormat.Doc);
+                    doc.Save(strDocPath, SaveFormat.Doc);
                 }
                 catch (Exception ex)
                 {
-                    ht["Exception"] = strPdfPath + " 导出word文件失败[" + ex.Message + "]！";
+                    ht["Exception"] = strDocPath + " 导出word文件失败[" + ex.Message + "]！";
                     return;
                 }
                 ht["Exception"] = null;
             };
 
-            DialogResult result = frm2.ShowDialog();
+            DialogResult result = frm.ShowDialog();
             switch (result)
             {
                 case DialogResult.OK:
                     break;
                 case DialogResult.Cancel:
-                    MessageBox.Show("处理异常，因为:\n\n" + frm2.Exception);
+                    MessageBox.Show("处理异常，因为:\n\n" + frm.Exception);
                     return;
                 case DialogResult.Abort:
                     MessageBox.Show("用户终止");
@@ -861,7 +857,7 @@ namespace ZBTools
             // With an empty section name and number, the suggested file name is just "招标文件".
             saveDlg.FileName = string.Format("{0}{1}{2}", strBDName, strBDNo, strFileType);
             if (DialogResult.OK != saveDlg.ShowDialog()) return;
-            System.IO.File.Copy(strPdfPath, saveDlg.FileName, true);
+            System.IO.File.Copy(strDocPath, saveDlg.FileName, true);
             MessageBox.Show(this, string.Format("招标/答疑文件：\n {0}\n已成功导出！", saveDlg.FileName), "导出", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

@@ -30,7 +30,7 @@ namespace ZBTools
             // side of the comparison includes unsaved edits on the page.
             SaveHtmlInput();
 
-            VersionHistory vh = new VersionHistory(g_strXmlPrj);
+            VersionHistory vh = new VersionHistory(g_xmlPrj);
             // With no history entry there is nothing to compare against. The five output lists are
             // then left as the caller passed them in.
             if (!vh.HasHistory()) return;
@@ -56,7 +56,7 @@ namespace ZBTools
             // The item is expected to carry displayname, documentname, paraname and comtype
             // attributes. A missing one throws, because the attribute lookup returns null before
             // .Value is read.
-            XmlNodeList xnl = g_strXmlPrj.SelectNodes("yide/displayfield/item[@compare='1']");
+            XmlNodeList xnl = g_xmlPrj.SelectNodes("yide/displayfield/item[@compare='1']");
             foreach (XmlNode xn in xnl)
             {
                 string strDisplayName = xn.Attributes["displayname"].Value;
@@ -105,30 +105,30 @@ namespace ZBTools
                             case "评分标准初步设计完成阶段项目管理组织方案评分标准":
                             case "评分标准专业工程总承包项目管理组织方案评分标准":
                                 {
-                                    DataTable dt1 = new DataTable("old"); DataTable dt2 = new DataTable("new");
-                                    ZBTools.BLL.ZBBLL zb1 = new ZBTools.BLL.ZBBLL();
+                                    DataTable dtOld = new DataTable("old"); DataTable dtNew = new DataTable("new");
+                                    ZBTools.BLL.ZBBLL zb = new ZBTools.BLL.ZBBLL();
                                     // The first nine factor lists are parsed with
                                     // GetJLFASelectDataTableFromJson. The two cases below use
                                     // GetDataTableFromJson. Both must yield Xh, Psys, Psbz and
                                     // PingFenDescription columns, or the row formatting throws.
-                                    dt1 = zb1.GetJLFASelectDataTableFromJson(strPreValue);
-                                    for (int i = 0; i < dt1.Rows.Count; i++)
+                                    dtOld = zb.GetJLFASelectDataTableFromJson(strPreValue);
+                                    for (int i = 0; i < dtOld.Rows.Count; i++)
                                     {
                                         strDspOldValue += string.Format("{0}.评审因素：{1}<br />评审标准：{2}{3}<br />",
-                                            dt1.Rows[i]["Xh"].ToString(), 
-                                            dt1.Rows[i]["Psys"].ToString(), 
-                                            dt1.Rows[i]["Psbz"].ToString(),
-                                            dt1.Rows[i]["PingFenDescription"].ToString()
+                                            dtOld.Rows[i]["Xh"].ToString(), 
+                                            dtOld.Rows[i]["Psys"].ToString(), 
+                                            dtOld.Rows[i]["Psbz"].ToString(),
+                                            dtOld.Rows[i]["PingFenDescription"].ToString()
                                             );
                                     }
-                                    dt2 = zb1.GetJLFASelectDataTableFromJson(strCurValue);
-                                    for (int i = 0; i < dt2.Rows.Count; i++)
+                                    dtNew = zb.GetJLFASelectDataTableFromJson(strCurValue);
+                                    for (int i = 0; i < dtNew.Rows.Count; i++)
                                     {
                                         strDspNewValue += string.Format("{0}.评审因素：{1}<br />评审标准：{2}{3}<br />", 
-                                            dt2.Rows[i]["Xh"].ToString(), 
-                                            dt2.Rows[i]["Psys"].ToString(), 
-                                            dt2.Rows[i]["Psbz"].ToString(),
-                                            dt2.Rows[i]["PingFenDescription"].ToString()
+                                            dtNew.Rows[i]["Xh"].ToString(), 
+                                            dtNew.Rows[i]["Psys"].ToString(), 
+                                            dtNew.Rows[i]["Psbz"].ToString(),
+                                            dtNew.Rows[i]["PingFenDescription"].ToString()
                                             );
                                     }
                                     break;
@@ -136,26 +136,26 @@ namespace ZBTools
                             case "评分标准项目管理机构评分标准":
                             case "评分标准工程业绩评分标准":
                                 {
-                                    DataTable dt1 = new DataTable("old"); DataTable dt2 = new DataTable("new");
-                                    ZBTools.BLL.ZBBLL zb1 = new ZBTools.BLL.ZBBLL();
-                                    dt1 = zb1.GetDataTableFromJson(strPreValue);
-                                    for (int i = 0; i < dt1.Rows.Count; i++)
+                                    DataTable dtOld = new DataTable("old"); DataTable dtNew = new DataTable("new");
+                                    ZBTools.BLL.ZBBLL zb = new ZBTools.BLL.ZBBLL();
+                                    dtOld = zb.GetDataTableFromJson(strPreValue);
+                                    for (int i = 0; i < dtOld.Rows.Count; i++)
                                     {
                                         strDspOldValue += string.Format("{0}.评审因素：{1}<br />评审标准：{2}{3}<br />", 
-                                            dt1.Rows[i]["Xh"].ToString(), 
-                                            dt1.Rows[i]["Psys"].ToString(), 
-                                            dt1.Rows[i]["Psbz"].ToString(),
-                                            dt1.Rows[i]["PingFenDescription"].ToString()
+                                            dtOld.Rows[i]["Xh"].ToString(), 
+                                            dtOld.Rows[i]["Psys"].ToString(), 
+                                            dtOld.Rows[i]["Psbz"].ToString(),
+                                            dtOld.Rows[i]["PingFenDescription"].ToString()
                                             );
                                         }
-                                    dt2 = zb1.GetDataTableFromJson(strCurValue);
-                                    for (int i = 0; i < dt2.Rows.Count; i++)
+                                    dtNew = zb.GetDataTableFromJson(strCurValue);
+                                    for (int i = 0; i < dtNew.Rows.Count; i++)
                                     {
                                         strDspNewValue += string.Format("{0}.评审因素：{1}<br />评审标准：{2}{3}<br />", 
-                                            dt2.Rows[i]["Xh"].ToString(), 
-                                            dt2.Rows[i]["Psys"].ToString(), 
-                                            dt2.Rows[i]["Psbz"].ToString(),
-                                            dt2.Rows[i]["PingFenDescription"].ToString()
+                                            dtNew.Rows[i]["Xh"].ToString(), 
+                                            dtNew.Rows[i]["Psys"].ToString(), 
+                                            dtNew.Rows[i]["Psbz"].ToString(),
+                                            dtNew.Rows[i]["PingFenDescription"].ToString()
                                             );
                                     }
                                     break;
@@ -163,19 +163,19 @@ namespace ZBTools
                             #endregion
                             case "第二章需要补充的其他内容":
                                 {
-                                    DataTable dt1 = new DataTable("old"); DataTable dt2 = new DataTable("new");
-                                    ZBTools.BLL.ZBBLL zb1 = new ZBTools.BLL.ZBBLL();
+                                    DataTable dtOld = new DataTable("old"); DataTable dtNew = new DataTable("new");
+                                    ZBTools.BLL.ZBBLL zb = new ZBTools.BLL.ZBBLL();
                                     // These clause rows need Xh, TKName and TKContent columns. For
                                     // example, row Xh=1 renders as "1.条款名称：…<br />编列内容：…<br />".
-                                    dt1 = zb1.GetMultiRowDataTableFromJson(strPreValue);
-                                    for (int i = 0; i < dt1.Rows.Count; i++)
+                                    dtOld = zb.GetMultiRowDataTableFromJson(strPreValue);
+                                    for (int i = 0; i < dtOld.Rows.Count; i++)
                                     {
-                                        strDspOldValue += string.Format("{0}.条款名称：{1}<br />编列内容：{2}<br />", dt1.Rows[i]["Xh"].ToString(), dt1.Rows[i]["TKName"].ToString(), dt1.Rows[i]["TKContent"].ToString());
+                                        strDspOldValue += string.Format("{0}.条款名称：{1}<br />编列内容：{2}<br />", dtOld.Rows[i]["Xh"].ToString(), dtOld.Rows[i]["TKName"].ToString(), dtOld.Rows[i]["TKContent"].ToString());
                                     }
-                                    dt2 = zb1.GetMultiRowDataTableFromJson(strCurValue);
-                                    for (int i = 0; i < dt2.Rows.Count; i++)
+                                    dtNew = zb.GetMultiRowDataTableFromJson(strCurValue);
+                                    for (int i = 0; i < dtNew.Rows.Count; i++)
                                     {
-                                        strDspNewValue += string.Format("{0}.条款名称：{1}<br />编列内容：{2}<br />", dt2.Rows[i]["Xh"].ToString(), dt2.Rows[i]["TKName"].ToString(), dt2.Rows[i]["TKContent"].ToString());
+                                        strDspNewValue += string.Format("{0}.条款名称：{1}<br />编列内容：{2}<br />", dtNew.Rows[i]["Xh"].ToString(), dtNew.Rows[i]["TKName"].ToString(), dtNew.Rows[i]["TKContent"].ToString());
                                     }
                                     break;
                                 }
@@ -230,7 +230,7 @@ namespace ZBTools
             string strAppPath = Path.GetDirectoryName(Application.ExecutablePath);
             string strPathHtml = Path.Combine(strAppPath, "wwwroot\\jl\\zb");
 
-            XmlNodeList xnl = g_strXmlPrj.SelectNodes("yide/filetree/item");
+            XmlNodeList xnl = g_xmlPrj.SelectNodes("yide/filetree/item");
             foreach (XmlNode xn in xnl)
             {
                 if (xn.Attributes["name"] == null || null == xn.Attributes["url"])
@@ -242,8 +242,8 @@ namespace ZBTools
                     continue;
                 }
 
-                ArrayList ar = HtmlEngine.HtmlErrorCheck.GetHtmlDisplayName(strPathHtml + "\\" + strPage);
-                if (ar.Contains(strDspName)) return strPage;
+                ArrayList arrDspName = HtmlEngine.HtmlErrorCheck.GetHtmlDisplayName(strPathHtml + "\\" + strPage);
+                if (arrDspName.Contains(strDspName)) return strPage;
             }
             return string.Empty;
         }
@@ -294,9 +294,9 @@ namespace ZBTools
             {
                 SetControlState(true);
 
-                g_strXmlPrj.Load(g_strPrjPath);
+                g_xmlPrj.Load(g_strPrjPath);
                 //兼容性判断
-                VersionHistory vh = new VersionHistory(g_strXmlPrj);
+                VersionHistory vh = new VersionHistory(g_xmlPrj);
                 int nTemplateVersion = vh.GetCurrentTempletVersion();
                 // Templates older than version 2 are rejected. All project state is reset so that
                 // no half-loaded document stays active.
@@ -306,7 +306,7 @@ namespace ZBTools
                     SetControlState(false);
                     g_strPrjPath = "";
                     g_strPrjDir = "";
-                    g_strXmlPrj = new XmlDocument();
+                    g_xmlPrj = new XmlDocument();
                     return;
                 }
 
@@ -522,9 +522,9 @@ namespace ZBTools
             }
             // Navigation is ignored while m_Timer is disabled.
             if (!m_Timer.Enabled) return;
-            if (!string.IsNullOrEmpty(e.Node.Name.ToString()))
+            if (!string.IsNullOrEmpty(e.Node.Name))
             {
-                string strFileName = ZBTools.BLL.FileBLL.GetZBDstUrlPath(e.Node.Name.ToString());
+                string strFileName = ZBTools.BLL.FileBLL.GetZBDstUrlPath(e.Node.Name);
                 string strNowPage = string.Empty;
                 string strDstPage = string.Empty;
                 if (!string.IsNullOrEmpty(WebMain.Url.ToString()))
@@ -670,8 +670,7 @@ namespace ZBTools
 
         private void InitErrorHtml()
         {
-            string strErrorJson = GetErrorJson();
-            g_Text_AcadTxt.SetAttribute("value", strErrorJson);
+            g_Text_AcadTxt.SetAttribute("value", GetErrorJson());
             g_Text_AcadCmd.SetAttribute("value", "InitError");
             g_htmlDoc.InvokeScript("InitError");
         }
@@ -701,7 +700,7 @@ namespace ZBTools
 
             string strPrjPathAll = Path.Combine(g_strPrjDir, "zip\\招标文件文字部分.pdf");
             string strPrjPathWTS = Path.Combine(g_strPrjDir, "zip\\保证金委托书.pdf");
-            bool bRes = false;
+            bool bSigned = false;
 
             if (!File.Exists(strPrjPathAll))
             {
@@ -716,9 +715,9 @@ namespace ZBTools
                 axPDF.WebOpenLocalFile(strPrjPathAll);
                 // A PDF counts as signed when it contains at least one signature. The file is
                 // closed right away so that the viewer control can be reused for the next file.
-                bRes = axPDF.SignatureCount() > 0;
+                bSigned = axPDF.SignatureCount() > 0;
                 axPDF.WebClose();
-                if (!bRes)
+                if (!bSigned)
                 {
                     arrErrorName.Add("招标文件");
                     arrErrorPage.Add("pdf.html");
@@ -748,9 +747,9 @@ namespace ZBTools
                 else
                 {
                     axPDF.WebOpenLocalFile(strPrjPathWTS);
-                    bRes = axPDF.SignatureCount() > 0;
+                    bSigned = axPDF.SignatureCount() > 0;
                     axPDF.WebClose();
-                    if (!bRes)
+                    if (!bSigned)
                     {
                         arrErrorName.Add("保证金委托书");
                         arrErrorPage.Add("pdf.html");
@@ -815,9 +814,8 @@ namespace ZBTools
                     dr["strContent"] = arrErrorContent[i].ToString();
                 dtJson.Rows.Add(dr);
             }
-            string strReturn = Newtonsoft.Json.JsonConvert.SerializeObject(dtJson);
 
-            return strReturn;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(dtJson);
         }
 
         private void navbarItemGenerate_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)

@@ -28,7 +28,7 @@ namespace ZBTools
         private bool g_bProject = false;               //是否打开了工程
         private string g_strPrjPath = string.Empty;     //工程文件路径
         private string g_strPrjDir = string.Empty;      //工程工作目录（xxxydtmp~）
-        private XmlDocument g_strXmlPrj = new XmlDocument(); //工程XML
+        private XmlDocument g_xmlPrj = new XmlDocument(); //工程XML
         private int g_nCurrentVersion = 0;              //答疑轮次，招标为0
         private string g_strWebRoot = FileBLL.GetZBDstDir(); //解析后页面目录
         private string g_ToolVersion = typeof(ZBFrm).Assembly.GetName().Version.ToString();
@@ -132,8 +132,8 @@ namespace ZBTools
 
             // The project file is loaded as XML; the template version and answer round are read
             // from this document, not from the working folder.
-            g_strXmlPrj.Load(g_strPrjPath);
-            VersionHistory versionHistory = new VersionHistory(g_strXmlPrj);
+            g_xmlPrj.Load(g_strPrjPath);
+            VersionHistory versionHistory = new VersionHistory(g_xmlPrj);
             int nTempVer = versionHistory.GetCurrentTempletVersion();
             // Template versions below 2 are refused. The globals are cleared and the controls
             // switched off again, so the form behaves as if no project is open.
@@ -144,7 +144,7 @@ namespace ZBTools
                 SetControlState(false);
                 g_strPrjPath = "";
                 g_strPrjDir = "";
-                g_strXmlPrj = new XmlDocument();
+                g_xmlPrj = new XmlDocument();
             }
             else
             {
@@ -169,13 +169,13 @@ namespace ZBTools
                 WebMain.Navigate(g_strWebRoot + "\\基本信息.html");
 
                 //设置项目名称
-                ArrayList strItemName = new ArrayList();
-                ArrayList strSerialValue = new ArrayList();
+                ArrayList arrName = new ArrayList();
+                ArrayList arrValue = new ArrayList();
                 // Item names and values come back as two parallel lists; lookups below pair them
                 // by position.
-                SplitSeralValue(SerialValueFromXml(), ref strItemName, ref strSerialValue);
-                string strShortName = CommonBLL.GetValue(strItemName, strSerialValue, "标段名称");
-                string strNumber = CommonBLL.GetValue(strItemName, strSerialValue, "标段编号");
+                SplitSeralValue(SerialValueFromXml(), ref arrName, ref arrValue);
+                string strShortName = CommonBLL.GetValue(arrName, arrValue, "标段名称");
+                string strNumber = CommonBLL.GetValue(arrName, arrValue, "标段编号");
                 // For number "A01" and name "Road" the caption reads "[A01]Road".
                 barProjectInfo.Caption = string.Format("[{0}]{1}", strNumber, strShortName);
 
@@ -236,19 +236,19 @@ namespace ZBTools
             PackProjectFile();
 
             //保存XML文件
-            g_strXmlPrj.Save(g_strPrjPath);
+            g_xmlPrj.Save(g_strPrjPath);
             //修正版本号
-            VersionHistory versionHistory = new VersionHistory(g_strXmlPrj);
+            VersionHistory versionHistory = new VersionHistory(g_xmlPrj);
             // The round is re-read after saving so the title matches the stored history.
             g_nCurrentVersion = versionHistory.GetCurrentVersion();
 
             //设置项目名称
-            ArrayList strItemName = new ArrayList();
-            ArrayList strSerialValue = new ArrayList();
+            ArrayList arrName = new ArrayList();
+            ArrayList arrValue = new ArrayList();
             // Same caption and title rules as on open, so they stay in sync after a save.
-            SplitSeralValue(SerialValueFromXml(), ref strItemName, ref strSerialValue);
-            string strShortName = CommonBLL.GetValue(strItemName, strSerialValue, "标段名称");
-            string strNumber = CommonBLL.GetValue(strItemName, strSerialValue, "标段编号");
+            SplitSeralValue(SerialValueFromXml(), ref arrName, ref arrValue);
+            string strShortName = CommonBLL.GetValue(arrName, arrValue, "标段名称");
+            string strNumber = CommonBLL.GetValue(arrName, arrValue, "标段编号");
 
             barProjectInfo.Caption = string.Format("[{0}]{1}", strNumber, strShortName);
             // The title wording here differs from the one used on open; both show the round only
@@ -323,9 +323,9 @@ namespace ZBTools
             PackProjectFile();
 
             //保存XML文件
-            g_strXmlPrj.Save(g_strPrjPath);
+            g_xmlPrj.Save(g_strPrjPath);
             //修正版本号
-            VersionHistory versionHistory = new VersionHistory(g_strXmlPrj);
+            VersionHistory versionHistory = new VersionHistory(g_xmlPrj);
             // The round is re-read from the saved XML so the title reflects it.
             g_nCurrentVersion = versionHistory.GetCurrentVersion();
 
@@ -350,7 +350,7 @@ namespace ZBTools
         {
             String filter = String.Empty;
             // Only items that carry an "up" attribute are considered.
-            XmlNodeList nlItems = g_strXmlPrj.SelectNodes("yide/filetree/group/item[@up]");
+            XmlNodeList nlItems = g_xmlPrj.SelectNodes("yide/filetree/group/item[@up]");
             foreach (XmlNode nodeItem in nlItems)
             {
                 // A suffix match is used, so the first item in document order wins if several pdf
@@ -370,15 +370,15 @@ namespace ZBTools
         /// <summary>
         /// 上传合同文件
         /// </summary>
-        /// <param name="strFile"></param>
-        private void OnUpContractFile(String strFile)
+        /// <param name="strTitle"></param>
+        private void OnUpContractFile(String strTitle)
         {
             // Every upload needs a saved project, because the target folders are derived from
             // g_strPrjPath.
             if (!CheckProjectBeSaved()) return;
 
             //选择项目文件
-            openDlg.Title = strFile;
+            openDlg.Title = strTitle;
             // Doc and docx are both accepted, but the copy is always stored under a fixed .doc
             // name.
             openDlg.Filter = "WORD格式自拟合同(*.doc;*docx)|*.doc;*.docx";
@@ -427,14 +427,14 @@ namespace ZBTools
                        File.Delete(pdfPath);
                    // An empty "up" attribute only skips the final status text; the PDF is still
                    // produced.
-                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第四章合同条款及格式自拟.pdf']"),
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第四章合同条款及格式自拟.pdf']"),
                                    "up"); //对应上传页面条目
                    bool bSpaceRem = false;
                    // int.Parse throws if the page attribute is missing or not a number, which ends
                    // the conversion before any PDF is written.
-                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='HTGKZ-1']"),
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='HTGKZ-1']"),
                         "page"));
-                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='YBZJZ']"),
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='YBZJZ']"),
                         "page"));
                    List<int> listInclude = new List<int>();
                    // The range is half-open: start 5 and end 9 give pages 5, 6, 7 and 8. If end is
@@ -494,14 +494,14 @@ namespace ZBTools
         /// <summary>
         /// 上传合同专用条款文件
         /// </summary>
-        /// <param name="strFile"></param>
-        private void OnupContractSpecialItemsFile(String strFile)
+        /// <param name="strTitle"></param>
+        private void OnupContractSpecialItemsFile(String strTitle)
         {
             // Same flow as the contract upload, with the special-clause file names.
             if (!CheckProjectBeSaved()) return;
 
             //选择项目文件
-            openDlg.Title = strFile;
+            openDlg.Title = strTitle;
             openDlg.Filter = "WORD格式自拟专用条款(*.doc;*docx)|*.doc;*.docx";
 
             if (DialogResult.OK != openDlg.ShowDialog()) return;
@@ -541,14 +541,14 @@ namespace ZBTools
                        File.Delete(pdfPath);
                    // The pdf attribute in this query must equal the PDF file name used above, or
                    // no upload entry is found.
-                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第四章合同条款及格式示范文本专用条款.pdf']"),
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第四章合同条款及格式示范文本专用条款.pdf']"),
                                    "up"); //对应上传页面条目
                    bool bSpaceRem = false;
                    // The page range is the same pair of chapter 4 markers used by the contract
                    // upload.
-                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='HTGKZ-1']"),
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='HTGKZ-1']"),
                         "page"));
-                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='YBZJZ']"),
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='YBZJZ']"),
                         "page"));
                    List<int> listInclude = new List<int>();
                    for (int i = nStart; i < nEnd; i++)
@@ -605,14 +605,14 @@ namespace ZBTools
         /// <summary>
         /// 上传发包人提供的补充文件
         /// </summary>
-        /// <param name="strFile"></param>
-        private void OnupFBRQTYQFile(String strFile)
+        /// <param name="strTitle"></param>
+        private void OnupFBRQTYQFile(String strTitle)
         {
             // Same flow as the other Word uploads, for the chapter 6 supplementary file.
             if (!CheckProjectBeSaved()) return;
 
             //选择项目文件
-            openDlg.Title = strFile;
+            openDlg.Title = strTitle;
             openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
 
             if (DialogResult.OK != openDlg.ShowDialog()) return;
@@ -649,14 +649,14 @@ namespace ZBTools
                    String pdfPath = Path.Combine(strPdfDir, "第六章发包人其他要求自拟文档.pdf");
                    if (File.Exists(pdfPath))
                        File.Delete(pdfPath);
-                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第六章发包人其他要求自拟文档.pdf']"),
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第六章发包人其他要求自拟文档.pdf']"),
                                    "up"); //对应上传页面条目
                    bool bSpaceRem = false;
                    // This range ends where the next chapter 6 item starts, so the two chapter 6
                    // uploads cover adjacent page spans.
-                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='FBRQTYQ']"),
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='FBRQTYQ']"),
                         "page"));
-                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='RFBRQCLQDTJ']"),
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='RFBRQCLQDTJ']"),
                         "page"));
                    List<int> listInclude = new List<int>();
                    for (int i = nStart; i < nEnd; i++)
@@ -708,14 +708,14 @@ namespace ZBTools
         /// <summary>
         /// 上传发包人要求附件清单自拟文档
         /// </summary>
-        /// <param name="strFile"></param>
-        private void OnupFBRYQFJQDFile(String strFile)
+        /// <param name="strTitle"></param>
+        private void OnupFBRYQFJQDFile(String strTitle)
         {
             // Same flow as the other Word uploads, for the chapter 6 attachment list.
             if (!CheckProjectBeSaved()) return;
 
             //选择项目文件
-            openDlg.Title = strFile;
+            openDlg.Title = strTitle;
             openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
 
             if (DialogResult.OK != openDlg.ShowDialog()) return;
@@ -752,14 +752,14 @@ namespace ZBTools
                    String pdfPath = Path.Combine(strPdfDir, "第六章发包人要求附件清单自拟文档.pdf");
                    if (File.Exists(pdfPath))
                        File.Delete(pdfPath);
-                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第六章发包人要求附件清单自拟文档.pdf']"),
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第六章发包人要求附件清单自拟文档.pdf']"),
                                    "up"); //对应上传页面条目
                    bool bSpaceRem = false;
-                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='FBRYQFJQD']"),
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='FBRYQFJQD']"),
                         "page"));
                    // The end marker here is the start marker of the supplementary upload, so the
                    // ranges do not overlap.
-                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='FBRQTYQ']"),
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第六章']/item[@up='FBRQTYQ']"),
                         "page"));
                    List<int> listInclude = new List<int>();
                    for (int i = nStart; i < nEnd; i++)
@@ -811,15 +811,15 @@ namespace ZBTools
         /// <summary>
         /// 上传投标文件自拟文档
         /// </summary>
-        /// <param name="strFile"></param>
-        private void OnupFBRTGDCLFile(String strFile)
+        /// <param name="strTitle"></param>
+        private void OnupFBRTGDCLFile(String strTitle)
         {
             // This upload accepts either Word or PDF, and the two are stored under different
             // names.
             if (!CheckProjectBeSaved()) return;
 
             //选择项目文件
-            openDlg.Title = strFile;
+            openDlg.Title = strTitle;
             openDlg.Filter = "WORD或PDF格式(*.doc;*docx;*.pdf)|*.doc;*docx;*.pdf";
 
             if (DialogResult.OK != openDlg.ShowDialog()) return;
@@ -888,12 +888,12 @@ namespace ZBTools
                    String pdfPath = Path.Combine(strPdfDir, "第七章发包人提供的资料自拟文档.pdf");
                    if (File.Exists(pdfPath))
                        File.Delete(pdfPath);
-                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第七章发包人提供的资料自拟文档.pdf']"),
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第七章发包人提供的资料自拟文档.pdf']"),
                                    "up"); //对应上传页面条目
                    bool bSpaceRem = false;
-                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第七章']/item[@up='QTWJJGD']"),
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第七章']/item[@up='QTWJJGD']"),
                         "page"));
-                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第七章']/item[@up='TZADJQD']"),
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第七章']/item[@up='TZADJQD']"),
                         "page"));
                    List<int> listInclude = new List<int>();
                    for (int i = nStart; i < nEnd; i++)
@@ -961,14 +961,14 @@ namespace ZBTools
         /// <summary>
         /// 上传特殊说明或者澄清
         /// </summary>
-        /// <param name="strFile"></param>
-        private void OnupZDSSJZCFile(String strFile)
+        /// <param name="strTitle"></param>
+        private void OnupZDSSJZCFile(String strTitle)
         {
             // Same flow as the other Word uploads, for the chapter 8 litigation form.
             if (!CheckProjectBeSaved()) return;
 
             //选择项目文件
-            openDlg.Title = strFile;
+            openDlg.Title = strTitle;
             openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
 
             if (DialogResult.OK != openDlg.ShowDialog()) return;
@@ -1005,14 +1005,14 @@ namespace ZBTools
                    String pdfPath = Path.Combine(strPdfDir, "第八章商务标近年发生的重大诉讼及仲裁情况范本格式.pdf");
                    if (File.Exists(pdfPath))
                        File.Delete(pdfPath);
-                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标近年发生的重大诉讼及仲裁情况范本格式.pdf']"),
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标近年发生的重大诉讼及仲裁情况范本格式.pdf']"),
                                    "up"); //对应上传页面条目
                    bool bSpaceRem = false;
                    // Three chapter 8 uploads share DQTZCN as their end marker, so each range runs
                    // from its own start marker up to that shared point.
-                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='SAN-1']"),
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='SAN-1']"),
                         "page"));
-                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZCN']"),
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZCN']"),
                         "page"));
                    List<int> listInclude = new List<int>();
                    for (int i = nStart; i < nEnd; i++)
@@ -1064,14 +1064,14 @@ namespace ZBTools
         /// <summary>
         /// 上传其他承诺或者说明
         /// </summary>
-        /// <param name="strFile"></param>
-        private void OnupQTCNFile(String strFile)
+        /// <param name="strTitle"></param>
+        private void OnupQTCNFile(String strTitle)
         {
             // Same flow as the other Word uploads, for the chapter 8 other-commitments form.
             if (!CheckProjectBeSaved()) return;
 
             //选择项目文件
-            openDlg.Title = strFile;
+            openDlg.Title = strTitle;
             openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
 
             if (DialogResult.OK != openDlg.ShowDialog()) return;
@@ -1108,13 +1108,13 @@ namespace ZBTools
                    String pdfPath = Path.Combine(strPdfDir, "第八章商务标其他承诺范本格式.pdf");
                    if (File.Exists(pdfPath))
                        File.Delete(pdfPath);
-                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标其他承诺范本格式.pdf']"),
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标其他承诺范本格式.pdf']"),
                                    "up"); //对应上传页面条目
                    bool bSpaceRem = false;
                    // Starts at QT-1 and ends at the shared DQTZCN marker.
-                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='QT-1']"),
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='QT-1']"),
                         "page"));
-                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZCN']"),
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZCN']"),
                         "page"));
                    List<int> listInclude = new List<int>();
                    for (int i = nStart; i < nEnd; i++)
@@ -1167,14 +1167,14 @@ namespace ZBTools
         /// <summary>
         /// 上传近项目情况
         /// </summary>
-        /// <param name="strFile"></param>
-        private void OnupXCJXMQKFile(String strFile)
+        /// <param name="strTitle"></param>
+        private void OnupXCJXMQKFile(String strTitle)
         {
             // Same flow as the other Word uploads, for the chapter 8 current-projects table.
             if (!CheckProjectBeSaved()) return;
 
             //选择项目文件
-            openDlg.Title = strFile;
+            openDlg.Title = strTitle;
             openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
 
             if (DialogResult.OK != openDlg.ShowDialog()) return;
@@ -1211,13 +1211,13 @@ namespace ZBTools
                    String pdfPath = Path.Combine(strPdfDir, "第八章商务标正在实施和新承接的项目情况表范本格式.pdf");
                    if (File.Exists(pdfPath))
                        File.Delete(pdfPath);
-                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标正在实施和新承接的项目情况表范本格式.pdf']"),
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标正在实施和新承接的项目情况表范本格式.pdf']"),
                                    "up"); //对应上传页面条目
                    bool bSpaceRem = false;
                    // Starts at XMQK-1 and ends at the shared DQTZCN marker.
-                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='XMQK-1']"),
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='XMQK-1']"),
                         "page"));
-                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZCN']"),
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZCN']"),
                         "page"));
                    List<int> listInclude = new List<int>();
                    for (int i = nStart; i < nEnd; i++)
@@ -1270,14 +1270,14 @@ namespace ZBTools
         /// <summary>
         /// 上传行贿犯罪告知函格式
         /// </summary>
-        /// <param name="strFile"></param>
-        private void OnupXHFZCXGZHFile(String strFile)
+        /// <param name="strTitle"></param>
+        private void OnupXHFZCXGZHFile(String strTitle)
         {
             // Same flow as the other Word uploads, for the chapter 8 bribery inquiry letter.
             if (!CheckProjectBeSaved()) return;
 
             //选择项目文件
-            openDlg.Title = strFile;
+            openDlg.Title = strTitle;
             openDlg.Filter = "WORD格式范本(*.doc;*docx)|*.doc;*.docx";
 
             if (DialogResult.OK != openDlg.ShowDialog()) return;
@@ -1314,14 +1314,14 @@ namespace ZBTools
                    String pdfPath = Path.Combine(strPdfDir, "第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.pdf");
                    if (File.Exists(pdfPath))
                        File.Delete(pdfPath);
-                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.pdf']"),
+                   String strUpPage = XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetree/group/item[@pdf='第八章商务标企业或工程总承包项目经理等人员的行贿犯罪查询告知函范本格式.pdf']"),
                                    "up"); //对应上传页面条目
                    bool bSpaceRem = false;
                    // Unlike the other chapter 8 uploads, this range ends at DQTZYJ rather than
                    // DQTZCN.
-                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='XHFZ-1']"),
+                   int nStart = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='XHFZ-1']"),
                         "page"));
-                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_strXmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZYJ']"),
+                   int nEnd = int.Parse(XmlHelper.GetAttributeInnerTxt(g_xmlPrj.SelectSingleNode("yide/filetreeTag/group[@pdf='第八章']/item[@up='DQTZYJ']"),
                         "page"));
                    List<int> listInclude = new List<int>();
                    for (int i = nStart; i < nEnd; i++)
@@ -1425,7 +1425,7 @@ namespace ZBTools
             if (!CloseCurrentProject()) return;
             g_strPrjPath = string.Empty;
             g_strPrjDir = string.Empty;
-            g_strXmlPrj = new XmlDocument();
+            g_xmlPrj = new XmlDocument();
             g_htmlDoc = null;
             WebMain.Navigate("about:blank");
             this.Text = string.Format("南京工程总承包网上招标文件制作工具[{0}]", g_ToolVersion);
@@ -1478,7 +1478,7 @@ namespace ZBTools
         /// </summary>
         private void UnPackProjectFile()
         {
-            XmlNode nd = g_strXmlPrj.SelectSingleNode("yide/projectfile");
+            XmlNode nd = g_xmlPrj.SelectSingleNode("yide/projectfile");
             if (null == nd || string.IsNullOrEmpty(nd.InnerText)) return;
             using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(nd.InnerText)))
             using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(ms, new Ionic.Zip.ReadOptions { Encoding = System.Text.Encoding.UTF8 }))
@@ -1489,8 +1489,8 @@ namespace ZBTools
 
         private XmlElement GetProjectElement(string strName)
         {
-            XmlElement el = (XmlElement)g_strXmlPrj.SelectSingleNode("yide/" + strName);
-            if (null == el) el = (XmlElement)g_strXmlPrj.DocumentElement.AppendChild(g_strXmlPrj.CreateElement(strName));
+            XmlElement el = (XmlElement)g_xmlPrj.SelectSingleNode("yide/" + strName);
+            if (null == el) el = (XmlElement)g_xmlPrj.DocumentElement.AppendChild(g_xmlPrj.CreateElement(strName));
             return el;
         }
 
@@ -1514,7 +1514,7 @@ namespace ZBTools
             Dictionary<string, string> dicDisplay = new Dictionary<string, string>();
             foreach (XmlNode nd in xmlTemplet.SelectNodes("yide/displayfield/item"))
                 dicDisplay[XmlHelper.GetAttributeInnerTxt(nd, "field")] = XmlHelper.GetAttributeInnerTxt(nd, "displayname");
-            foreach (XmlNode nd in g_strXmlPrj.SelectNodes("yide/displayfield/item"))
+            foreach (XmlNode nd in g_xmlPrj.SelectNodes("yide/displayfield/item"))
             {
                 string strDisplay;
                 if (dicDisplay.TryGetValue(XmlHelper.GetAttributeInnerTxt(nd, "field"), out strDisplay))
@@ -1581,7 +1581,7 @@ namespace ZBTools
 
         private string SerialValueFromXml()
         {
-            return SerialValueFromXml(g_strXmlPrj);
+            return SerialValueFromXml(g_xmlPrj);
         }
 
         private string SerialValueFromXml(XmlDocument xmlPrj)
@@ -1608,7 +1608,7 @@ namespace ZBTools
             ArrayList arrName = new ArrayList();
             ArrayList arrValue = new ArrayList();
             SplitSeralValue(strSerial, ref arrName, ref arrValue);
-            foreach (XmlNode nd in g_strXmlPrj.SelectNodes("yide/displayfield/item"))
+            foreach (XmlNode nd in g_xmlPrj.SelectNodes("yide/displayfield/item"))
             {
                 int nIdx = arrName.IndexOf(XmlHelper.GetAttributeInnerTxt(nd, "displayname"));
                 if (nIdx >= 0) XmlHelper.SetAttributeInnerTxt(nd, "value", arrValue[nIdx].ToString());
@@ -1707,7 +1707,7 @@ namespace ZBTools
 
             //文字部分的格式文件：jl_zb.xml fileinfo 的 xpdf，按组合值取
             string strTextTemplet = Path.Combine(g_strWebRoot, Xpdf_Trans(XmlHelper.GetAttributeInnerTxt(
-                g_strXmlPrj.SelectSingleNode("yide/fileinfo/item[@pdf='zip\\招标文件文字部分.pdf']"), "xpdf")));
+                g_xmlPrj.SelectSingleNode("yide/fileinfo/item[@pdf='zip\\招标文件文字部分.pdf']"), "xpdf")));
             string strTempletDir = Path.GetDirectoryName(strTextTemplet);
             string strWordDir = Path.Combine(g_strPrjDir, "word");
             string strZipDir = Path.Combine(g_strPrjDir, "zip");

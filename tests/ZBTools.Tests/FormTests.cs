@@ -170,7 +170,7 @@ namespace ZBTools.Tests
                 d.Call("bNewDY_ItemClick", null, null);
                 Assert.Equal(1, d.Get<int>("g_nCurrentVersion"));
                 Assert.Contains("答疑 [1]", d.Form.Text);
-                Assert.Contains("第零轮", new VersionHistory(d.Get<XmlDocument>("g_strXmlPrj")).GetLastHistory());
+                Assert.Contains("第零轮", new VersionHistory(d.Get<XmlDocument>("g_xmlPrj")).GetLastHistory());
             }
         }
 

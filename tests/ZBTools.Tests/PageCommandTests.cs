@@ -56,7 +56,7 @@ namespace ZBTools.Tests
         {
             using (FormDriver d = NewSavedProject("页面.yezf"))
             {
-                XmlElement marker = (XmlElement)d.Get<XmlDocument>("g_strXmlPrj").SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='HTGKZ-1']");
+                XmlElement marker = (XmlElement)d.Get<XmlDocument>("g_xmlPrj").SelectSingleNode("yide/filetreeTag/group[@pdf='第四章']/item[@up='HTGKZ-1']");
                 marker.RemoveAttribute("page");
                 d.Files.Enqueue(WordFile("专用条款.doc", "自拟专用条款"));
                 d.Call("OnNetCommand", "OnupContractSpecialItemsFile", "上传专用条款");
