@@ -8,70 +8,70 @@ namespace ZBTools.BLL
 		/// </summary>
 		private System.Xml.XmlElement getHSXiangYingXingCheckElement(System.Xml.XmlDocument pDoc)
 		{
-			System.Xml.XmlElement documentElement = pDoc.CreateElement("", "CBPS", "");
-			documentElement.SetAttribute("PSType", "6");
-			int num = 1;
+			System.Xml.XmlElement pCBPS = pDoc.CreateElement("", "CBPS", "");
+			pCBPS.SetAttribute("PSType", "6");
+			int nXh = 1;
 			System.Xml.XmlElement elemnts = pDoc.CreateElement("", "CBPSMX", "");
-			elemnts.SetAttribute("Xh", num.ToString());
+			elemnts.SetAttribute("Xh", nXh.ToString());
 			elemnts.SetAttribute("PSYS", "投标内容");
 			elemnts.SetAttribute("PSBZ", "符合第二章“投标人须知”第1.3.1项规定");
 			elemnts.SetAttribute("PingFenMethod", "1");
 			elemnts.SetAttribute("IsMustPass", "1");
 			elemnts.SetAttribute("PFDMapUrl", "0");
 			elemnts.SetAttribute("PFDMapDesp", "");
-			num++;
-			documentElement.AppendChild(elemnts);
+			nXh++;
+			pCBPS.AppendChild(elemnts);
 			elemnts = pDoc.CreateElement("", "CBPSMX", "");
-			elemnts.SetAttribute("Xh", num.ToString());
+			elemnts.SetAttribute("Xh", nXh.ToString());
 			elemnts.SetAttribute("PSYS", "工期");
 			elemnts.SetAttribute("PSBZ", "投标函中载明的工期符合第二章“投标人须知”第1.3.2项规定");
 			elemnts.SetAttribute("PingFenMethod", "1");
 			elemnts.SetAttribute("IsMustPass", "1");
 			elemnts.SetAttribute("PFDMapUrl", "0");
 			elemnts.SetAttribute("PFDMapDesp", "");
-			num++;
-			documentElement.AppendChild(elemnts);
+			nXh++;
+			pCBPS.AppendChild(elemnts);
 			elemnts = pDoc.CreateElement("", "CBPSMX", "");
-			elemnts.SetAttribute("Xh", num.ToString());
+			elemnts.SetAttribute("Xh", nXh.ToString());
 			elemnts.SetAttribute("PSYS", "工程质量");
 			elemnts.SetAttribute("PSBZ", "投标函中载明的质量符合第二章“投标人须知”第1.3.3项规定");
 			elemnts.SetAttribute("PingFenMethod", "1");
 			elemnts.SetAttribute("IsMustPass", "1");
 			elemnts.SetAttribute("PFDMapUrl", "0");
 			elemnts.SetAttribute("PFDMapDesp", "");
-			num++;
-			documentElement.AppendChild(elemnts);
+			nXh++;
+			pCBPS.AppendChild(elemnts);
 			elemnts = pDoc.CreateElement("", "CBPSMX", "");
-			elemnts.SetAttribute("Xh", num.ToString());
+			elemnts.SetAttribute("Xh", nXh.ToString());
 			elemnts.SetAttribute("PSYS", "投标有效期");
 			elemnts.SetAttribute("PSBZ", "投标函附录中承诺的投标有效期符合第二章“投标人须知”第3.3.1项规定");
 			elemnts.SetAttribute("PingFenMethod", "1");
 			elemnts.SetAttribute("IsMustPass", "1");
 			elemnts.SetAttribute("PFDMapUrl", "0");
 			elemnts.SetAttribute("PFDMapDesp", "");
-			num++;
-			documentElement.AppendChild(elemnts);
+			nXh++;
+			pCBPS.AppendChild(elemnts);
 			elemnts = pDoc.CreateElement("", "CBPSMX", "");
-			elemnts.SetAttribute("Xh", num.ToString());
+			elemnts.SetAttribute("Xh", nXh.ToString());
 			elemnts.SetAttribute("PSYS", "投标保证金");
 			elemnts.SetAttribute("PSBZ", "符合第二章“投标人须知”第3.4.1项规定");
 			elemnts.SetAttribute("PingFenMethod", "1");
 			elemnts.SetAttribute("IsMustPass", "1");
 			elemnts.SetAttribute("PFDMapUrl", "0");
 			elemnts.SetAttribute("PFDMapDesp", "");
-			num++;
-			documentElement.AppendChild(elemnts);
+			nXh++;
+			pCBPS.AppendChild(elemnts);
 			elemnts = pDoc.CreateElement("", "CBPSMX", "");
-			elemnts.SetAttribute("Xh", num.ToString());
+			elemnts.SetAttribute("Xh", nXh.ToString());
 			elemnts.SetAttribute("PSYS", "雷同性评审");
 			elemnts.SetAttribute("PSBZ", "不同投标人的投标文件以及投标文件制作过程未出现雷同的情况");
 			elemnts.SetAttribute("PingFenMethod", "1");
 			elemnts.SetAttribute("IsMustPass", "1");
 			elemnts.SetAttribute("PFDMapUrl", "0");
 			elemnts.SetAttribute("PFDMapDesp", "");
-			num++;
-			documentElement.AppendChild(elemnts);
-			return documentElement;
+			nXh++;
+			pCBPS.AppendChild(elemnts);
+			return pCBPS;
 		}
 		private string GetXMLMultiLineString(string strHtml)
 		{
@@ -112,7 +112,7 @@ namespace ZBTools.BLL
 		}
 		private System.Xml.XmlElement GetTechPingFengElement(System.Xml.XmlDocument pDoc)
 		{
-			string empty = "0";
+			string strFz = "0";
 			// The technical weight comes from a different total for each tender type. An empty
 			// value, or a type not listed here, leaves the weight at "0".
 			switch (this.GetBiaoShuValue("招标方式及资格审查方式组合值"))
@@ -121,11 +121,11 @@ namespace ZBTools.BLL
 			case "7":
 				if (!string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准技术部分专业工程设计文件总分")))
 				{
-					empty = this.GetBiaoShuValue("评分标准技术部分专业工程设计文件总分");
+					strFz = this.GetBiaoShuValue("评分标准技术部分专业工程设计文件总分");
 				}
 				else
 				{
-					empty = "0";
+					strFz = "0";
 				}
 				break;
 			case "2":
@@ -134,11 +134,11 @@ namespace ZBTools.BLL
 			case "9":
 				if (!string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准技术部分方案设计文件总分")))
 				{
-					empty = this.GetBiaoShuValue("评分标准技术部分方案设计文件总分");
+					strFz = this.GetBiaoShuValue("评分标准技术部分方案设计文件总分");
 				}
 				else
 				{
-					empty = "0";
+					strFz = "0";
 				}
 				break;
 			case "4":
@@ -147,22 +147,22 @@ namespace ZBTools.BLL
 			case "11":
 				if (!string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准技术部分初步设计文件总分")))
 				{
-					empty = this.GetBiaoShuValue("评分标准技术部分初步设计文件总分");
+					strFz = this.GetBiaoShuValue("评分标准技术部分初步设计文件总分");
 				}
 				else
 				{
-					empty = "0";
+					strFz = "0";
 				}
 				break;
 			case "6":
 			case "12":
 				if (!string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准技术部分项目管理组织方案总分")))
 				{
-					empty = this.GetBiaoShuValue("评分标准技术部分项目管理组织方案总分");
+					strFz = this.GetBiaoShuValue("评分标准技术部分项目管理组织方案总分");
 				}
 				else
 				{
-					empty = "0";
+					strFz = "0";
 				}
 				break;
 			}
@@ -174,42 +174,42 @@ namespace ZBTools.BLL
 			xmlElement.SetAttribute("ZfLx", "2");
 			// Fz and Qz always carry the same value, so the section's full score is also its
 			// weight.
-			xmlElement.SetAttribute("Fz", empty);
-			xmlElement.SetAttribute("Qz", empty);
+			xmlElement.SetAttribute("Fz", strFz);
+			xmlElement.SetAttribute("Qz", strFz);
 			return xmlElement;
 		}
 		private System.Xml.XmlElement GetEcomicPingFengElement(System.Xml.XmlDocument pDoc)
 		{
 			// An unentered total is written as "0" rather than an empty attribute.
-			string text = string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准商务标总分")) ? "0" : this.GetBiaoShuValue("评分标准商务标总分");
+			string strFz = string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准商务标总分")) ? "0" : this.GetBiaoShuValue("评分标准商务标总分");
 			System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "ZFMX", "");
 			xmlElement.SetAttribute("Xh", "3");
 			xmlElement.SetAttribute("ZfName", "商务标");
 			xmlElement.SetAttribute("ZfLx", "3");
-			xmlElement.SetAttribute("Fz", text);
-			xmlElement.SetAttribute("Qz", text);
+			xmlElement.SetAttribute("Fz", strFz);
+			xmlElement.SetAttribute("Qz", strFz);
 			return xmlElement;
 		}
 		private System.Xml.XmlElement GetJingJiPingFengElement(System.Xml.XmlDocument pDoc)
 		{
-			string text = string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准经济标总分")) ? "0" : this.GetBiaoShuValue("评分标准经济标总分");
+			string strFz = string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准经济标总分")) ? "0" : this.GetBiaoShuValue("评分标准经济标总分");
 			System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "ZFMX", "");
 			xmlElement.SetAttribute("Xh", "1");
 			xmlElement.SetAttribute("ZfName", "经济标");
 			xmlElement.SetAttribute("ZfLx", "1");
-			xmlElement.SetAttribute("Fz", text);
-			xmlElement.SetAttribute("Qz", text);
+			xmlElement.SetAttribute("Fz", strFz);
+			xmlElement.SetAttribute("Qz", strFz);
 			return xmlElement;
 		}
 		private System.Xml.XmlElement GetOtherPingFengElement(System.Xml.XmlDocument pDoc)
 		{
-			string text = string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准技术部分项目管理组织方案总分")) ? "0" : this.GetBiaoShuValue("评分标准技术部分项目管理组织方案总分");
+			string strFz = string.IsNullOrEmpty(this.GetBiaoShuValue("评分标准技术部分项目管理组织方案总分")) ? "0" : this.GetBiaoShuValue("评分标准技术部分项目管理组织方案总分");
 			System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "ZFMX", "");
 			xmlElement.SetAttribute("Xh", "4");
 			xmlElement.SetAttribute("ZfName", "项目管理组织方案");
 			xmlElement.SetAttribute("ZfLx", "4");
-			xmlElement.SetAttribute("Fz", text);
-			xmlElement.SetAttribute("Qz", text);
+			xmlElement.SetAttribute("Fz", strFz);
+			xmlElement.SetAttribute("Qz", strFz);
 			return xmlElement;
 		}
 		private System.Xml.XmlElement getEconomicPSElement(System.Xml.XmlDocument pDoc)
@@ -222,7 +222,7 @@ namespace ZBTools.BLL
 		{
 			string str = string.Empty;
 			System.Data.DataTable dataTable = new System.Data.DataTable("json");
-			int num = 1;
+			int nXh = 1;
 			string strJZZGS = string.Empty;
 			string strJZZGSParams = string.Empty;
 			string strPsbzText = string.Empty;
@@ -233,7 +233,7 @@ namespace ZBTools.BLL
 			string strZBFS = string.Empty;
 			strZBFS = this.GetBiaoShuValue("招标方式及资格审查方式组合值");
 			// Types 6 and 12 can emit up to three price rows, one for each base-price method that
-			// is ticked, numbered by num. If no method is ticked, no price row is added. Every
+			// is ticked, numbered by nXh. If no method is ticked, no price row is added. Every
 			// other type always emits exactly one row with Xh "1".
 			if (strZBFS.CompareTo("6") == 0 || 0 == strZBFS.CompareTo("12"))
 			{
@@ -273,7 +273,7 @@ namespace ZBTools.BLL
 					// own method text plus the shared deduction sentence.
 					strPsbzText = "方法一：以有效投标文件的评标价（评标价是指经澄清、补正和修正算术计算错误的投标报价，下同）算术平均值为A〔当有效投标文件≥7家时，去掉最高和最低20%（四舍五入取整）后进行平均；当有效投标文件4-6家时，剔除最高报价后进行算术平均；当有效投标文件＜4时，则次低报价作为投标平均价A〕。\r\n评标基准价 =A×K，K 值在开标时由招标人随机抽取确定，K 值的取值范围为 95%-98%。" + strKFText + "有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
 					System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "EconomicCS", "");
-					xmlElement.SetAttribute("Xh", num.ToString());
+					xmlElement.SetAttribute("Xh", nXh.ToString());
 					xmlElement.SetAttribute("Psys", "投标报价");
 					xmlElement.SetAttribute("IsZJF", "1");
 					xmlElement.SetAttribute("AutoCalc", "1");
@@ -297,7 +297,7 @@ namespace ZBTools.BLL
 					xmlElement.SetAttribute("PFDDangCi", "0");
 					xmlElement.SetAttribute("PFDMapDesp", "");
 					pEcomicES.AppendChild(xmlElement);
-					num++;
+					nXh++;
 				}
 				if (bMethod2)
 				{
@@ -308,7 +308,7 @@ namespace ZBTools.BLL
 					strJZZGSParams = string.Format("[num1]:20,[num2]:20,[K2]:{0}", biaoShuValue);
 					strPsbzText = "方法二：以有效投标文件的评标价算术平均值为A〔当有效投标文件≥7家时，去掉最高和最低20%（四舍五入取整）后进行平均；当有效投标文件4-6家时，剔除最高报价后进行算术平均；当有效投标文件＜4时，则次低报价作为投标平均价A〕，招标控制价为B，则:\r\n评标基准价=A×K1×Q1+B×K2×Q2\r\nQ2=1-Q1, Q1取值范围为65%～85%；K1 的取值范围为 95%～98%；Q1、K1 值在开标时由招标人随机抽取确定。K2 的取值范围，建筑工程为90%～100%，装饰、安装为88%～100%，市政工程为86%～100%，园林绿化工程为84%～100%，其他工程 88%～100%。K2由招标人在招标文件中明确。" + strKFText + "有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
 					System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "EconomicCS", "");
-					xmlElement.SetAttribute("Xh", num.ToString());
+					xmlElement.SetAttribute("Xh", nXh.ToString());
 					xmlElement.SetAttribute("Psys", "投标报价");
 					xmlElement.SetAttribute("IsZJF", "1");
 					xmlElement.SetAttribute("AutoCalc", "1");
@@ -329,9 +329,9 @@ namespace ZBTools.BLL
 					xmlElement.SetAttribute("PFDDangCi", "0");
 					xmlElement.SetAttribute("PFDMapDesp", "");
 					pEcomicES.AppendChild(xmlElement);
-					// num only advances when a row is appended, so the rows are always numbered 1,
+					// nXh only advances when a row is appended, so the rows are always numbered 1,
 					// 2, 3 with no gaps, whichever methods are ticked.
-					num++;
+					nXh++;
 				}
 				if (bMethod3)
 				{
@@ -339,7 +339,7 @@ namespace ZBTools.BLL
 					strJZZGSParams = "[B1]:100";
 					strPsbzText = "方法三：以有效投标文件的次低评标价为评标基准价。" + strKFText + "有效投标文件是指进入第二阶段评审入围且初步评审合格的投标文件。";
 					System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "EconomicCS", "");
-					xmlElement.SetAttribute("Xh", num.ToString());
+					xmlElement.SetAttribute("Xh", nXh.ToString());
 					xmlElement.SetAttribute("Psys", "投标报价");
 					xmlElement.SetAttribute("IsZJF", "1");
 					xmlElement.SetAttribute("AutoCalc", "1");
@@ -360,7 +360,7 @@ namespace ZBTools.BLL
 					xmlElement.SetAttribute("PFDDangCi", "0");
 					xmlElement.SetAttribute("PFDMapDesp", "");
 					pEcomicES.AppendChild(xmlElement);
-					num++;
+					nXh++;
 				}
 			}
 			else
@@ -545,30 +545,30 @@ namespace ZBTools.BLL
 		{
 			for (int i = 0; i < dt.Rows.Count; i++)
 			{
-				int num = i + 1;
-				string strXh = string.Format("{0}.{1}", strZXH, num.ToString());
+				int nRow = i + 1;
+				string strXh = string.Format("{0}.{1}", strZXH, nRow.ToString());
 				// The table must have the columns Psys, Psbz, MaxDF and MinDF, otherwise the row
 				// indexer throws.
-				string text = dt.Rows[i]["Psys"].ToString();
-				string text2 = dt.Rows[i]["Psbz"].ToString();
-				string text3 = dt.Rows[i]["MaxDF"].ToString();
-				string text4 = dt.Rows[i]["MinDF"].ToString();
+				string strPsys = dt.Rows[i]["Psys"].ToString();
+				string strPsbz = dt.Rows[i]["Psbz"].ToString();
+				string strMaxDF = dt.Rows[i]["MaxDF"].ToString();
+				string strMinDF = dt.Rows[i]["MinDF"].ToString();
 				System.Xml.XmlElement xmlElement = pDoc.CreateElement("", "EconomicCS", "");
 				xmlElement.SetAttribute("Xh", strXh);
-				xmlElement.SetAttribute("Psys", text);
+				xmlElement.SetAttribute("Psys", strPsys);
 				xmlElement.SetAttribute("IsZJF", "0");
 				xmlElement.SetAttribute("AutoCalc", "0");
 				xmlElement.SetAttribute("DFFS", "1");
 				// The minimum score is always written as "0", whatever the row holds.
 				xmlElement.SetAttribute("MinDF", "0");
-				xmlElement.SetAttribute("MaxDF", text3);
+				xmlElement.SetAttribute("MaxDF", strMaxDF);
 				xmlElement.SetAttribute("JZZGS", "");
 				xmlElement.SetAttribute("JZZGSParams", "");
 				xmlElement.SetAttribute("GS", "");
 				xmlElement.SetAttribute("GSParams", "");
 				xmlElement.SetAttribute("ZHDJGS", "");
 				xmlElement.SetAttribute("ZHDJParams", "");
-				xmlElement.SetAttribute("Psbz", text2);
+				xmlElement.SetAttribute("Psbz", strPsbz);
 				xmlElement.SetAttribute("EconomicPWS", "-3");
 				xmlElement.SetAttribute("PingFenMethod", "2");
 				xmlElement.SetAttribute("IsMustPass", "0");
