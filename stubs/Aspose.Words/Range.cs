@@ -70,7 +70,7 @@ namespace Aspose.Words
         }
     }
 
-    // ZBFrm.2.cs 只引入 Aspose.Words 就用 Field / FieldType，所以它们在这里；
+    // ZBFrm.Commands.cs 只引入 Aspose.Words 就用 Field / FieldType，所以它们在这里；
     // YDWord.cs 写作 Aspose.Words.Fields.Field，见下面的子类。
     public enum FieldType { FieldNone, FieldHyperlink, FieldSymbol, FieldTOC }
 
