@@ -1,6 +1,6 @@
 /*
  * SGCardControl.js - the page client object (own code, not a stand-in).
- * The script that 002_HtmlEngine/src/HtmlEngine.cs writes into every page creates
+ * The script that HtmlEngine/src/HtmlEngine.cs writes into every page creates
  * "var CFClient = new SGCardControl();" and calls only the members below: the display-name /
  * control-id tables, value get/set, the dictionary, checkbox and radio bindings, the style
  * settings and the validate[...] check. A "FldName" here is a control id ('CFClient' + field).
