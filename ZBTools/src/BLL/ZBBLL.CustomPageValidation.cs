@@ -360,46 +360,47 @@ namespace ZBTools.BLL
                 { }
                 else
                 {
-                    // X counts how many of the nine discount coefficients (3% to 7% in steps of
-                    // 0.5%) read "1". The rule requires X > 3, that is, at least four ticked.
-                    int X = 0;
+                    // nCheckedRates counts how many of the nine discount coefficients (3% to 7% in
+                    // steps of 0.5%) read "1". The rule requires nCheckedRates > 3, that is, at least
+                    // four ticked.
+                    int nCheckedRates = 0;
                     if (("1").CompareTo(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准评标基准价计算方法二下浮系数3%")) == 0)
                     {
-                        X++;
+                        nCheckedRates++;
                     }
                     if (("1").CompareTo(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准评标基准价计算方法二下浮系数3.5%")) == 0)
                     {
-                        X++;
+                        nCheckedRates++;
                     }
                     if (("1").CompareTo(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准评标基准价计算方法二下浮系数4%")) == 0)
                     {
-                        X++;
+                        nCheckedRates++;
                     }
                     if (("1").CompareTo(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准评标基准价计算方法二下浮系数4.5%")) == 0)
                     {
-                        X++;
+                        nCheckedRates++;
                     }
                     if (("1").CompareTo(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准评标基准价计算方法二下浮系数5%")) == 0)
                     {
-                        X++;
+                        nCheckedRates++;
                     }
                     if (("1").CompareTo(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准评标基准价计算方法二下浮系数5.5%")) == 0)
                     {
-                        X++;
+                        nCheckedRates++;
                     }
                     if (("1").CompareTo(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准评标基准价计算方法二下浮系数6%")) == 0)
                     {
-                        X++;
+                        nCheckedRates++;
                     }
                     if (("1").CompareTo(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准评标基准价计算方法二下浮系数6.5%")) == 0)
                     {
-                        X++;
+                        nCheckedRates++;
                     }
                     if (("1").CompareTo(CommonBLL.GetValue(arrNameTotal, arrValueTotal, "评分标准评标基准价计算方法二下浮系数7%")) == 0)
                     {
-                        X++;
+                        nCheckedRates++;
                     }
-                    if (X > 3)
+                    if (nCheckedRates > 3)
                     { }
                     else
                     {

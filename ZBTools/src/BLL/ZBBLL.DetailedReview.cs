@@ -229,7 +229,6 @@ namespace ZBTools.BLL
 			string strGSParams = string.Empty;
 			string strHighKF = string.Empty;
 			string strLowKF = string.Empty;
-			string text7 = string.Empty;
 			string strZBFS = string.Empty;
 			strZBFS = this.GetBiaoShuValue("招标方式及资格审查方式组合值");
 			// Types 6 and 12 can emit up to three price rows, one for each base-price method that
