@@ -392,7 +392,7 @@ namespace ZBTools.BLL
         }
 
         /// <summary>
-        /// Writes the ZBInfo items. Xh runs from 1 to 26 in a fixed order. From 27 on, dSubitem
+        /// Writes the ZBInfo items. Xh runs from 1 to 26 in a fixed order. From 27 on, nXh
         /// numbers each added item in turn, so the numbers shift with the options. For example,
         /// with method two and a combination other than 6 or 12, the discount range takes 27 and
         /// design quality takes 28. With combination 6 or 12, design quality takes 27.
@@ -401,7 +401,7 @@ namespace ZBTools.BLL
         {
             XmlElement pZBInfoElement = pDoc.CreateElement("", "ZBInfo", "");
             string strZHZStr = GetBiaoShuValue("招标方式及资格审查方式组合值");
-            int dSubitem = 0;
+            int nXh = 0;
             //是否专业工程总承包
             XmlElement pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
             pZBInfoMxElement.SetAttribute("Xh", "1");
@@ -583,7 +583,7 @@ namespace ZBTools.BLL
             pZBInfoMxElement.SetAttribute("BookMarkName", "其他承诺内容");
             pZBInfoMxElement.SetAttribute("MarkValue", "");
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem = 27;
+            nXh = 27;
 
 
 
@@ -651,108 +651,108 @@ namespace ZBTools.BLL
                     }
                     //添加方法二的下浮率抽取范围
                     pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-                    pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+                    pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
                     pZBInfoMxElement.SetAttribute("BookMarkName", "下浮率抽取范围");
                     pZBInfoMxElement.SetAttribute("MarkValue", strXFL);
                     pZBInfoElement.AppendChild(pZBInfoMxElement);
-                    dSubitem++;
+                    nXh++;
                 }
             }
 
             //设计的质量标准"
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "设计质量要求");
             pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("设计要求的质量标准"));
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
 
             //施工的质量标准
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "施工质量要求");
             pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("施工要求的质量标准"));
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
 
             //配置设计合格分数 方法2 设计要求的质量标准
             if (strZHZStr == "6" || strZHZStr == "12")
             {
                 pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-                pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+                pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
                 pZBInfoMxElement.SetAttribute("BookMarkName", "设计文件合格分");
                 pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("项目管理组织方案评审合格分"));
                 pZBInfoElement.AppendChild(pZBInfoMxElement);
-                dSubitem++;
+                nXh++;
                 //择优进入第二阶段评审的投标人数量
                 pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-                pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+                pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
                 pZBInfoMxElement.SetAttribute("BookMarkName", "择优进入第二阶段评审的投标人数量");
                 pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("允许进入第二阶段的项目管理组织方案得分汇总名次"));
                 pZBInfoElement.AppendChild(pZBInfoMxElement);
-                dSubitem++;
+                nXh++;
             }
             else
             { //方法1
                 pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-                pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+                pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
                 pZBInfoMxElement.SetAttribute("BookMarkName", "设计文件合格分");
                 pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("设计文件评审合格分"));
                 pZBInfoElement.AppendChild(pZBInfoMxElement);
-                dSubitem++;
+                nXh++;
                 //择优进入第二阶段评审的投标人数量
                 pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-                pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+                pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
                 pZBInfoMxElement.SetAttribute("BookMarkName", "择优进入第二阶段评审的投标人数量");
                 pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("允许进入第二阶段的设计文件得分汇总名次"));
                 pZBInfoElement.AppendChild(pZBInfoMxElement);
-                dSubitem++;
+                nXh++;
             }
             //招标范围内容
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "招标范围内容");
             pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("招标范围"));
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
 
             //项目管理组织方案篇幅基准
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "项目管理组织方案篇幅基准");
             pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("项目管理组织方案总篇幅基准页数"));
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
             //设计文件篇幅基准---下限分：min
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "篇幅下限分min");
             pZBInfoMxElement.SetAttribute("MarkValue", "-2");
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
 
             //设计文件篇幅基准---上限分：max
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "篇幅上限分max");
             pZBInfoMxElement.SetAttribute("MarkValue", "0");
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
 
             //设计文件篇幅基准---高偏差：H
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "高偏差每页扣分");
             pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("项目管理组织方案总篇幅超出每页扣分值"));
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
             //增加解密时长节点
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "解密时长");
             pZBInfoMxElement.SetAttribute("MarkValue", "30");
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
 
             //是否评定分离
             string strIfFP = "";
@@ -767,11 +767,11 @@ namespace ZBTools.BLL
                 strIfFP = "否";
             }
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "是否评定分离");
             pZBInfoMxElement.SetAttribute("MarkValue", strIfFP);
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
 
             if (strZHZStr == "6" || strZHZStr == "12")
             {
@@ -802,48 +802,48 @@ namespace ZBTools.BLL
                 }
 
                 pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-                pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+                pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
                 pZBInfoMxElement.SetAttribute("BookMarkName", "算分公式范围");
                 pZBInfoMxElement.SetAttribute("MarkValue", strSFA);
                 pZBInfoElement.AppendChild(pZBInfoMxElement);
-                dSubitem++;
+                nXh++;
 
                 // The k2 item is written only when method two is chosen, so every Xh number after
                 // it moves up by one.
                 if (GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法二").CompareTo("1") == 0)
                 {
                     pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-                    pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+                    pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
                     pZBInfoMxElement.SetAttribute("BookMarkName", "方法二k2");
                     pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("评分标准初步设计完成之后的总承包评标基准价计算方法二K2值"));
                     pZBInfoElement.AppendChild(pZBInfoMxElement);
-                    dSubitem++;
+                    nXh++;
                 }
 
                 pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-                pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+                pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
                 pZBInfoMxElement.SetAttribute("BookMarkName", "设计带入");
                 pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("项目管理组织方案得分是否带入第二阶段"));
                 pZBInfoElement.AppendChild(pZBInfoMxElement);
-                dSubitem++;
+                nXh++;
             }
             else //方法1
             {
                 //设计文件得分是否带入第二阶段评审
                 pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-                pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+                pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
                 pZBInfoMxElement.SetAttribute("BookMarkName", "设计带入");
                 pZBInfoMxElement.SetAttribute("MarkValue", GetBiaoShuValue("设计文件得分是否带入第二阶段"));
                 pZBInfoElement.AppendChild(pZBInfoMxElement);
-                dSubitem++;
+                nXh++;
             }
 
             pZBInfoMxElement = pDoc.CreateElement("", "ZBInfoMx", "");
-            pZBInfoMxElement.SetAttribute("Xh", dSubitem.ToString());
+            pZBInfoMxElement.SetAttribute("Xh", nXh.ToString());
             pZBInfoMxElement.SetAttribute("BookMarkName", "是否零提供");
             pZBInfoMxElement.SetAttribute("MarkValue", "1");
             pZBInfoElement.AppendChild(pZBInfoMxElement);
-            dSubitem++;
+            nXh++;
 
             return pZBInfoElement;
         }
